@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework.GamerServices;
+
+namespace TaskForce
+{
+    public class SteamworksHelper
+    {
+        public SteamworksHelper()
+        {
+        }
+    }
+}

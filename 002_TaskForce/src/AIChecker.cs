@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System.IO.IsolatedStorage;
-using XBOXVirtualGamepad;
 
 #endregion
 

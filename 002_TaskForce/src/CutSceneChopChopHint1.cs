@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-namespace ValtaRa
+namespace TaskForce
 {
     /// <summary>
     /// A cut-scene hint screen that shows an illustration with timed subtitles

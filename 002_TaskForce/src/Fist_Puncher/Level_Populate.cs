@@ -7,8 +7,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 
 		// ANARCHY MALL ---------------------------------------------------------------------------------------
 		public void AnarchyMall()

@@ -8,9 +8,6 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
         public void HospitalRooftop()
         {

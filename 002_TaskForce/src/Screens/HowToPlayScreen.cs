@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 #if NETFX_CORE
-using Windows.Storage;
 using StorageDevice = System.Object;
 #else
 using Microsoft.Xna.Framework.Storage;

@@ -4,8 +4,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Input;
-using Euphoria.GameBoard;
-using Euphoria.Alchemy;
 namespace TaskForce
 {
     partial class FightScene : IDisposable

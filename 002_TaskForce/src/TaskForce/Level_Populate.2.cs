@@ -7,10 +7,8 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private FightScene fightscene;
-        private Level level;
 public void Hoentown()
 {
 fightscene.Background_Name = "none";

@@ -19,12 +19,9 @@ using Microsoft.Xna.Framework.Media;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
 
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
 
 

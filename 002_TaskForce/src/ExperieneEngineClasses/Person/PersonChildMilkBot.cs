@@ -14,9 +14,8 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Media;
-using ValtaRa.SharedGameClasses;
 
-namespace ValtaRa
+namespace TaskForce
 {
 
     class PersonChildMilkBot : Person

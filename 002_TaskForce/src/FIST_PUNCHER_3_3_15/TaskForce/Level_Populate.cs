@@ -9,10 +9,7 @@ namespace TaskForce
     {
         #region Variables
         
-        ContentManager content;
        
-        FightScene fightscene;
-        Level level; 
         
         #endregion
 

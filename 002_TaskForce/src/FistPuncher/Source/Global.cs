@@ -11,29 +11,22 @@ using Microsoft.Xna.Framework.Media;
 
 #if ANDROID
 using EasyStorage;
-using Android.App;
-using Android.Content;
 #else
 using EasyStorage;
 #endif
 
-namespace ValtaRa
+namespace TaskForce
 {
-    public class Global
+    public partial class Global
     {
         // This is a list of random numbers we repeat through so we try and
         // to keep the random number generator for convienent, as the indexing of
         // this array is very fast
-        static List<int> randomnumbers;
-        static int whichrandom;
 
         // this holds whether a player is active (true) or not (false)
-        public static bool[] playerisactive;
 
         // This is the total player database
-        public static PlayerGlobals[] playerglobals;
 
-        public static int[,] PerkOrder;
 
         public static void InitPerkOrder()
         {

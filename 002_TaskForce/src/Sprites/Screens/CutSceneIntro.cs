@@ -7,9 +7,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using ValtaRa.SharedGameClasses;
 
-namespace ValtaRa
+namespace TaskForce
 {
 	/// <summary>
 	/// Plays the intro video with letterbox bars; can be skipped when allowed.

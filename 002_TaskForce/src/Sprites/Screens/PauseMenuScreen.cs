@@ -14,9 +14,8 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 
-using ValtaRa.SharedGameClasses;
 
-namespace ValtaRa
+namespace TaskForce
 {
 	/// <summary>
 	/// The pause menu comes up over the top of the game,

@@ -31,90 +31,31 @@ namespace TaskForce
         FightScene fightscene;
         int type;
 
-        bool isRiotCop;
-        bool isEnemy; //relationship to player
         bool isBoss;
-        bool wasSpawned;
 
         private int bodysize;//width of player or person to base collision detection on
-        private int bodysizedrawoffset;
         string bod;
         string bod2;
 
-        int collisionsize;
-        int heldobjectdrawoffset; //how high or low to draw an object above the ground
-        bool mustSurvive;
-        bool mustBeUnharmed;
-        bool isWoman;
         bool startsbehinddoor;
         Object whichdoor;
         public Player KilledBy;
         public int KilledByStrike;
         public PersonAnimation fightAnimation;
         public Texture2D luciteblock;
-        bool cantBeFrozenInLucite;
 
-        SpriteEffects flip;
         PersonAnimationPlayer sprite;
 
-        public bool AlwaysShowLifeBar;
-        public bool NeverShowLifeBar;
-        int lifebary;
-        int lifebaryextraoffset;
-        public Color tint;
 
         //gameplay stuff
-        float cooldowntime;
 
-        int freezeframe;
-        int holdingobjectanimation;
-        int walkingwithobjectanimation;
-        int droppingobjectanimation;
 
-        int idleanimation;
-        int defaultidleanimation;
-        int guardanimation;
-        int duckanimation;
-        int holdidleanimation;
-        int pointanimation;
-        int tauntanimation1;
-        int tauntanimation2;
 
-        int walkanimation;
-        int defaultwalkanimation; //to remove walk with object when dropping
-        int runanimation;
-        int jumpanimation;
-        int fallanimation;
-        int hurtanimationcurrent; //current hurtanimation, randomized
-        int hurtanimation1;
-        int hurtanimation2;
-        int talkanimation;
 
-        int knockoutAnimation;
-        int knockouttodeathAnimation;
-        int deadAnimation;
-        int chargeAnimation;
-        int grabAnimation;
-        int stompedAnimation;
-        int getbackupanimation;
-        int downanimation;
-        int getbackuptocounteranimation;
-        int capturedanimation;
 
-        public readonly Color[,] flashColors =
-        {
-                {new Color( 231, 0, 91 ), new Color(127, 0, 63), new Color(255, 63, 159), new Color(231, 63, 159), new Color(191, 0, 0), new Color(0, 158, 145) }, // normal
-                {new Color( 245, 245, 245 ), new Color(255, 0, 0), new Color(255, 63, 63), new Color(255, 127, 127), new Color(237, 28, 36), new Color(255, 127, 127) },// instant death
-                {new Color( 255, 94, 19 ), new Color(237, 28, 36), new Color( 231, 0, 91 ), new Color(255, 127, 0), new Color(127, 0, 127), new Color(46, 46, 124) },// instakill
-                {new Color( 237, 28, 36 ), new Color(255, 127, 127), new Color( 231, 0, 91 ), new Color(255, 0, 127), new Color(127, 0, 0), new Color(127, 46, 154) }// supervillain
-        };
 
-        bool blurryhead;
         Texture2D shadow; //saved in memory to draw under sprites
-        bool altbodyblack;
-        bool altlegsblack;
 
-        bool playSoundAndVibrateWhenLand;
         Object electricity;//for drawing over electrocuted people
         Object greenwave1;//transphasing
         Object luciteblockobj;

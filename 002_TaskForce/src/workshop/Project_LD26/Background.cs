@@ -1,9 +1,8 @@
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using ValtaRa;
 
-namespace ValtaRa
+namespace TaskForce
 {
     class CloudLayer : Layer
     {

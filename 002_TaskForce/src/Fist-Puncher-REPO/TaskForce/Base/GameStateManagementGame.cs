@@ -59,7 +59,7 @@ namespace TaskForce
             GamePad.SetVibration(PlayerIndex.Three, 0, 0);
             GamePad.SetVibration(PlayerIndex.Four, 0, 0);
         }
-        protected override void OnExiting(object sender, EventArgs args)
+        protected override void OnExiting(object sender, ExitingEventArgs args)
         {
         }
 
@@ -92,7 +92,7 @@ namespace TaskForce
 
     static class Program1
     {
-        static void Main1()
+        static void Main()
         {
             using (GameStateManagementGame game = new GameStateManagementGame())
             {

@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Net;
 
-using TaskForce_Library;
 using EasyStorage;
 
 namespace TaskForce
@@ -17,8 +16,6 @@ namespace TaskForce
     partial class Level_Populate
     {
 
-        FightScene fightscene;
-        Level level;
 
         public void Prison()
         {

@@ -7,8 +7,6 @@ using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
-using TaskForce.SteelDiverCore;
-using TaskForce.ScreenManager;
 
 namespace TaskForce
 {

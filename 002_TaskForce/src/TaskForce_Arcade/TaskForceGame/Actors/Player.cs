@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 #if WINDOWS_PHONE
-using Microsoft.Phone;
 #endif
 namespace TaskForce
 {

@@ -11,7 +11,7 @@ using Microsoft.Xna.Framework.Media;
 using EasyStorage;
 using System.Collections.Generic;
 #endregion
-namespace ValtaRa
+namespace TaskForce
 {
     internal class PersonAnimationMakerScreen : MenuScreen
     {

@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
-using TaskForce.Input;
-using TaskForce.Helpers;
-using TaskForce.Screens;
-using TaskForce.Menus;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Audio;
-using TaskForce.Data;
 using EasyStorage;
 using Microsoft.Xna.Framework.Media;
 

@@ -1,6 +1,5 @@
 using System;
 #if NETFX_CORE
-using Windows.Storage;
 #else
 using System.IO.IsolatedStorage;
 #endif
@@ -19,9 +18,6 @@ namespace TaskForce
 {
 	partial class Level_Populate
 	{
-		private ContentManager content;
-		private FightScene fightscene;
-		private Level level;
 
 		public void BlueLineSubwayBombs()
 		{

@@ -5,11 +5,8 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace TaskForce
 {
-    class Level_Populate
+    partial class Level_Populate
     {
-        private ContentManager content;
-        private FightScene fightscene;
-        private Level level;
 
 
         public void FinalBattle() {

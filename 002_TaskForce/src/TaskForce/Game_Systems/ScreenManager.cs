@@ -1625,7 +1625,7 @@ namespace TaskForce
         /// <summary>
         /// starts the cut scene animation for the given scene number
         /// </summary>
-        public void StartCutSceneAnimation(PlayerIndex playerindex, int scenenumber, bool skippable)
+        public void StartCutSceneAnimation(PlayerIndex playerindex, int scenenumber, bool skippable = false)
         {
             switch (scenenumber)
             {

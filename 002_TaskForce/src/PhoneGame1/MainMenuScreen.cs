@@ -40,7 +40,7 @@ namespace TaskForce
                 Global.KEYBOARDONLY = true; // meaning INCLUDES KEYBOARD
             }
             else { Global.KEYBOARDONLY = KeyBoardOnly; } //one player only if keyboard and controllers play together
-            if (Global.KEYBOARDONLY) { Global.InitMoveListForKeyboard(); }
+            if (Global.KEYBOARDONLY) { Global.InitMoveListForKeyboard(); } else { Global.InitMoveList(); }
 
             // Create our menu entries.
             MenuEntry startNewGameMenuEntry = new MenuEntry("START NEW CAMPAIGN");

@@ -41,25 +41,25 @@ namespace TaskForce
             if (Math.Abs(rightstickmovement) < 0.5f) rightstickmovement = 0.0f;
             
             if (currentGamePadState.IsButtonDown(Buttons.DPadLeft)
-                || (keyboardState.IsKeyDown(P1Left) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.MoveLeft) && logicalgamerindex == LogicalGamerIndex.One)
                 )
             { movement = -1.0f; }
             else if (currentGamePadState.IsButtonDown(Buttons.DPadRight)
-                     || (keyboardState.IsKeyDown(P1Right) && logicalgamerindex == LogicalGamerIndex.One)
+                     || (keyboardState.IsKeyDown(Global.KeyBindings.MoveRight) && logicalgamerindex == LogicalGamerIndex.One)
                 )
                  { movement = 1.0f; }
             
             if (currentGamePadState.IsButtonDown(Buttons.DPadDown)
-                || (keyboardState.IsKeyDown(P1Down) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.MoveDown) && logicalgamerindex == LogicalGamerIndex.One)
                 )
             { movementy = 1.0f; }
             else if (currentGamePadState.IsButtonDown(Buttons.DPadUp)
-                || (keyboardState.IsKeyDown(P1Up) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.MoveUp) && logicalgamerindex == LogicalGamerIndex.One)
                 )
                  { movementy = -1.0f; }
             
             //test Roll with player one
-            if ((keyboardState.IsKeyDown(P1Roll) && logicalgamerindex == LogicalGamerIndex.One))
+            if ((keyboardState.IsKeyDown(Global.KeyBindings.ROLL) && logicalgamerindex == LogicalGamerIndex.One))
             {
                 if (facingLeft) rightstickmovement = -1.0f; else rightstickmovement = 1.0f;
             }
@@ -93,25 +93,25 @@ namespace TaskForce
             else holdingleft = false;
             
             punching = currentGamePadState.IsButtonDown(Buttons.X)
-                || (keyboardState.IsKeyDown(P1Punch) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLEPUNCH) && logicalgamerindex == LogicalGamerIndex.One)
                 ;
             
             kicking = currentGamePadState.IsButtonDown(Buttons.Y)
-                || (keyboardState.IsKeyDown(P1Kick) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLEKICK) && logicalgamerindex == LogicalGamerIndex.One)
                 ;
             
             grabbing = currentGamePadState.IsButtonDown(Buttons.B)
             	;
             
-            pressingSimpleSpecial1 = (keyboardState.IsKeyDown(P1SpecialAttack1) && logicalgamerindex == LogicalGamerIndex.One);
-            pressingSimpleSpecial2 = (keyboardState.IsKeyDown(P1SpecialAttack2) && logicalgamerindex == LogicalGamerIndex.One);
-            pressingSimpleSpecial3 = (keyboardState.IsKeyDown(P1SpecialAttack3) && logicalgamerindex == LogicalGamerIndex.One);
+            pressingSimpleSpecial1 = (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLESPECIAL) && logicalgamerindex == LogicalGamerIndex.One);
+            pressingSimpleSpecial2 = (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLESPECIAL2) && logicalgamerindex == LogicalGamerIndex.One);
+            pressingSimpleSpecial3 = (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLESPECIAL3) && logicalgamerindex == LogicalGamerIndex.One);
             
             
             
-            pressingHeal = (keyboardState.IsKeyDown(Heal) && logicalgamerindex == LogicalGamerIndex.One);
+            pressingHeal = (keyboardState.IsKeyDown(Global.KeyBindings.HEAL) && logicalgamerindex == LogicalGamerIndex.One);
             
-            if ((keyboardState.IsKeyDown(P1Grab) && logicalgamerindex == LogicalGamerIndex.One)
+            if ((keyboardState.IsKeyDown(Global.KeyBindings.SIMPLEGRAB) && logicalgamerindex == LogicalGamerIndex.One)
             )
             {
             	
@@ -139,7 +139,7 @@ namespace TaskForce
             if (pressingSimpleSpecial3) PressSimpleSpecial3Button();
             if (pressingHeal)          PressHealButton();
             presstoggleplayericon = (currentGamePadState.IsButtonDown(Buttons.LeftStick)
-                || (keyboardState.IsKeyDown(TogglePlayerIconKey) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.IconButton) && logicalgamerindex == LogicalGamerIndex.One)
                 );
                               
             if (bbuttoninteracting == false) isholdingbinteractionbutton = false;
@@ -157,14 +157,14 @@ namespace TaskForce
             else isholdingtoggleplayericonbutton = false;
             
             jumping = currentGamePadState.IsButtonDown(Buttons.A)
-                || (keyboardState.IsKeyDown(P1Jump) && logicalgamerindex == LogicalGamerIndex.One)
+                || (keyboardState.IsKeyDown(Global.KeyBindings.SIMPLEJUMP) && logicalgamerindex == LogicalGamerIndex.One)
                 ;
             
             isSkipping = Global.DebugMode && (keyboardState.IsKeyDown(Keys.N) && logicalgamerindex == LogicalGamerIndex.One);
             
             
             holdingDefend = ((currentGamePadState.IsButtonDown(Buttons.LeftTrigger) 
-                                              || (keyboardState.IsKeyDown(P1Defend) && logicalgamerindex == LogicalGamerIndex.One))
+                                              || (keyboardState.IsKeyDown(Global.KeyBindings.DEFEND) && logicalgamerindex == LogicalGamerIndex.One))
                                               );
             
             if (holdingDefend == false) defendTime = 2.0f;

@@ -2,7 +2,7 @@ using System;
 
 namespace TaskForce
 {
-    class PlayerIndexEventArgs : EventArgs
+    public class PlayerIndexEventArgs : EventArgs
     {
         Microsoft.Xna.Framework.PlayerIndex playerIndex;
 

@@ -46,21 +46,21 @@ namespace TaskForce
 
         public static IAsyncSaveDevice SaveDevice;
 
-        public static string fileName_options;
-        public static string fileName_keybindings;
-        public static string fileName_gamestate;
-        public static string fileName_personbuilder;  // need to dynamically change this if needed. we wont know the name of gamer
-        public static string fileName_player1save;  // need to dynamically change this if needed. we wont know the name of gamer
-        public static string fileName_player2save;  // need to dynamically change this if needed. we wont know the name of gamer
-        public static string fileName_player3save;  // need to dynamically change this if needed. we wont know the name of gamer
-        public static string fileName_player4save;  // need to dynamically change this if needed. we wont know the name of gamer
+        public static string fileName_options = "FistPuncher_Options.txt";
+        public static string fileName_keybindings = "FistPuncher_KeyBindings.txt";
+        public static string fileName_gamestate = "FistPuncher_GameState.txt";
+        public static string fileName_personbuilder = "FistPuncher_PersonBuilder.txt";  // need to dynamically change this if needed. we wont know the name of gamer
+        public static string fileName_player1save = "FistPuncher_Save_Player1.txt";  // need to dynamically change this if needed. we wont know the name of gamer
+        public static string fileName_player2save = "FistPuncher_Save_Player2.txt";  // need to dynamically change this if needed. we wont know the name of gamer
+        public static string fileName_player3save = "FistPuncher_Save_Player3.txt";  // need to dynamically change this if needed. we wont know the name of gamer
+        public static string fileName_player4save = "FistPuncher_Save_Player4.txt";  // need to dynamically change this if needed. we wont know the name of gamer
 
         public static string fileName_xbox_player1save;  // xbox version still need these
         public static string fileName_xbox_player2save;  // xbox version still need these
         public static string fileName_xbox_player3save;  // xbox version still need these
         public static string fileName_xbox_player4save;  // xbox version still need these
 
-        public static string containerName;
+        public static string containerName = "FistPuncher";
 
         public static bool NewStorageSelected;
         public static bool NoStorageDeviceSelected;
@@ -84,7 +84,7 @@ namespace TaskForce
 
         public static bool PauseLevelFade;
 
-        public static KeyboardBindings KeyBindings;
+        public static KeyboardBindings KeyBindings = new KeyboardBindings();
 
         public static bool DebugMode;
         public static bool DemoMode;
@@ -168,6 +168,35 @@ namespace TaskForce
             fileName_xbox_player2save = "FistPuncher_Save_" + playergamertag[1];  // xbox version still need these
             fileName_xbox_player3save = "FistPuncher_Save_" + playergamertag[2];  // xbox version still need these
             fileName_xbox_player4save = "FistPuncher_Save_" + playergamertag[3];  // xbox version still need these
+        }
+        /// <summary>
+        /// puts the buttons named in a hint or perk text in the player's terms: each controller
+        /// button written in brackets ([A], [B], [X], [Y], [RT], [LT]) becomes, when playing on the
+        /// keyboard, the key of Global.KeyBindings that does the same (as the move list shows it:
+        /// A jump, B grab, X punch, Y kick, RT special, LT defend), else the button's own name.
+        /// </summary>
+        public static string ReplaceStringComponentsWithKeyboardOrControllerValues(string text, bool keyboardonly)
+        {
+            string result = text;
+            if (keyboardonly)
+            {
+                result = result.Replace("[A]", KeyBindings.SIMPLEJUMPString());
+                result = result.Replace("[B]", KeyBindings.SIMPLEGRABString());
+                result = result.Replace("[X]", KeyBindings.SIMPLEPUNCHString());
+                result = result.Replace("[Y]", KeyBindings.SIMPLEKICKString());
+                result = result.Replace("[RT]", KeyBindings.SIMPLESPECIALString());
+                result = result.Replace("[LT]", KeyBindings.DEFENDString());
+            }
+            else
+            {
+                result = result.Replace("[A]", "A");
+                result = result.Replace("[B]", "B");
+                result = result.Replace("[X]", "X");
+                result = result.Replace("[Y]", "Y");
+                result = result.Replace("[RT]", "RT");
+                result = result.Replace("[LT]", "LT");
+            }
+            return result;
         }
         public static void UpdateSaveDeviceID(long size)
         {

@@ -1623,6 +1623,16 @@ namespace TaskForce
         }
 
         /// <summary>
+        /// gives a text of the program in the player's language. the texts are written in
+        /// english, the one language the game has (its language options are all english),
+        /// so the text is its own translation.
+        /// </summary>
+        public string ReadLanguageText(string section, string text)
+        {
+            return text;
+        }
+
+        /// <summary>
         /// starts the cut scene animation for the given scene number
         /// </summary>
         public void StartCutSceneAnimation(PlayerIndex playerindex, int scenenumber, bool skippable = false)

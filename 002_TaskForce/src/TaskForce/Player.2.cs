@@ -752,5 +752,32 @@ namespace TaskForce
             }
         }
         #endregion
+
+        #region Strikes and Holds
+        /// <summary>
+        /// Damage of a strike by this player: the character's strength (its base plus the strength
+        /// attribute, set by DefineCharacteristics), two and a half times that in rage mode.
+        /// </summary>
+        public int GetCharacterStrikeDamage(StrikeMethod strikemethod, int bonus)
+        {
+            return (int)(strength * ragehitmultiplier) + bonus;
+        }
+
+        /// <summary>
+        /// Lets go of the person held (hit while holding, or the throw or drop animation ends).
+        /// </summary>
+        public void ReleasePerson()
+        {
+            isHoldingPerson = false;
+            isHoldingPersonOverhead = false;
+            holdingPersonComboChain = 0;
+            holdingthisperson.ReleasedByPlayer();
+            idleanimation = defaultidleanimation;
+            walkanimation = 1;
+            runanimation = 19;
+            jumpanimation = 14;
+            talkanimation = 79;
+        }
+        #endregion
     }
 }

@@ -33,10 +33,10 @@ namespace TaskForce
         public static int DefuseButtonTimerMax = 5; // seconds of holding to defuse a bomb, more with more players
         #endregion
 
-        Level level;
-        FightScene fightscene;
-        TaskForceMember type;
-        public LogicalGamerIndex logicalgamerindex;
+        protected Level level;
+        protected FightScene fightscene;
+        protected TaskForceMember type;
+        protected LogicalGamerIndex logicalgamerindex;
         protected PlayerIndex playerindex;
         protected PlayerControlState playerControl = PlayerControlState.player;
 
@@ -104,7 +104,7 @@ namespace TaskForce
 
         #region Physics
         public Vector2 position;
-        float positionz; // How high the Player is. 0 is at ground level, lower numbers are higher off the ground.
+        protected float positionz; // How high the Player is. 0 is at ground level, lower numbers are higher off the ground.
         protected Vector2 velocity;
         protected float velocityZ;
         protected float movement; // -1..1 from the left stick or the d-pad
@@ -127,15 +127,15 @@ namespace TaskForce
         protected bool facingLeft;
         protected bool issolidtoplayer = true;
         protected bool issolidtoobject = true;
-        public bool IgnoreCollisions;
+        protected bool IgnoreCollisions;
         protected bool balance = true;
         public int falldepthoffset;
         protected Vector2 positionbeforeheld;
         #endregion
 
         #region State
-        bool isActive = true;
-        bool isAlive = true;
+        protected bool isActive = true;
+        protected bool isAlive = true;
         protected bool isDown;
         public bool isInvincible;
         protected bool isRunning;
@@ -160,7 +160,7 @@ namespace TaskForce
         protected bool heartreleaseallowed = true;
         protected bool kodoshinreleaseallowed = true;
         public bool Crashed; // autoscroll vehicle wrecked
-        bool stopped;
+        protected bool stopped;
         protected bool reachedcutsceneposition;
         protected bool firststartoflevel;
         protected bool drawHud = true;
@@ -186,14 +186,14 @@ namespace TaskForce
         protected float helicopterxoffset;
         protected float helicopteryoffset;
         protected int helicopterdepthoffset;
-        Object vehicle;
+        protected Object vehicle;
         #endregion
 
         #region Statistics
-        float health;
-        int maxhealth;
-        float skill; // special energy
-        int maxskill;
+        protected float health;
+        protected int maxhealth;
+        protected float skill; // special energy
+        protected int maxskill;
         protected float skillrecoveryrate = 1f; // special added every half second
         protected int healthrecoveryrate = 1; // health added every half second with the regeneration perk
         protected int strength;
@@ -214,7 +214,7 @@ namespace TaskForce
         protected int phoenixnumused;
         protected bool usedPhoenix;
         protected bool usedonlylife;
-        protected int levelkilledon = -1;
+        protected int levelkilledon = (int)FightSceneType.None;
         #endregion
 
         #region Timers

@@ -21,7 +21,7 @@ namespace TaskForce
 
         public SpriteEffects flip = SpriteEffects.None;
         public float depthoffset = 0f;
-        float falldepthoffset = 0f;
+        public float falldepthoffset = 0f;
         float rotate = 0f;
         float drawscale = 1f;
         float liftoffset = 0f;

@@ -1456,7 +1456,7 @@ namespace TaskForce
         /// </summary>
         /// <param name="screen"></param>
         /// <param name="controllingPlayer"></param>
-        public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer)
+        public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer = null)
         {
             screen.ControllingPlayer = controllingPlayer;
             screen.ScreenManager = this;

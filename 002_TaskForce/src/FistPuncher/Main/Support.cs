@@ -135,7 +135,18 @@ namespace TaskForce
         charge,
         pixie,
         iceball,
-        laserhand
+        laserhand,
+        jump,
+        nail,
+        mosquitostrum,
+        playerbrickthrow,
+        playerimpaled,
+        playerstab,
+        playersword,
+        projectilechurchhole,
+        projectileelectrobuddy,
+        projectilelaserface,
+        smashroofstrike
     }
 
 }

@@ -36,7 +36,9 @@ namespace TaskForce
         movetospot,
         waitinline,
         ridingmotorcycle,
-        tornadoattacking
+        tornadoattacking,
+        jumpingdown,
+        dead
     }
 
     

@@ -87,8 +87,8 @@ namespace TaskForce
         static readonly int[] LevelCards = { 52, 55, 54, 49, 53, 29, 58, 16, 96, 18, 161, 31, 95, 149, 56, 57, 22, 77, 32, 160, 19, 82, 156,
             50, 38, 42, 12, 23, 43, 117, 41, 17, 2, 7, 11, 146, 33, 20, 44, 159, 30, 24, 9, 36, 4, 48, 5, 116, 139, 10, 114 };
         // 51-70: beat 10 levels with fighter 0-19
-        const int FighterCards = 51;
-        const int LevelsForFighterCard = 10;
+        public const int FighterCards = 51;
+        public const int LevelsForFighterCard = 10;
         // 71-78: find each of these items (pocket knife, garlic, coffee, cheesecake, flowers, flag, baseball card, alien book)
         static readonly int[] ItemCards = { 23, 41, 45, 55, 60, 89, 97, 99 };
         const int FirstItemCard = 71;

@@ -360,11 +360,6 @@ namespace TaskForce
                 isBlunt = true;
                 thisstrikemethod = StrikeMethod.bluntobject;
             }
-            if (type == (int)ObjectType.Billboard1 || type == (int)ObjectType.Billboard2 || type == (int)ObjectType.Billboard3)
-            {
-                SetUpWeapon();
-                isSign = true;
-            }
         }
 
         private void SetUpWeapon()

@@ -1,0 +1,208 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace TaskForce
+{
+    /// <summary>
+    /// The animations of a player's character: its sheet of 40x40 cells (ScreenManager.CharacterSpriteSheets)
+    /// and, for each animation number, its cells, timing, looping, strike frame and what the player may do
+    /// meanwhile. FightAnimationPlayer plays them.
+    /// </summary>
+    internal class FightAnimation
+    {
+        #region Constants
+        public const int AnimationCount = 210;
+        const int cellcount = 100;      // FightAnimationPlayer reads cells 0..99 as row = tens, column = units
+
+        // idles, walks, runs, jumps, holds, talks, dashes, riding, levitating
+        static readonly int[] loopinganimations = { 0, 1, 12, 13, 14, 19, 22, 27, 61, 79, 87, 91, 95, 99, 113, 115, 116, 117, 118, 131, 133,
+            148, 155, 167, 168, 169, 171, 178, 179, 180, 181, 182, 192, 198, 201, 202 };
+        // animations with a strike frame: the attacks, and the actions Player commits on the strike frame (getting up, grabbing, releasing, firing...)
+        static readonly int[] strikeanimations = { 2, 3, 5, 10, 16, 21, 24, 26, 30, 31, 32, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48,
+            49, 50, 51, 52, 53, 56, 57, 60, 62, 63, 64, 65, 66, 67, 68, 70, 71, 72, 73, 74, 75, 76, 77, 78, 81, 83, 86, 88, 90, 92, 94, 96, 98,
+            100, 101, 106, 107, 108, 109, 110, 113, 120, 121, 122, 123, 125, 126, 127, 128, 129, 130, 132, 133, 134, 135, 136, 137, 138, 139,
+            140, 141, 142, 143, 144, 145, 146, 147, 150, 152, 153, 154, 156, 157, 158, 159, 160, 161, 163, 164, 165, 170, 172, 173, 174, 175,
+            176, 177, 178, 183, 184, 185, 186, 187, 192, 193, 194, 195, 196, 197, 198, 200 };
+        static readonly int[] kicks = { 5, 68, 71, 72, 73, 74, 75, 76, 77, 78, 123, 140, 159, 176, 197 };
+        static readonly int[] jumpkicks = { 16, 106, 108, 129, 130, 187, 193 };
+        static readonly int[] bluntswings = { 24, 30, 153, 195, 196 };
+        static readonly int[] stomps = { 164, 165 };
+        // { animation, kind of dash (1 dash, 2 dash that strikes the persons it runs into), StrikeMethod }
+        static readonly int[,] dashes = { { 131, 1, (int)StrikeMethod.none }, { 113, 2, (int)StrikeMethod.flashkickclosedstance },
+            { 133, 2, (int)StrikeMethod.flashkickclosedstance }, { 132, 2, (int)StrikeMethod.flashsweepkick }, { 134, 2, (int)StrikeMethod.flashspinkick },
+            { 136, 2, (int)StrikeMethod.flashspinkick }, { 135, 2, (int)StrikeMethod.cranekick }, { 161, 2, (int)StrikeMethod.flashkickopenstance },
+            { 177, 2, (int)StrikeMethod.flashwolfball }, { 178, 2, (int)StrikeMethod.flashwolfball }, { 192, 2, (int)StrikeMethod.motorcycledash },
+            { 198, 2, (int)StrikeMethod.charge } };
+        // { animation, animation played when it ends }: knocked down, lying, getting up; the dead hold their last frame
+        static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 } };
+        // the player cannot act: hurt (6, 17, 20), dead, knocked down, lying, getting up, hurt holding a knife, entering a door, waking, stunned, bowing
+        static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 17, 20, 59, 102, 103, 104, 105, 114, 149, 154, 191 };
+        // blows pass through: dead, knocked down, lying, getting up, rolling, dashing
+        static readonly int[] cannotbehit = { 7, 8, 9, 10, 59, 69, 131 };
+        // the stick still moves the player: blocking and ducking (down picks the duck), jump attacks, the roll
+        static readonly int[] movinganimations = { 15, 16, 18, 69, 106, 108, 187, 193 };
+        // moving replaces these with the walk, run or jump (or keeps the jump attack playing)
+        static readonly int[] airborneattacks = { 16, 106, 108, 187, 193 };
+        #endregion
+
+        #region Fields
+        Player player;
+        Texture2D texture;
+        Texture2D shadowtexture;
+
+        public int[][] AnimationFrameArray;
+        /// <summary>[AnimationProperties.Speed]: seconds per frame, [AnimationProperties.Rotate]: rotation when played.</summary>
+        public float[][] AnimationQualities;
+        public bool[] AnimationLooping;
+        public int[] AnimationPlayNext;
+        public int[] AnimationStrikeFrames;
+        public int[] AnimationStrikeBox;
+        public StrikeMethod[] StrikeMethods;
+        public int[] AnimationKnockDownFactor;
+        public int[] AnimationIsDash;
+        public bool[] AnimationPlayerControl;
+        public bool[] AnimationPlayerMovement;
+        public bool[] AnimationPlayerMovement2;
+        public bool[] AnimationReplaceLegs;
+        public bool[] AnimationPlayerCanBeHit;
+        public int[][] PlaySound;
+        public int[][] YDrawOffset;
+        public int[][] ObjectXOffsetFrameArray;
+        public int[][] ObjectYOffsetFrameArray;
+        public int[][] ObjectLayerOffsetArray;
+        public int[][] ObjectFrameToFrameArray;
+        public int[][] PersonFrameToFrameArray;
+        #endregion
+
+        #region Properties
+        public Player Player
+        {
+            get { return player; }
+        }
+
+        public Texture2D Texture
+        {
+            get { return texture; }
+        }
+
+        public Texture2D ShadowTexture
+        {
+            get { return shadowtexture; }
+        }
+
+        public Rectangle ShadowSource
+        {
+            get { return shadowtexture.Bounds; }
+        }
+
+        public int FrameWidth
+        {
+            get { return 40; }
+        }
+
+        public int FrameHeight
+        {
+            get { return 40; }
+        }
+        #endregion
+
+        #region Initialization
+        /// <summary>
+        /// Builds the animations of a player drawn from the given sheet, frametime seconds a frame.
+        /// </summary>
+        public FightAnimation(Player player, Texture2D texture, float frametime, Texture2D shadow)
+        {
+            this.player = player;
+            this.texture = texture;
+            shadowtexture = shadow;
+
+            int count = AnimationCount;
+            AnimationFrameArray = new int[count][];
+            AnimationQualities = new float[][] { new float[count], new float[count] };
+            AnimationLooping = new bool[count];
+            AnimationPlayNext = new int[count];
+            AnimationStrikeFrames = new int[count];
+            AnimationStrikeBox = new int[count];
+            StrikeMethods = new StrikeMethod[count];
+            AnimationKnockDownFactor = new int[count];
+            AnimationIsDash = new int[count];
+            AnimationPlayerControl = new bool[count];
+            AnimationPlayerMovement = new bool[count];
+            AnimationPlayerMovement2 = new bool[count];
+            AnimationReplaceLegs = new bool[count];
+            AnimationPlayerCanBeHit = new bool[count];
+            PlaySound = new int[count][];
+            YDrawOffset = new int[count][];
+            ObjectXOffsetFrameArray = new int[count][];
+            ObjectYOffsetFrameArray = new int[count][];
+            ObjectLayerOffsetArray = new int[count][];
+            ObjectFrameToFrameArray = new int[count][];
+            PersonFrameToFrameArray = new int[count][];
+
+            for (int i = 0; i < playnext.GetLength(0); i++)
+                AnimationPlayNext[playnext[i, 0]] = playnext[i, 1];
+            for (int i = 0; i < dashes.GetLength(0); i++)
+            {
+                AnimationIsDash[dashes[i, 0]] = dashes[i, 1];
+                StrikeMethods[dashes[i, 0]] = (StrikeMethod)dashes[i, 2];
+            }
+
+            for (int a = 0; a < count; a++)
+            {
+                bool looping = Array.IndexOf(loopinganimations, a) >= 0;
+                bool strikes = Array.IndexOf(strikeanimations, a) >= 0;
+
+                // the punch combos carry their frame index over: 2 into 49 before frame 4, 3 into 50 before frame 9
+                int frames = looping ? 4 : 6;
+                float time = frametime;
+                if (a == 3) frames = 10;
+                if (a == 49 || a == 50) frames = 12;
+                if (a == 9)
+                {
+                    frames = 10;
+                    time = frametime * 1.5f;
+                }
+
+                AnimationFrameArray[a] = new int[frames];
+                for (int i = 0; i < frames; i++)
+                    AnimationFrameArray[a][i] = (a + i) % cellcount;
+                AnimationQualities[0][a] = time;
+                AnimationLooping[a] = looping;
+                AnimationStrikeFrames[a] = !strikes ? -1 : looping ? 1 : frames - 3;
+
+                if (strikes)
+                {
+                    AnimationStrikeBox[a] = 1;
+                    if (StrikeMethods[a] == StrikeMethod.none) StrikeMethods[a] = StrikeMethod.punch;
+                    if (Array.IndexOf(kicks, a) >= 0) { AnimationStrikeBox[a] = 3; StrikeMethods[a] = StrikeMethod.kick; }
+                    if (Array.IndexOf(jumpkicks, a) >= 0) { AnimationStrikeBox[a] = 4; StrikeMethods[a] = StrikeMethod.jumpkick; }
+                    if (Array.IndexOf(bluntswings, a) >= 0) { AnimationStrikeBox[a] = 5; StrikeMethods[a] = StrikeMethod.bluntobject; }
+                    if (Array.IndexOf(stomps, a) >= 0) { AnimationStrikeBox[a] = 8; StrikeMethods[a] = StrikeMethod.curbstomp; }
+                }
+                AnimationKnockDownFactor[a] = 1;
+                AnimationPlayerControl[a] = Array.IndexOf(nocontrol, a) < 0;
+                AnimationPlayerCanBeHit[a] = Array.IndexOf(cannotbehit, a) < 0;
+                AnimationPlayerMovement[a] = looping || Array.IndexOf(movinganimations, a) >= 0;
+                AnimationPlayerMovement2[a] = looping || Array.IndexOf(airborneattacks, a) >= 0;
+
+                PlaySound[a] = new int[frames];
+                YDrawOffset[a] = new int[frames];
+                ObjectXOffsetFrameArray[a] = FilledArray(frames, 8);        // held object or person in front
+                ObjectYOffsetFrameArray[a] = FilledArray(frames, -15);      // at hand height
+                ObjectLayerOffsetArray[a] = FilledArray(frames, 1);
+                ObjectFrameToFrameArray[a] = new int[frames];               // held objects show their first frame
+                PersonFrameToFrameArray[a] = new int[frames];               // a held person shows its first four-panel frame
+            }
+        }
+
+        static int[] FilledArray(int length, int value)
+        {
+            int[] array = new int[length];
+            for (int i = 0; i < length; i++)
+                array[i] = value;
+            return array;
+        }
+        #endregion
+    }
+}

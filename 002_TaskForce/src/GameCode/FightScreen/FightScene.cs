@@ -511,6 +511,10 @@ namespace TaskForce
             Rectangle sourcerec = new Rectangle(x * framesizex, y * framesizex, framesizex, framesizex);
             spriteBatch.Draw(spritesheet, position, sourcerec, Color.White, 0, new Vector2(20, 40), zoom, SpriteEffects.None, 1);
         }
+        public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, Color color)
+        {
+            Draw(gameTime, spriteBatch, position, color, SpriteEffects.None, 1, zoom);
+        }
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, Color color, SpriteEffects spriteeffects, float depth,float zoom1)
         {
             time += (float)gameTime.ElapsedGameTime.TotalSeconds;

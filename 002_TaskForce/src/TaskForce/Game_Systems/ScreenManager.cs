@@ -1263,6 +1263,7 @@ namespace TaskForce
             ObjectSheet.Add(tmpspriteSheet);
             tmpspriteSheet = content.Load<Texture2D>("objectsheet2_tlm");
             ObjectSheet.Add(tmpspriteSheet);
+            Global.CreateAnimationManager();
             #endregion
 
             #region empty bits or their total blenders...

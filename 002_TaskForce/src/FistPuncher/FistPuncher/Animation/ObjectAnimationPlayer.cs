@@ -221,6 +221,10 @@ namespace TaskForce
         {
             Draw(gameTime, spriteBatch, position, spriteEffects, color, rotate, layer, -1, 0f);
         }
+        public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int holdframe)
+        {
+            Draw(gameTime, spriteBatch, position, spriteEffects, color, rotate, layer, holdframe, 0f);
+        }
 
         public void Draw2(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int holdframe, float hang)
         {

@@ -365,7 +365,7 @@ namespace TaskForce
             }
         }
         public void reuseProjectileFromPool(ProjectileType ptype, Vector2 position, Vector2 direction, bool flip,
-            Person controllingperson, float adjustedspeed, float optionalyground = 0f, int optionalweight = 0)
+            Person controllingperson = null, float adjustedspeed = 0f, float optionalyground = 0f, int optionalweight = 0)
         {
             int i;
             switch (ptype)

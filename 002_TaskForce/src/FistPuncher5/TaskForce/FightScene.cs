@@ -269,7 +269,7 @@ namespace TaskForce
         }
   
 
-        public void AddDoorToNewLevel(Vector2 position, int type, int newlevelnumber, int pointstolevelentrypoint, bool startsLocked)
+        public void AddDoorToNewLevel(Vector2 position, int type, int newlevelnumber, int pointstolevelentrypoint = 0, bool startsLocked = false)
         {
             Object o = new Object(level, this, position, type, null, null, newlevelnumber, pointstolevelentrypoint, startsLocked);
             objects.Add(o);

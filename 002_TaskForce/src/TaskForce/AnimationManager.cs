@@ -31,10 +31,10 @@ namespace TaskForce
         // { animation, animation played when it ends }; an animation that names itself holds its last frame
         static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 34, 7 }, { 46, 9 }, { 49, 50 }, { 50, 51 }, { 51, 52 }, { 52, 53 },
             { 73, 73 }, { 82, 82 }, { 83, 84 }, { 84, 97 }, { 85, 82 }, { 93, 84 } };
-        // { animation, strike box } of the strikes Person tests on the strike frame (1 punch, 2 elbow, 3 kick, 4 spin kick, 5 blunt, 8 jump kick)
+        // { animation, strike box } of the strikes Person tests on the strike frame (1 punch, 2 elbow, 3 kick, 4 spin kick, 5 blunt, 8 jump kick; 77 is the drop onto a player, striking on the way down)
         static readonly int[,] strikeboxes = { { 2, 1 }, { 3, 1 }, { 5, 3 }, { 16, 8 }, { 24, 5 }, { 26, 1 }, { 38, 1 }, { 45, 5 }, { 47, 1 }, { 48, 4 },
             { 49, 4 }, { 50, 4 }, { 51, 4 }, { 52, 4 }, { 53, 4 }, { 56, 3 }, { 59, 1 }, { 60, 3 }, { 62, 3 }, { 63, 1 }, { 65, 3 }, { 66, 8 },
-            { 67, 3 }, { 68, 3 }, { 70, 1 }, { 71, 4 }, { 73, 1 }, { 74, 1 }, { 87, 1 }, { 89, 1 }, { 92, 1 }, { 95, 1 }, { 99, 2 }, { 101, 3 },
+            { 67, 3 }, { 68, 3 }, { 70, 1 }, { 71, 4 }, { 73, 1 }, { 74, 1 }, { 77, 8 }, { 87, 1 }, { 89, 1 }, { 92, 1 }, { 95, 1 }, { 99, 2 }, { 101, 3 },
             { 103, 1 }, { 110, 1 }, { 115, 1 }, { 116, 1 }, { 118, 1 }, { 119, 1 }, { 123, 4 }, { 129, 1 } };
         // strike frames without a strike box: throws, cocktails, the end of a chain stun
         static readonly int[] strikewithoutbox = { 17, 54, 55, 104, 122, 130, 131 };

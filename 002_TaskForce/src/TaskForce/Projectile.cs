@@ -132,10 +132,16 @@ namespace TaskForce
             set { motorcycletracksplayer = value; }
         }
 
+        /// <summary>
+        /// What runs along the ground hits those who stand in its lane (a thin strip at their waist height);
+        /// what flies hits what it touches.
+        /// </summary>
         public Rectangle CollisionRectangle
         {
             get
             {
+                if (RunsOnGround)
+                    return new Rectangle((int)Math.Round(position.X - bounds.Width / 2), (int)Math.Round(position.Y - 26), Math.Max(1, bounds.Width), 2);
                 return new Rectangle((int)Math.Round(position.X - bounds.Width / 2), (int)Math.Round(position.Y + positionz - bounds.Height / 2), Math.Max(1, bounds.Width), Math.Max(1, bounds.Height));
             }
         }
@@ -148,6 +154,15 @@ namespace TaskForce
         bool IsVehicle
         {
             get { return type == ProjectileType.motorcycle || type == ProjectileType.golfcart || type == ProjectileType.forklift || type == ProjectileType.camel; }
+        }
+
+        bool RunsOnGround
+        {
+            get
+            {
+                return IsVehicle || type == ProjectileType.doberman || type == ProjectileType.scorpion || type == ProjectileType.cat ||
+                    type == ProjectileType.enemycat || type == ProjectileType.skunk || type == ProjectileType.skunkspray;
+            }
         }
 
         bool IsAnimal
@@ -869,7 +884,7 @@ namespace TaskForce
 
             Vector2 origin = frame.HasValue ? new Vector2(frame.Value.Width / 2, frame.Value.Height / 2) : new Vector2(image.Width / 2, image.Height / 2);
             float depth = (yground > 0f ? yground : position.Y) + 30f;
-            if (IsVehicle || type == ProjectileType.doberman || type == ProjectileType.scorpion)
+            if (RunsOnGround)
                 depth = position.Y;
 
             spriteBatch.Draw(image, position + new Vector2(0f, positionz), frame, color, rotate, origin, 1f, flip, depth);

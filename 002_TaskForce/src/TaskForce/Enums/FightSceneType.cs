@@ -175,6 +175,28 @@ namespace TaskForce
         HizbolliaRuins = 167,
         HizbolliaCity = 168,
         CryptNPC1Room = 169,
-        CryptNPC2Room = 170
+        CryptNPC2Room = 170,
+
+        // Names the code uses for levels not found among this game's levels: valued past every level
+        // and door target (171), so that they match none.
+        ATrainCrossesII = 172,
+        B8760,
+        BOXING,
+        CAPSLOCK,
+        CATBOSS,
+        CHIMPWOPENTBOSS,
+        Carriers,
+        GUTTER,
+        HaciendaNormalWays,
+        JAPAN,
+        Kidnappings,
+        LeadMeToIt,
+        SCHOOLYARD,
+        SPACEBAR,
+        STUNTPLAZA,
+        TowerLevel,
+        crossraods0,
+        olddump,
+        ponder
     }
 }

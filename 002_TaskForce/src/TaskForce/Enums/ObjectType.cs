@@ -41,6 +41,8 @@ namespace TaskForce
         electricfan,
         hammer,
         lockeddoor,
+        lucite,
+        milkcannon,
         paintcan,
         parkingmeter,
         planterBoxRose,

@@ -1,0 +1,20 @@
+namespace TaskForce
+{
+    /// <summary>
+    /// The columns of PlayerGlobals.CharacterAttributes[character, column]: level, experience, the points
+    /// left to assign, then the five bars of the level-up screen (LevelUpBars: columns 3 to 7).
+    /// </summary>
+    public enum PlayerAttributeType
+    {
+        Level = 0,
+        Experience = 1,
+        Points = 2,
+        Strength = 3,
+        Speed = 4,
+        Defense = 5,
+        Special = 6,
+        Unique = 7,
+        CharacterRingType,
+        AdditionalLives
+    }
+}

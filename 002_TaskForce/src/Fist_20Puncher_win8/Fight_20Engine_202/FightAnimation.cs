@@ -36,8 +36,9 @@ namespace TaskForce
             { 198, 2, (int)StrikeMethod.charge } };
         // { animation, animation played when it ends }: knocked down, lying, getting up; the dead hold their last frame
         static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 } };
-        // the player cannot act: hurt (6, 17, 20), dead, knocked down, lying, getting up, hurt holding a knife, entering a door, waking, stunned, bowing
-        static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 17, 20, 59, 102, 103, 104, 105, 114, 149, 154, 191 };
+        // the player cannot act: hurt (PlayerAnimations.Hurt2 6, Hurt and HurtObject 20), dead, knocked down, lying, getting up,
+        // hurt holding a knife, entering a door, waking, stunned, bowing
+        static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 20, 59, 102, 103, 104, 105, 114, 149, 154, 191 };
         // blows pass through: dead, knocked down, lying, getting up, rolling, dashing
         static readonly int[] cannotbehit = { 7, 8, 9, 10, 59, 69, 131 };
         // the stick still moves the player: blocking and ducking (down picks the duck), jump attacks, the roll

@@ -2003,7 +2003,7 @@ namespace TaskForce
 
             if (cutsceneon) StartCutScene(); //message "All Cutscene Triggers Are in the Gamescreen
           
-            if (type == (int)FightSceneType.Meditation || type == (int)FightSceneType.ArcadeMeditation)
+            if (type == (int)FightSceneType.Meditation || type == (int)FightSceneType.WaitingRoom1)
             {
                 foreach (Player p in players) p.StartMeditating();
             }

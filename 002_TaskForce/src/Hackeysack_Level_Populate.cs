@@ -48,25 +48,25 @@ namespace TaskForce
             fightscene.BackgroundImages.Add(bimg);
 
             // 0
-            fightscene.AddObject(new Vector2(0 + 177 * 0 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.door);
+            fightscene.AddObject(new Vector2(0 + 177 * 0 + 88.9f, 85.35f), (int)ObjectType.door);
 
             // 1
-            fightscene.AddObject(new Vector2(0 + 177 * 1 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.door);
+            fightscene.AddObject(new Vector2(0 + 177 * 1 + 88.9f, 85.35f), (int)ObjectType.door);
             // 2
-            fightscene.AddObject(new Vector2(0 + 177 * 2 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.door);
+            fightscene.AddObject(new Vector2(0 + 177 * 2 + 88.9f, 85.35f), (int)ObjectType.door);
             // 3
-            fightscene.AddObject(new Vector2(0 + 177 * 3 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.door);
+            fightscene.AddObject(new Vector2(0 + 177 * 3 + 88.9f, 85.35f), (int)ObjectType.door);
 
-            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 4 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.minimartdoor, 8, 0);
+            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 4 + 88.9f, 85.35f), (int)ObjectType.minimartdoor, 8, 0);
 
             // 4
-            fightscene.AddObject(new Vector2(0 + 177 * 5 + 10 + 88.9f, 85.349f), (int)ObjectData.ObjectEnum.lockeddoor);
+            fightscene.AddObject(new Vector2(0 + 177 * 5 + 10 + 88.9f, 85.349f), (int)ObjectType.lockeddoor);
             // opens door to encino middle
-            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 5 + 10 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.oldencinodoor, 62, 0);
+            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 5 + 10 + 88.9f, 85.35f), (int)ObjectType.oldencinodoor, 62, 0);
             // 5
-            fightscene.AddObject(new Vector2(0 + 177 * 6 + 10 + 88.9f, 85.349f), (int)ObjectData.ObjectEnum.lockeddoor);
+            fightscene.AddObject(new Vector2(0 + 177 * 6 + 10 + 88.9f, 85.349f), (int)ObjectType.lockeddoor);
             // opens door to encino end
-            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 6 + 10 + 88.9f, 85.35f), (int)ObjectData.ObjectEnum.oldencinodoor, 61, 0);
+            fightscene.AddDoorToNewLevel(new Vector2(0 + 177 * 6 + 10 + 88.9f, 85.35f), (int)ObjectType.oldencinodoor, 61, 0);
 
             // Sidewalk
             float w = 0;
@@ -101,24 +101,24 @@ namespace TaskForce
                 while (y < 200)
                 {
                     int rnd = rand.Next(20) + 1;
-                    fightscene.AddObject(new Vector2(x - 100, 123), (int)ObjectData.ObjectEnum.blanket);
-                    fightscene.AddObject(new Vector2(x - 120 + rnd, 125), (int)ObjectData.ObjectEnum.electricfan);
-                    fightscene.AddObject(new Vector2(x - 70, 127), (int)ObjectData.ObjectEnum.sink);
-                    fightscene.AddObject(new Vector2(x + 95, 125), (int)ObjectData.ObjectEnum.sleepingbum2);
-                    fightscene.AddObject(new Vector2(x + 118, 121), (int)ObjectData.ObjectEnum.blanket);
-                    fightscene.AddObject(new Vector2(x + 139, 128), (int)ObjectData.ObjectEnum.electricfan);
+                    fightscene.AddObject(new Vector2(x - 100, 123), (int)ObjectType.blanket);
+                    fightscene.AddObject(new Vector2(x - 120 + rnd, 125), (int)ObjectType.electricfan);
+                    fightscene.AddObject(new Vector2(x - 70, 127), (int)ObjectType.sink);
+                    fightscene.AddObject(new Vector2(x + 95, 125), (int)ObjectType.sleepingbum2);
+                    fightscene.AddObject(new Vector2(x + 118, 121), (int)ObjectType.blanket);
+                    fightscene.AddObject(new Vector2(x + 139, 128), (int)ObjectType.electricfan);
                     y += 100;
                 }
                 x += 400;
             }
 
             // Parking Meters
-            fightscene.AddObject(new Vector2(350, 95), (int)ObjectData.ObjectEnum.parkingmeter);
-            fightscene.AddObject(new Vector2(527, 95), (int)ObjectData.ObjectEnum.parkingmeter);
-            fightscene.AddObject(new Vector2(704, 95), (int)ObjectData.ObjectEnum.parkingmeter);
+            fightscene.AddObject(new Vector2(350, 95), (int)ObjectType.parkingmeter);
+            fightscene.AddObject(new Vector2(527, 95), (int)ObjectType.parkingmeter);
+            fightscene.AddObject(new Vector2(704, 95), (int)ObjectType.parkingmeter);
 
             // Flowers
-            fightscene.AddObject(new Vector2(450, 80), (int)ObjectData.ObjectEnum.planterBoxRose);
+            fightscene.AddObject(new Vector2(450, 80), (int)ObjectType.planterBoxRose);
 
 
             // Boundaries
@@ -134,14 +134,14 @@ namespace TaskForce
 
             // Harold Person
             Person person = new Person(level, fightscene, new Vector2(0 + 60 + 207, 82),
-                (int)PersonData.PersonType.Harold, 0 + 199 + 200, false, PersonState.waitforrange);
+                (int)PersonType.Harold, 0 + 199 + 200, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WhichDoor = fightscene.Objects[1];
             person.WaitForWhatRange = 100;
             fightscene.Persons.Add(person);
 
             person = new Person(level, fightscene, new Vector2(0 + 207 * 3, 82),
-                (int)PersonData.PersonType.Harold, 0 + 349 + 300, false, PersonState.waitforrange);
+                (int)PersonType.Harold, 0 + 349 + 300, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WhichDoor = fightscene.Objects[3];
             person.WaitForWhatRange = 100;
@@ -152,62 +152,62 @@ namespace TaskForce
 
             // 0
             person = new Person(level, fightscene, new Vector2(400, fightscene.Boundaries[0].y + 25),
-               (int)PersonData.PersonType.Harold, 399, false);
+               (int)PersonType.Harold, 399, false);
             fightscene.Persons.Add(person);
             person = new Person(level, fightscene, new Vector2(450, fightscene.Boundaries[0].y + 30),
-                (int)PersonData.PersonType.BigDude, 399, false);
+                (int)PersonType.BigDude, 399, false);
             fightscene.Persons.Add(person);
             // 0
             person = new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 55),
-                (int)PersonData.PersonType.BigGuy, 399, false);
+                (int)PersonType.BigGuy, 399, false);
             fightscene.Persons.Add(person);
 
             // 1
             person = new Person(level, fightscene, new Vector2(680, fightscene.Boundaries[0].y + 30),
-                (int)PersonData.PersonType.BigDude, (0 + 200) * 2 + 249, false, PersonState.waitforrange);
+                (int)PersonType.BigDude, (0 + 200) * 2 + 249, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             // 1
             person = new Person(level, fightscene, new Vector2(600, fightscene.Boundaries[0].y + 45),
-                (int)PersonData.PersonType.BigGuy, 699, false);
+                (int)PersonType.BigGuy, 699, false);
             fightscene.Persons.Add(person);
 
             // 2
             person = new Person(level, fightscene, new Vector2(670, fightscene.Boundaries[0].y + 45),
-                (int)PersonData.PersonType.Harold, 699, false, PersonState.waitforrange);
+                (int)PersonType.Harold, 699, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             person = new Person(level, fightscene, new Vector2(680, fightscene.Boundaries[0].y + 10),
-                (int)PersonData.PersonType.Harold, (0 + 200) * 2 + 249, false, PersonState.waitforrange);
+                (int)PersonType.Harold, (0 + 200) * 2 + 249, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
             person = new Person(level, fightscene, new Vector2(625, fightscene.Boundaries[0].y + 45),
-                (int)PersonData.PersonType.Harold, 699, false);
+                (int)PersonType.Harold, 699, false);
             fightscene.Persons.Add(person);
 
 
             // 3
             person = new Person(level, fightscene, new Vector2(800, fightscene.Boundaries[0].y + 25),
-                (int)PersonData.PersonType.Crackhead, 999, false);
+                (int)PersonType.Crackhead, 999, false);
             fightscene.Persons.Add(person);
             person = new Person(level, fightscene, new Vector2(850, fightscene.Boundaries[0].y + 30),
-                (int)PersonData.PersonType.BigGuy, 999, false);
+                (int)PersonType.BigGuy, 999, false);
             fightscene.Persons.Add(person);
             person = new Person(level, fightscene, new Vector2(885, fightscene.Boundaries[0].y + 45),
-                (int)PersonData.PersonType.Punk, 999, false, PersonState.waitforrange);
+                (int)PersonType.Punk, 999, false, PersonState.waitforrange);
             fightscene.Persons.Add(person);
 
             // 6 crackhead gang
             Person gangMember1 = new Person(level, fightscene, new Vector2(1370, fightscene.Boundaries[0].y + 25),
-                (int)PersonData.PersonType.Crackhead, 1199, false, PersonState.waitforrange);
+                (int)PersonType.Crackhead, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(gangMember1);
             Person gangMember2 = new Person(level, fightscene, new Vector2(1365, fightscene.Boundaries[0].y + 35),
-                (int)PersonData.PersonType.Crackhead, 1199, false, PersonState.waitforrange);
+                (int)PersonType.Crackhead, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(gangMember2);
             Person gangMember3 = new Person(level, fightscene, new Vector2(1375, fightscene.Boundaries[0].y + 45),
-                (int)PersonData.PersonType.Crackhead, 1199, false, PersonState.waitforrange);
+                (int)PersonType.Crackhead, 1199, false, PersonState.waitforrange);
             fightscene.Persons.Add(gangMember3);
 
             // Boss
             person = new Person(level, fightscene, new Vector2(1345, fightscene.Boundaries[0].y + 35),
-                (int)PersonData.PersonType.NappingHarold, 1000, true);
+                (int)PersonType.NappingHarold, 1000, true);
             fightscene.Persons.Add(person);
             fightscene.BossName = person.Name;
 
@@ -251,7 +251,7 @@ namespace TaskForce
 
             switch (fightscene.EntryPoint)
             {
-                case StreetBattle.Start:
+                case 0:
                     // Player Start
                     fightscene.Player1Start = new Vector2(50, fightscene.Boundaries[0].y + 50);
                     fightscene.Player2Start = new Vector2(50 + 10, fightscene.Boundaries[0].y + 50 + 15);
@@ -261,7 +261,7 @@ namespace TaskForce
                     fightscene.ProgressList = new int[] { 500, 700, 1000, 1500, 3000 };
                     fightscene.CutSceneTriggerList = new int[] { 1020, 9999 };
                     break;
-                case StreetBattle.End1:
+                case 1:
                     // Player Start
                     fightscene.Player1Start = new Vector2(945, fightscene.Boundaries[0].y + 10);
                     fightscene.Player2Start = new Vector2(945 + 10, fightscene.Boundaries[0].y + 10 + 15);
@@ -275,7 +275,7 @@ namespace TaskForce
                     fightscene.CutSceneTriggerList = new int[] { 1020, 9999 };
 
                     break;
-                case StreetBattle.End2:
+                case 2:
                     // Player Start
                     fightscene.Player1Start = new Vector2(1122, fightscene.Boundaries[0].y + 10);
                     fightscene.Player2Start = new Vector2(1122 + 10, fightscene.Boundaries[0].y + 10 + 15);

@@ -104,8 +104,8 @@ namespace TaskForce
 
             Global.ScreenManager.SetMasterSoundVolume(1.0f);
 
-            if (fight.Type == SceneTypes.STREET && Global.playerglobals[0].LevelsBeaten[4] == 0) ReturnToMapAllowed = false;
-            if (fight.Type == SceneTypes.FINALBOSS) ReturnToMapAllowed = false;
+            if (fight.Type == (int)FightSceneType.WharfStreets && Global.playerglobals[0].LevelsBeaten[4] == 0) ReturnToMapAllowed = false;
+            if (fight.Type == (int)FightSceneType.FinalBattleFistPuncher) ReturnToMapAllowed = false;
 
             // Create our menu entries.
             TransitionOnTime = TimeSpan.FromSeconds(0.25);
@@ -136,7 +136,7 @@ namespace TaskForce
                 fires2.Add(f);
             }
 
-            if (Global.Difficulty == GameDifficulty.VeryEasy)
+            if (Global.Difficulty == (int)ScreenManager.Difficulty.BABY)
             {
                 bitstreamColor1 = Color.Lime;
                 bitstreamColor2 = Color.Green;
@@ -746,9 +746,9 @@ namespace TaskForce
             }
             else
            
-            if (FightSceneNum == SceneTypes.STREET)
+            if (FightSceneNum == (int)FightSceneType.WharfStreets)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     mm1 = "IF YOU CAN'T BEAT ";
                     mm2 = "MY WEAKEST MINIONS,";
@@ -760,9 +760,9 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.SUBWAYBOSS1)
+            if (FightSceneNum == (int)FightSceneType.WasteLine)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     mm1 = "DEFEATED BY A ";
                     mm2 = "LOWLIFE STREET THUG.";
@@ -788,9 +788,9 @@ namespace TaskForce
                 ChooseRandomDojoText();
             }
             else
-            if (FightSceneNum == SceneTypes.STREET)
+            if (FightSceneNum == (int)FightSceneType.WharfStreets)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "USE ROLL ESCAPES TO ";
                     dm2 = "AVOID HIS POWERFUL ";
@@ -804,9 +804,9 @@ namespace TaskForce
                 }
             }
             else
-            if ( FightSceneNum == SceneTypes.SUBWAYBOSS1)
+            if ( FightSceneNum == (int)FightSceneType.WasteLine)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "ATTACK QUICKLY ";
                     dm2 = "AND THEN RETREAT ";
@@ -820,9 +820,9 @@ namespace TaskForce
                 }
             }
             else
-            if ( FightSceneNum == SceneTypes.MOTORCYCLEBOSS)
+            if ( FightSceneNum == (int)FightSceneType.KingStreet)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "DASHING SPECIAL ATTACKS ";
                     dm2 = "ARE POWERFUL WEAPONS ";
@@ -836,16 +836,16 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.NINJABOSS)
+            if (FightSceneNum == (int)FightSceneType.GolfCourse)
             {
                     dm1 = "USE GRAB ATTACKS ";
                     dm2 = "TO THWART A NINJA'S ";
                     dm3 = "POWERFUL DEFENSE.";
             }
             else
-            if ( FightSceneNum == SceneTypes.CHIMPWOPENTBOSS)
+            if ( FightSceneNum == (int)FightSceneType.CHIMPWOPENTBOSS)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "LARGE BOSSES WILL GRAB";
                     dm2 = "YOU FROM THE AIR IF ";
@@ -857,9 +857,9 @@ namespace TaskForce
                 }
             }
             else
-            if ( FightSceneNum == SceneTypes.CATBOSS)
+            if ( FightSceneNum == (int)FightSceneType.CATBOSS)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "KEEP YOUR DISTANCE ";
                     dm2 = "TO AVOID THE DEADLY ";
@@ -871,9 +871,9 @@ namespace TaskForce
                 }
             }
             else
-                if (FightSceneNum == SceneTypes.PIRATEBOSS)
+                if (FightSceneNum == (int)FightSceneType.LostPier)
                 {
-                    if (EntryPoint == EntryPoints.BOSS)
+                    if (EntryPoint == (int)EntryPoints.BOSS)
                     {
                         if (random1 < 25)
                         {
@@ -910,9 +910,9 @@ namespace TaskForce
                     }
                 }
                 else
-                    if ( FightSceneNum == SceneTypes.CHARGERBOSS)
+                    if ( FightSceneNum == (int)FightSceneType.LuxuryYacht)
                     {
-                        if (EntryPoint == EntryPoints.BOSS)
+                        if (EntryPoint == (int)EntryPoints.BOSS)
                         {
                             if (random1 < 25)
                             {
@@ -949,9 +949,9 @@ namespace TaskForce
                         }
                     }
                     else
-            if (FightSceneNum == SceneTypes.EXSTRIPPERBOSS)
+            if (FightSceneNum == (int)FightSceneType.CultCatacombFountainEntrance)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 40)
                     {
@@ -970,9 +970,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.CULTISTBOSS)
+            if (FightSceneNum == (int)FightSceneType.PollutionLine)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "YOU'RE SO CLOSE.";
                     dm2 = "BE AGGRESSIVE, DON'T ";
@@ -1010,9 +1010,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.LAPDBOSS)
+            if (FightSceneNum == (int)FightSceneType.AccidentLine)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "YOU'RE SO CLOSE.";
                     dm2 = "BE PATIENT, WAIT ";
@@ -1050,9 +1050,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.GARDENBOSS)
+            if (FightSceneNum == (int)FightSceneType.Orchard)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "YOU'RE ALMOST THERE.";
                     dm2 = "STAY BETWEEN THE BOSS ";
@@ -1091,9 +1091,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.LIGHTFEETBOSS)
+            if (FightSceneNum == (int)FightSceneType.GridLineOutageLine)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     dm1 = "REMEMBER WHAT I ";
                     dm2 = "TAUGHT YOU. LET YOUR ";
@@ -1124,9 +1124,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.CULTVANBOSS)
+            if (FightSceneNum == (int)FightSceneType.SixthStreetOverpass)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 25)
                     {
@@ -1189,9 +1189,9 @@ namespace TaskForce
             }
             else
                 
-            if (FightSceneNum == SceneTypes.BOXINGBOSS)
+            if (FightSceneNum == (int)FightSceneType.WrestlingRing)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     ChooseRandomDojoText();
                 }
@@ -1213,9 +1213,9 @@ namespace TaskForce
 
             }
             else
-            if (FightSceneNum == SceneTypes.FREIGHTBOSS)
+            if (FightSceneNum == (int)FightSceneType.TrainRooftop)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 25)
                     {
@@ -1243,9 +1243,9 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.FIRE_1)
+            if (FightSceneNum == (int)FightSceneType.BurningBuildingRooftop)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 50)
                     {
@@ -1266,9 +1266,9 @@ namespace TaskForce
                 }
             }
             else 
-            if (FightSceneNum == SceneTypes.HAZMATLABBOSS)
+            if (FightSceneNum == (int)FightSceneType.SerpentBossLevel)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 25)
                     {
@@ -1321,9 +1321,9 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.ELEVATORBOSS)
+            if (FightSceneNum == (int)FightSceneType.Lab)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     ChooseRandomDojoText();
                 }
@@ -1351,9 +1351,9 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.MECHAOSAURUSBOSS)
+            if (FightSceneNum == (int)FightSceneType.ControlRoomLevelRobots)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 25)
                     {
@@ -1413,9 +1413,9 @@ namespace TaskForce
                 }
             }
             else
-            if (FightSceneNum == SceneTypes.BOXING)
+            if (FightSceneNum == (int)FightSceneType.BOXING)
             {
-                if (EntryPoint == EntryPoints.BOSS)
+                if (EntryPoint == (int)EntryPoints.BOSS)
                 {
                     if (random1 < 20)
                     {
@@ -1489,9 +1489,9 @@ namespace TaskForce
                     }
                 }
                 else
-                if (FightSceneNum == SceneTypes.HELIARMADA)
+                if (FightSceneNum == (int)FightSceneType.RadarIsland)
                 {
-                    if (EntryPoint == EntryPoints.BOSS)
+                    if (EntryPoint == (int)EntryPoints.BOSS)
                     {
                         if (random1 < 20)
                         {
@@ -1565,9 +1565,9 @@ namespace TaskForce
                     }
                 }
                 else
-                    if (FightSceneNum == SceneTypes.LANDMINES)
+                    if (FightSceneNum == (int)FightSceneType.MineFieldIntro)
                 {
-                    if (EntryPoint == EntryPoints.BOSS)
+                    if (EntryPoint == (int)EntryPoints.BOSS)
                     {
                         if (random1 < 20)
                         {
@@ -1641,9 +1641,9 @@ namespace TaskForce
                     }
             }
             else
-                    if (FightSceneNum == SceneTypes.JAPAN)
+                    if (FightSceneNum == (int)FightSceneType.JAPAN)
                 {
-                    if (EntryPoint == EntryPoints.BOSS)
+                    if (EntryPoint == (int)EntryPoints.BOSS)
                     {
                         if (random1 < 20)
                         {
@@ -1703,7 +1703,7 @@ namespace TaskForce
                         }
             }
             else
-            if (FightSceneNum == SceneTypes.ROLLINGBOUNCERBOSS || FightSceneNum == SceneTypes.TRUCKBOSS2 || FightSceneNum == SceneTypes.TRUCK3 || FightSceneNum == SceneTypes.TRUCK4)
+            if (FightSceneNum == (int)FightSceneType.PopcornTruck || FightSceneNum == (int)FightSceneType.SodaPopTruck || FightSceneNum == (int)FightSceneType.DracogenKFCTruck || FightSceneNum == (int)FightSceneType.BurgerTruck)
             {
                if (random1 < 25)
                 {
@@ -1809,7 +1809,7 @@ namespace TaskForce
             Color textcolor = Color.Yellow;
             int textoffset = 0;
             int spacesize = 20;
-            if (Global.Difficulty == GameDifficulty.VeryEasy) { textoffset = 84; spacesize = 84; textcolor = Color.Lime; }
+            if (Global.Difficulty == (int)ScreenManager.Difficulty.BABY) { textoffset = 84; spacesize = 84; textcolor = Color.Lime; }
             
 
             xoffset = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5);

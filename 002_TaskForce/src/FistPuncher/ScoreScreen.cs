@@ -1374,7 +1374,7 @@ namespace TaskForce
 
             if (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)TaskForceGuy] > 0)
                 perkpointshavebeenearned = true;
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)TaskForceGuy, (int)Global.playerCharacterAttributes.kLEVEL] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)TaskForceGuy, (int)PlayerAttributeType.Level] > 0)
                 levelupshavebeenearned = true;
 
 

@@ -150,16 +150,16 @@ namespace TaskForce
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        Global.playerglobals[i].LevelsBeaten[(int)MissionIndexes.CHECK_PHONE] = 1;
-                        Global.playerglobals[i].LevelsBeaten[(int)Global.MyGoToTheCityIndex] = 1;
-                        Global.playerglobals[i].LevelsBeaten[(int)LevelIndex.O_GRADY_JOINS_AND_HE_SHOOTS] = 1;
-                        Global.playerglobals[i].LevelsBeaten[(int)LevelIndex.DIALECTIC_PHASE1_JP] = 1;
-                        Global.playerglobals[i].LevelsBeaten[(int)LevelIndex.DOJO_MY_START] = 1;
+                        Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.Meditation] = 1;
+                        Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.WharfStreets] = 1;
+                        Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.OGradyChild] = 1;
+                        Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.Cemetery] = 1;
+                        Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.EmptyDojo] = 1;
                     }
                 }
                 else
                 { 
-                    Global.playerglobals[0].LevelsBeaten[(int)LevelIndex.DOJO_MY_START] = 1; 
+                    Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.EmptyDojo] = 1; 
                 }
                 Global.CurrentGameMode = GameMode.CAMPAIGN;
 
@@ -175,21 +175,21 @@ namespace TaskForce
                 // Load custom characters 
                 pindex = PlayerIndex.One;
                 // or maybe they're not custom at all... automatically go to character select screen.
-                Global.playercharacter[0] = Global.playerglobals[0].GameConditions[(int)WhichMeleeSpecial.tagNewChar];
-                Global.playercharacter[1] = Global.playerglobals[1].GameConditions[(int)WhichMeleeSpecial.tagNewChar];
-                Global.playercharacter[2] = Global.playerglobals[2].GameConditions[(int)WhichMeleeSpecial.tagNewChar];
-                Global.playercharacter[3] = Global.playerglobals[3].GameConditions[(int)WhichMeleeSpecial.tagNewChar];
+                Global.playercharacter[0] = Global.playerglobals[0].GameConditions[(int)GameCondition.tagNewChar];
+                Global.playercharacter[1] = Global.playerglobals[1].GameConditions[(int)GameCondition.tagNewChar];
+                Global.playercharacter[2] = Global.playerglobals[2].GameConditions[(int)GameCondition.tagNewChar];
+                Global.playercharacter[3] = Global.playerglobals[3].GameConditions[(int)GameCondition.tagNewChar];
                 //integrity check:
                 if (Global.playerglobals[0].CharactersUnlocked[Global.playercharacter[0]] == 0) { Global.playercharacter[0] = 0; }
                 if (Global.playerglobals[1].CharactersUnlocked[Global.playercharacter[1]] == 0) { Global.playercharacter[1] = 1; }
                 if (Global.playerglobals[2].CharactersUnlocked[Global.playercharacter[2]] == 0) { Global.playercharacter[2] = 2; }
                 if (Global.playerglobals[3].CharactersUnlocked[Global.playercharacter[3]] == 0) { Global.playercharacter[3] = 3; }
 
-                if (Global.playerglobals[(int)pindex].LevelsBeaten[(int)MissionIndexes.CHECK_PHONE] == 1)
+                if (Global.playerglobals[(int)pindex].LevelsBeaten[(int)FightSceneType.Meditation] == 1)
                 {
-                    if (Global.playerglobals[(int)pindex].LevelsBeaten[(int)Global.MyGoToTheCityIndex] == 1)
+                    if (Global.playerglobals[(int)pindex].LevelsBeaten[(int)FightSceneType.WharfStreets] == 1)
                     {
-                        LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(false, FightSceneType.MediationIntro)); 
+                        LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(false, FightSceneType.Meditation)); 
                     }
                     else 
                     { 
@@ -274,15 +274,15 @@ namespace TaskForce
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    Global.playerglobals[i].LevelsBeaten[(int)MissionIndexes.CHECK_PHONE] = 1;
-                    Global.playerglobals[i].LevelsBeaten[(int)Global.MyGoToTheCityIndex] = 1;
-                    Global.playerglobals[i].LevelsBeaten[(int)LevelIndex.O_GRADY_JOINS_AND_HE_SHOOTS] = 1;
-                    Global.playerglobals[i].LevelsBeaten[(int)LevelIndex.DIALECTIC_PHASE1_JP] = 1;
+                    Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.Meditation] = 1;
+                    Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.WharfStreets] = 1;
+                    Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.OGradyChild] = 1;
+                    Global.playerglobals[i].LevelsBeaten[(int)FightSceneType.Cemetery] = 1;
                 }
             }
             Global.CurrentGameMode = GameMode.CAMPAIGN;
-            LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(true, FightSceneType.MediationIntro));
-            Global.ScreenManager.StartCutSceneAnimation(pindex, (int)MissionIndexes.DOJOMASTER_INTRO, false); //false = unless already played
+            LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(true, FightSceneType.Meditation));
+            Global.ScreenManager.StartCutSceneAnimation(pindex, (int)CutSceneAnimationType.DOJOMASTER_INTRO, false); //false = unless already played
             ScreenManager.AddScreen(new CharacterSelectScreen(), pindex);
         }
 
@@ -297,7 +297,7 @@ namespace TaskForce
             Global.playercharacter[3] = 2;
             Global.CurrentGameMode = GameMode.CAMPAIGN;
             Global.LoadProgress();
-            LoadingScreen.Load(ScreenManager, true, e.PlayerIndex, new GameplayScreen(false, FightSceneType.MediationIntro));
+            LoadingScreen.Load(ScreenManager, true, e.PlayerIndex, new GameplayScreen(false, FightSceneType.Meditation));
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace TaskForce
             if(skippable)
                 MenuEntries.Add(SkipMenuEntry);
 
-            Global.playerglobals[0].GameConditions[(int)GlobalEventCondition.AccessedVillageAfterShrink] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.AccessedVillageAfterShrink] = 1;
 
             Global.FillRandom();
 
@@ -420,9 +420,9 @@ namespace TaskForce
             Vector2 buildingspritesheetpos = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + (buildingspritesheetvalue / 2) + 50 - viewport.Width + xscrolloffset, ((int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.5) + (buildingspritesheetvalue) + 100));
             Vector2 buildingspritesheetpos2 = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + (buildingspritesheetvalue / 2) + 50 + xscrolloffset, ((int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.5) + (buildingspritesheetvalue) + 80));
             //chop chop hanging crouching
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ObjectsSpritesheetRow.GlobalInterface], buildingspritesheetpos2 - new Vector2(40, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ObjectsSpritesheetRow.GlobalInterface], buildingspritesheetpos2 - new Vector2(40 + 80, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[(int)ObjectsSpritesheetRow.GlobalInterface], buildingspritesheetpos2 - new Vector2(40 + 160, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], buildingspritesheetpos2 - new Vector2(40, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], buildingspritesheetpos2 - new Vector2(40 + 80, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], buildingspritesheetpos2 - new Vector2(40 + 160, 70), new Rectangle(473, 1388, 19, 27), Color.White, 0, new Vector2(9, 27), 4, SpriteEffects.None, 1f);
             //hideout
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, buildingspritesheetpos2 + new Vector2(650, -350), new Rectangle(1171, 983, 96, 23), Color.White, 0, new Vector2(48, 23), 4, SpriteEffects.None, 1f);
             //text

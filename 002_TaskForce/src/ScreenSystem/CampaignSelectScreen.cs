@@ -125,7 +125,7 @@ namespace TaskForce
             }
 
             Global.CurrentGameMode = GameMode.CAMPAIGN;
-            LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(true, FightSceneType.MediationIntro));
+            LoadingScreen.Load(ScreenManager, true, pindex, new GameplayScreen(true, FightSceneType.Meditation));
             Global.ScreenManager.StartCutSceneAnimation(pindex, 11, false);
 
     		ScreenManager.AddScreen(new CharacterSelectScreen(), pindex);

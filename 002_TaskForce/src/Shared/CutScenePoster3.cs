@@ -61,7 +61,7 @@ namespace TaskForce
 
             if (!gps1.IsConnected && !gps2.IsConnected && !gps3.IsConnected && !gps4.IsConnected) KeyBoardOnly = true;
 
-            Global.playerglobals[0].GameConditions[(int)GameConditionEnum.poster3viewed] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.poster3viewed] = 1;
             playerIndex = playerindex;
 
             string exitbutton = "EXIT";

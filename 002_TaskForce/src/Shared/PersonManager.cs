@@ -41,7 +41,7 @@ namespace TaskForce
             this.fightscene = fightscene;
             this.level = level;
 
-            if (fightscene.Type == FightSceneType.dojo_new)
+            if (fightscene.Type == (int)FightSceneType.GolfCourse)
             {
                 timer1IsActive = true;
             }
@@ -68,7 +68,7 @@ namespace TaskForce
         {
             timer1 = 1.0f;
 
-            if (fightscene.Type == FightSceneType.dojo_new)
+            if (fightscene.Type == (int)FightSceneType.GolfCourse)
             {
                 if (!sniping)
                 {

@@ -413,7 +413,7 @@ namespace TaskForce
             { ReleaseFlame(); return; }
 
             sprite.FrameIndexReset = false;
-            if (heldobject.Type != (int)WeaponItemType.milkcannon)
+            if (heldobject.Type != (int)ObjectType.milkcannon)
             {
                 if (FacingLeft)
                     fightscene.reuseProjectileFromPool(heldobject.ShootsThisBullet, position - new Vector2(5, 22), new Vector2(-275, 0), false, null, 0, 0, 0);
@@ -434,7 +434,7 @@ namespace TaskForce
                 if (currentshotheight == 6) currentshotheight = 0;
             }
             fightscene.StartVibrationAllPlayers(250, .5f, .5f);
-            if (heldobject.Type == (int)WeaponItemType.lucite)
+            if (heldobject.Type == (int)ObjectType.lucite)
                 Global.ScreenManager.PlaySound(Global.ScreenManager.lucitesound, 0.25f * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
             else Global.ScreenManager.PlaySound(Global.ScreenManager.shootsounds[0], 0.25f * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
             currentshotnumber++;

@@ -12,7 +12,7 @@ namespace TaskForce
     {
         public void TestProgress()
         {
-            if (type == (int)FightSceneType.DownBronk)
+            if (type == (int)FightSceneType.WrestlingRing)
             {
                 if (kills == 4)
                 {
@@ -119,7 +119,7 @@ namespace TaskForce
                     persons[3].DropIntoRing();
                 }
             }
-            if (type == (int)FightSceneType.Traitor)
+            if (type == (int)FightSceneType.WrestlingTemple)
             {
                 if (kills + conversions == 3)
                 {
@@ -149,7 +149,7 @@ namespace TaskForce
                     persons[8].NeverShowLifeBar = false;
                 }
             }
-            if (type == (int)FightSceneType.CowboyEating)
+            if (type == (int)FightSceneType.PopcornTruck)
             {
                 if (kills + conversions == 1)
                 {
@@ -179,7 +179,7 @@ namespace TaskForce
                 }
 
             }
-            if (type == (int)FightSceneType.HaciendaMorning)
+            if (type == (int)FightSceneType.SodaPopTruck)
             {
                 if (kills + conversions == 3)
                 {
@@ -201,7 +201,7 @@ namespace TaskForce
                 }
 
             }
-            if (type == (int)FightSceneType.HaciendaLunchTime)
+            if (type == (int)FightSceneType.DracogenKFCTruck)
             {
                 if (kills + conversions == 3)
                 {
@@ -223,7 +223,7 @@ namespace TaskForce
                 }
 
             }
-            if (type == (int)FightSceneType.HaciendaLifeIsGrand)
+            if (type == (int)FightSceneType.BurgerTruck)
             {
                 if (kills + conversions == 3)
                 {
@@ -250,7 +250,7 @@ namespace TaskForce
                     persons[17].JumpOntoTruck();
                 }
             }
-            if (type == (int)FightSceneType.Fishing)
+            if (type == (int)FightSceneType.LuxuryYacht)
             {
                 if (EntryPoint == -1)
                 {
@@ -296,7 +296,7 @@ namespace TaskForce
                 }
 
             }
-            if (type == (int)FightSceneType.Mud)
+            if (type == (int)FightSceneType.RadarIsland)
             {
                 if (kills == 51)
                 {
@@ -316,7 +316,7 @@ namespace TaskForce
                     StartCutScene();
                 }
             }
-            if (type == (int)FightSceneType.BigGoddamnHug)
+            if (type == (int)FightSceneType.KingStreet)
             {
                 if (kills == 2)
                 {
@@ -361,7 +361,7 @@ namespace TaskForce
                     persons[26].WakeUp(PersonState.ridingmotorcycle, 20);
                 }
             }
-            if (type == (int)FightSceneType.Bombardo)
+            if (type == (int)FightSceneType.BikerBar)
             {
                 if (kills == 2)
                 {
@@ -469,7 +469,7 @@ namespace TaskForce
                     {
                         p.TestProgress(progresslinegoal);
                     }
-                    if (type == (int)FightSceneType.Cannons)
+                    if (type == (int)FightSceneType.Airport)
                     {
                         if (progresslinegoal == 600)
                         {
@@ -539,7 +539,7 @@ namespace TaskForce
             for (int i = 0; i < howmany; i++)
             {
                 float placement = Players[LivePlayers[0]].Position.X + (50 - GetRandom());
-                if (type == (int)FightSceneType.ShadowKhan)
+                if (type == (int)FightSceneType.CryptBossRoom2Shadow)
                 {
                     if (placement > 1400)
                     {
@@ -568,7 +568,7 @@ namespace TaskForce
         }
         public void CallRingOfFire(Vector2 center)
         {
-            if (!(type==(int)FightSceneType.Cannons))
+            if (!(type==(int)FightSceneType.Airport))
             {
                 if (center.Y > 100 && center.X > 70 && center.X < 250)
                 {
@@ -657,7 +657,7 @@ namespace TaskForce
         public void PlayerThrewFirstBlow()
         {
             playerthrewfirstpunch = true;
-            if (type == (int)FightSceneType.CainsMarker)
+            if (type == (int)FightSceneType.PeaceParade)
                 Global.GameConditions[0] = 1;
         }
 
@@ -699,7 +699,7 @@ namespace TaskForce
             Global.LevelsBeat++;
             completeTime = timetofadeout;
             permanentlycompleted = true;
-            if (type != (int)FightSceneType.BigGoddamnHug && type != (int)FightSceneType.Bombardo && type != (int)FightSceneType.BattleForFistpunch)
+            if (type != (int)FightSceneType.KingStreet && type != (int)FightSceneType.BikerBar && type != (int)FightSceneType.FinalBattleFistPuncher)
             {
                 foreach (Person p in persons)
                     if (p.IsAlive)
@@ -809,14 +809,14 @@ namespace TaskForce
                 if (p.IsAlive)
                     p.LevelComplete();
             }
-            if (Type == (int)FightSceneType.DownBronk)
+            if (Type == (int)FightSceneType.WrestlingRing)
             {
                 NextLevel = 96;
                 EntryPoint = 1;
                 StartFightSceneFadeOut(FadeOutCases.NextLevel);
             }
             //Continue with the level if player completed level 50
-            if (Type == (int)FightSceneType.Murphys)
+            if (Type == (int)FightSceneType.HelicopterInterior)
             {
                 Global.playerglobals[0].LevelsBeaten[50] = 1;
                 Global.LevelsBeat++;

@@ -52,7 +52,7 @@ namespace TaskForce
             }
             if (follows > 0) //gang members in action sequences
             {
-                if (type == Character.Zombie)
+                if (type == (int)PersonType.Zombie)
                     StartZombieAttack();
                 else
                     StartAttack();
@@ -82,7 +82,7 @@ namespace TaskForce
             {
                 if (snipetendancy > 0)
                     this.StartSnipe();
-                else if (type > Character.HardcoreBilly)
+                else if (type > (int)PersonType.HardcoreBilly)
                 {
                     if (chooseaction < 10)
                         StartCharge();
@@ -110,7 +110,7 @@ namespace TaskForce
             {
                 if (snipetendancy > 0)
                     this.StartSnipe();
-                else if (type > Character.HardcoreBilly)
+                else if (type > (int)PersonType.HardcoreBilly)
                 {
                     if (chooseaction < 10)
                         StartCharge();
@@ -141,7 +141,7 @@ namespace TaskForce
                     {
                         if (snipetendancy > 0)
                             this.StartSnipe();
-                        else if (type > Character.HardcoreBilly)
+                        else if (type > (int)PersonType.HardcoreBilly)
                         {
                             if (chooseaction < 10)
                                 StartCharge();
@@ -248,7 +248,7 @@ namespace TaskForce
 
         public void TargetFriend(Person newtarget)
         {
-            if (Type == Character.StripperJones) //Stripper jones may only target player
+            if (Type == (int)PersonType.StripperJones) //Stripper jones may only target player
                 return;
             CurrentTargetIsPlayer = false;
             CurrentPersonTarget = newtarget;
@@ -364,8 +364,8 @@ namespace TaskForce
             if (newstate == PersonState.flee)
             {
                 if (
-                    Type != Character.FarmHand
-                    || Global.GameConditions[Conditions.farm_event] != 0
+                    Type != (int)PersonType.FarmHand
+                    || Global.GameConditions[(int)GameCondition.farm_event] != 0
                     )
                 {
                     StartFlee(false);
@@ -403,7 +403,7 @@ namespace TaskForce
                 WakeUpCats();
             if (!isEnemy && newstate == PersonState.attack)
                 TargetEnemy();
-            if (type == Character.BorderCollie)
+            if (type == (int)PersonType.BorderCollie)
             {
                 fightscene.StartVibrationAllPlayers(750, 1f, 0f);
                 fightscene.Shake(7);
@@ -417,24 +417,24 @@ namespace TaskForce
                 }
                 this.GroundShakingStomp();
             }
-            if (type == Character.ProtestorMale || type == Character.ProtestorFemale)
+            if (type == (int)PersonType.Protester || type == (int)PersonType.ProtestorFemale)
             {
                 fightscene.PurgeDead();
             }
-            if (type == Character.Maggie && fightscene.Type == FightScenes.airfield)
+            if (type == (int)PersonType.Maggie && fightscene.Type == (int)FightSceneType.HelicopterInterior)
             {
                 foreach (Player p in fightscene.Players)
                     p.ReduceLifeAtAirfield();
             }
 
-            if (type == Character.Matilda)
+            if (type == (int)PersonType.Matilda)
             {
                 fightscene.PurgeDead();
                 foreach (TaskForce.Object o in fightscene.Objects)
                 {
                     if (o.IsDoor == true)
                         o.PlayerCanEnterDoor = false;
-                    if (o.Type == TaskForce.ObjectType.explosion)
+                    if (o.Type == (int)TaskForce.ObjectType.explosion)
                         o.Destroy = true;
                 }
             }
@@ -833,7 +833,7 @@ namespace TaskForce
         public void SwingBlunt()
         {
             sprite.PlayAnimation(level, fightAnimation, 24);
-            if (heldobject.Type == ObjectType.hammer)
+            if (heldobject.Type == (int)ObjectType.hammer)
                 AddDialog("CHOP!");
         }
 
@@ -877,7 +877,7 @@ namespace TaskForce
         {
             if (isHoldingObject)
                 return;
-            if (type == Character.Stabbers)
+            if (type == (int)PersonType.Stabbers)
             {
                 sprite.PlayAnimation(level, fightAnimation, 131);
                 AddDialog("DREAM");
@@ -960,11 +960,11 @@ namespace TaskForce
 
         public bool FlameAllowed()
         {
-            if (fightscene.Type == FightScenes.crossraods0 && !facingLeft && position.X > 1200f)
+            if (fightscene.Type == (int)FightSceneType.crossraods0 && !facingLeft && position.X > 1200f)
                 return false;
-            else if (fightscene.Type == FightScenes.airfield && !facingLeft && position.X > 1170f)
+            else if (fightscene.Type == (int)FightSceneType.HelicopterInterior && !facingLeft && position.X > 1170f)
                 return false;
-            else if (fightscene.Type == FightScenes.ponder && facingLeft && position.X < 350f)
+            else if (fightscene.Type == (int)FightSceneType.ponder && facingLeft && position.X < 350f)
                 return false;
             else
                 return true;
@@ -1148,7 +1148,7 @@ namespace TaskForce
             isAlive = false;
             isVaporized = true;
             isAlert = false;
-            if (fightscene.Type != FightScenes.olddump) //bodies exist in dumps, so no point leaving one
+            if (fightscene.Type != (int)FightSceneType.olddump) //bodies exist in dumps, so no point leaving one
                 fightscene.reuseObjectFromPool(ObjectType.bloodsplatter, this.Position, false, null);
 
             fightscene.TestProgress();

@@ -141,10 +141,10 @@ namespace TaskForce {
             fightscene.BossName = isthmusCult.Name;
 
             #region Tutorial Info
-            if (Global.playerisactive[0] == true && Global.playerglobals[0].Items[(int)GlobalItems.tutorialactive] > 0 ||
-                Global.playerisactive[1] == true && Global.playerglobals[1].Items[(int)GlobalItems.tutorialactive] > 0 ||
-                Global.playerisactive[2] == true && Global.playerglobals[2].Items[(int)GlobalItems.tutorialactive] > 0 ||
-                Global.playerisactive[3] == true && Global.playerglobals[3].Items[(int)GlobalItems.tutorialactive] > 0) {
+            if (Global.playerisactive[0] == true && Global.playerglobals[0].Items[(int)LootNames.Key] > 0 ||
+                Global.playerisactive[1] == true && Global.playerglobals[1].Items[(int)LootNames.Key] > 0 ||
+                Global.playerisactive[2] == true && Global.playerglobals[2].Items[(int)LootNames.Key] > 0 ||
+                Global.playerisactive[3] == true && Global.playerglobals[3].Items[(int)LootNames.Key] > 0) {
                 int tutorialposy = this.BottomOfHUDYPos();
 
                 fightscene.TutorialTriggerList = new int[] { 9, 0 };

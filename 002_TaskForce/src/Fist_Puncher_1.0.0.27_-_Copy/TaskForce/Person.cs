@@ -13,9 +13,9 @@ namespace TaskForce {
                 if (fightscene.GetRandom() < 25)
                 {
                     int b = fightscene.GetRandom();
-                    if (b < 33) fightscene.AddObject(position, ObjectType.Bullet, null, this);
-                    else if (b < 66) fightscene.AddObject(position, ObjectType.Grenade, null, this);
-                    else fightscene.AddObject(position, ObjectType.Cocktail, null, this);
+                    if (b < 33) fightscene.AddObject(position, (int)ObjectType.Bullet, null, this);
+                    else if (b < 66) fightscene.AddObject(position, (int)ObjectType.Grenade, null, this);
+                    else fightscene.AddObject(position, (int)ObjectType.Cocktail, null, this);
                     isHoldingObject = true;
                     idleanimation = 22;
                     walkanimation = 23;
@@ -63,9 +63,9 @@ namespace TaskForce {
             if (fightscene.GetRandom() < 25)
             {
                 int o = fightscene.GetRandom();
-                if (o < 33) fightscene.AddObject(position, ObjectType.Bullet, null, this);
-                else if (o < 66) fightscene.AddObject(position, ObjectType.Grenade, null, this);
-                else fightscene.AddObject(position, ObjectType.Cocktail, null, this);
+                if (o < 33) fightscene.AddObject(position, (int)ObjectType.Bullet, null, this);
+                else if (o < 66) fightscene.AddObject(position, (int)ObjectType.Grenade, null, this);
+                else fightscene.AddObject(position, (int)ObjectType.Cocktail, null, this);
                 isHoldingObject = true;
                 idleanimation = 22;
                 walkanimation = 23;
@@ -241,7 +241,7 @@ namespace TaskForce {
             loottype = 3;
             maxsenseTime = .5f;
             WalkSpeed = 50f;
-            fightscene.AddObject(position, ObjectType.RoundShield, null, this);
+            fightscene.AddObject(position, (int)ObjectType.RoundShield, null, this);
             isHoldingObject = true;
             idleanimation = 22;
             walkanimation = 23;
@@ -327,7 +327,7 @@ namespace TaskForce {
             loottype = 3;
             maxsenseTime = .5f;
             WalkSpeed = 50f;
-            fightscene.AddObject(position, ObjectType.RoundShield, null, this);
+            fightscene.AddObject(position, (int)ObjectType.RoundShield, null, this);
             isHoldingObject = true;
             idleanimation = 22;
             talkanimation = 22;
@@ -371,7 +371,7 @@ namespace TaskForce {
             loottype = 5;
             altbodyblack = true;
             altlegsblack = true;
-            fightscene.AddObject(position, ObjectType.Billboard1, null, this);           
+            fightscene.AddObject(position, (int)ObjectType.Billboard1, null, this);           
             isHoldingObject = true;
             idleanimation = 57;
             walkanimation = 58;
@@ -396,7 +396,7 @@ namespace TaskForce {
             loottype = 5;
             altbodyblack = true;
             altlegsblack = true;
-            fightscene.AddObject(position, ObjectType.Billboard2, null, this);
+            fightscene.AddObject(position, (int)ObjectType.Billboard2, null, this);
             isHoldingObject = true;
             idleanimation = 57;
             walkanimation = 58;
@@ -421,7 +421,7 @@ namespace TaskForce {
             loottype = 5;
             altbodyblack = true;
             altlegsblack = true;
-            fightscene.AddObject(position, ObjectType.Billboard3, null, this);
+            fightscene.AddObject(position, (int)ObjectType.Billboard3, null, this);
             isHoldingObject = true;
             idleanimation = 57;
             walkanimation = 58;

@@ -21,26 +21,26 @@ namespace TaskForce
             int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, 0];
             
 
-            if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.Normal || this.fightscene.Type == FightSceneType.TowerLevel)
+            if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.CAMPAIGN || this.fightscene.Type == (int)FightSceneType.TowerLevel)
             {
                 return;
             }
 
             float multiplier = 1.0f;
 
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.CharacterRingType] == (int)TFRingName.RingOfPower)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.CharacterRingType] == (int)TFRingName.RingOfPower)
             {
                 multiplier = 1.1f;
             }
 
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.Experience] += (int)((float)exp * multiplier);
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Experience] += (int)((float)exp * multiplier);
 
             if (currentlvl == 50)
             {
                 return;
             }
 
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.Experience] > experience_nextlevel)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Experience] > experience_nextlevel)
             {
                 LevelUp();
             }
@@ -120,26 +120,26 @@ namespace TaskForce
             int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, 0];
 
 
-            if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.Normal || this.fightscene.Type == FightSceneType.TowerLevel)
+            if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.CAMPAIGN || this.fightscene.Type == (int)FightSceneType.TowerLevel)
             {
                 return;
             }
 
             float multiplier = 1.0f;
 
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.CharacterRingType] == (int)TFRingName.RingOfPower)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.CharacterRingType] == (int)TFRingName.RingOfPower)
             {
                 multiplier = 1.1f;
             }
 
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.Experience] += (int)((float)exp * multiplier);
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Experience] += (int)((float)exp * multiplier);
 
             if (currentlvl == 50)
             {
                 return;
             }
 
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.Experience] > experience_nextlevel)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Experience] > experience_nextlevel)
             {
                 LevelUp();
             }
@@ -359,8 +359,8 @@ namespace TaskForce
         }
         public void LevelUp()
         {
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.CharacterLevel]++;
-            int currentlevel = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.CharacterLevel];
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Level]++;
+            int currentlevel = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Level];
 
             //the next level is calculated based on the currentlevel, so we arent calculating with current exp
             experience_nextlevel = experienceNeededForLevel(currentlevel + 1);
@@ -370,7 +370,7 @@ namespace TaskForce
                 Global.playerglobals[(int)logicalgamerindex].PerkPoints[(int)this.type]++;
             }
 
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)TFCharacterEquipmentType.AdditionalLives] += 2;
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.AdditionalLives] += 2;
 
             if (this.ragemodeon == false)
             {
@@ -727,9 +727,9 @@ namespace TaskForce
 
         public void ReduceLifeAtAirfield()
         {
-            if (Global.Difficulty == Difficulty.Easy || 
-                Global.Difficulty == Difficulty.Casual || 
-                Global.Difficulty == Difficulty.Godmode)
+            if (Global.Difficulty == (int)ScreenManager.Difficulty.BABY || 
+                Global.Difficulty == (int)ScreenManager.Difficulty.BABY || 
+                Global.Difficulty == (int)ScreenManager.Difficulty.DEBUG_EASY)
             {
                 return;
             }
@@ -826,7 +826,7 @@ namespace TaskForce
             int windex = 0;
             float windex2 = 0.0f;
 
-            if (this.fightscene.Type == FightSceneType.HighwayDash || this.fightscene.Type == FightSceneType.CemeteryDrive)
+            if (this.fightscene.Type == (int)FightSceneType.BikeChasePolice || this.fightscene.Type == (int)FightSceneType.BikeChaseOutLaw)
             {
                 windex2 = (float)this.fightscene.GetRandom();
 

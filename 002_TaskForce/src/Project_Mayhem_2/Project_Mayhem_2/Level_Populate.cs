@@ -164,12 +164,12 @@ namespace TaskForce
             
             newperson = new Person(level, fightscene, new Vector2(370,
                 fightscene.Boundaries[0].y + 20),
-                (int)PersonTypeEnum.Otis_Wrench_Armed, 599, false, PersonState.waitforrange);
+                (int)PersonType.Otis_Wrench_Armed, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(newperson);
 
             newperson = new Person(level, fightscene, new Vector2(370,
                 fightscene.Boundaries[0].y + 50),
-                (int)PersonTypeEnum.Otis_Wrench, 599, false, PersonState.waitforrange);
+                (int)PersonType.Otis_Wrench, 599, false, PersonState.waitforrange);
             fightscene.Persons.Add(newperson);
 
             AICharacter newaicharacter;

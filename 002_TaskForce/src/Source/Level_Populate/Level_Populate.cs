@@ -68,10 +68,10 @@ namespace TaskForce
             //PEOPLE
             Person p1, p2, p3, p7;
             //stage 1
-            p1 = new Person(level, fightscene, new Vector2(300f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.AMP_GUY, 379, false);
-            p2 = new Person(level, fightscene, new Vector2(350f, (fightscene.Boundaries[0].y + 10f)), MoveTemplates.AMP_GUY, 379, false);
-            p3 = new Person(level, fightscene, new Vector2(350f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.AMP_GUY, 379, false);
-            p7 = new Person(level, fightscene, new Vector2(340f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.AMP_GUY, 379, false);
+            p1 = new Person(level, fightscene, new Vector2(300f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.AnarchistWithCocktail, 379, false);
+            p2 = new Person(level, fightscene, new Vector2(350f, (fightscene.Boundaries[0].y + 10f)), (int)PersonType.AnarchistWithCocktail, 379, false);
+            p3 = new Person(level, fightscene, new Vector2(350f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.AnarchistWithCocktail, 379, false);
+            p7 = new Person(level, fightscene, new Vector2(340f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.AnarchistWithCocktail, 379, false);
             fightscene.Persons.Add(p7);
             fightscene.Persons.Add(p1);
             fightscene.Persons.Add(p2);
@@ -79,16 +79,16 @@ namespace TaskForce
            
             
             //stage2
-            p1 = new Person(level, fightscene, new Vector2(500f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.AMP_GUY, 549, false);
-            p2 = new Person(level, fightscene, new Vector2(530f, (fightscene.Boundaries[0].y + 10f)), MoveTemplates.AMP_GUY, 549, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(530f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.AMP_GUY, 549, false);
+            p1 = new Person(level, fightscene, new Vector2(500f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.AnarchistWithCocktail, 549, false);
+            p2 = new Person(level, fightscene, new Vector2(530f, (fightscene.Boundaries[0].y + 10f)), (int)PersonType.AnarchistWithCocktail, 549, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(530f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.AnarchistWithCocktail, 549, false);
             fightscene.Persons.Add(p1);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
             //stage3
-            p1 = new Person(level, fightscene, new Vector2(900f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.THUG, 999, false);
-            p2 = new Person(level, fightscene, new Vector2(950f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.THUG, 999, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(950f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.THUG, 999, false, PersonState.waitforrange);
+            p1 = new Person(level, fightscene, new Vector2(900f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.Thug, 999, false);
+            p2 = new Person(level, fightscene, new Vector2(950f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.Thug, 999, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(950f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Thug, 999, false, PersonState.waitforrange);
             fightscene.Persons.Add(p1);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
@@ -96,20 +96,20 @@ namespace TaskForce
            
 
             //stage4
-            p1 = new Person(level, fightscene, new Vector2(1200f, (fightscene.Boundaries[0].y + 55)), MoveTemplates.AMP_GUY, 1299, false);
-            p2 = new Person(level, fightscene, new Vector2(1250, (fightscene.Boundaries[0].y + 30)), MoveTemplates.AMP_GUY, 1299, false);
-            p3 = new Person(level, fightscene, new Vector2(1225, (fightscene.Boundaries[0].y + 15)), MoveTemplates.AMP_GUY, 1299, false);
+            p1 = new Person(level, fightscene, new Vector2(1200f, (fightscene.Boundaries[0].y + 55)), (int)PersonType.AnarchistWithCocktail, 1299, false);
+            p2 = new Person(level, fightscene, new Vector2(1250, (fightscene.Boundaries[0].y + 30)), (int)PersonType.AnarchistWithCocktail, 1299, false);
+            p3 = new Person(level, fightscene, new Vector2(1225, (fightscene.Boundaries[0].y + 15)), (int)PersonType.AnarchistWithCocktail, 1299, false);
             fightscene.Persons.Add(p1);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
 
             //stage5            
-            Person boss = new Person(level, fightscene, new Vector2(1450f, 115f), MoveTemplates.BIG_BOSS, 1499, true);
+            Person boss = new Person(level, fightscene, new Vector2(1450f, 115f), (int)PersonType.GiantAnarchist, 1499, true);
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
-            p1 = new Person(level, fightscene, new Vector2(1485, (fightscene.Boundaries[0].y + 55)), MoveTemplates.AMP_GUY, 1499, false, PersonState.waitforrange);
-            p2 = new Person(level, fightscene, new Vector2(1480, (fightscene.Boundaries[0].y + 30)), MoveTemplates.AMP_GUY, 1499, false, PersonState.waitforrange);
-            p3 = new Person(level, fightscene, new Vector2(1485, (fightscene.Boundaries[0].y + 15)), MoveTemplates.AMP_GUY, 1499, false, PersonState.waitforrange);
+            p1 = new Person(level, fightscene, new Vector2(1485, (fightscene.Boundaries[0].y + 55)), (int)PersonType.AnarchistWithCocktail, 1499, false, PersonState.waitforrange);
+            p2 = new Person(level, fightscene, new Vector2(1480, (fightscene.Boundaries[0].y + 30)), (int)PersonType.AnarchistWithCocktail, 1499, false, PersonState.waitforrange);
+            p3 = new Person(level, fightscene, new Vector2(1485, (fightscene.Boundaries[0].y + 15)), (int)PersonType.AnarchistWithCocktail, 1499, false, PersonState.waitforrange);
             fightscene.Persons.Add(p1);
             fightscene.Persons.Add(p2);
             fightscene.Persons.Add(p3);
@@ -191,16 +191,16 @@ namespace TaskForce
             {
                 Person p1, p2, p3, p4, p5, p6;
                 //stage 1
-                p1 = new Person(level, fightscene, new Vector2(240f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.MOHAWK_GUY);
-                p2 = new Person(level, fightscene, new Vector2(260f, (fightscene.Boundaries[0].y + 60f)), MoveTemplates.MOHAWK_GUY);
-                p3 = new Person(level, fightscene, new Vector2(250f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.MOHAWK_GUY);
+                p1 = new Person(level, fightscene, new Vector2(240f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.Anarchist);
+                p2 = new Person(level, fightscene, new Vector2(260f, (fightscene.Boundaries[0].y + 60f)), (int)PersonType.Anarchist);
+                p3 = new Person(level, fightscene, new Vector2(250f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Anarchist);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
                 //stage 1b
-                p4 = new Person(level, fightscene, new Vector2(270f, (fightscene.Boundaries[0].y + 35f)), MoveTemplates.MOHAWK_GUY);
-                p5 = new Person(level, fightscene, new Vector2(280f, (fightscene.Boundaries[0].y + 60f)), MoveTemplates.MOHAWK_GUY);
-                p6 = new Person(level, fightscene, new Vector2(290f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.MOHAWK_GUY);
+                p4 = new Person(level, fightscene, new Vector2(270f, (fightscene.Boundaries[0].y + 35f)), (int)PersonType.Anarchist);
+                p5 = new Person(level, fightscene, new Vector2(280f, (fightscene.Boundaries[0].y + 60f)), (int)PersonType.Anarchist);
+                p6 = new Person(level, fightscene, new Vector2(290f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Anarchist);
 
                 fightscene.Persons.Add(p4);
                 fightscene.Persons.Add(p5);
@@ -209,34 +209,34 @@ namespace TaskForce
 
                 //stage2
                 //XPS4
-                p1 = new Person(level, fightscene, new Vector2(610f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.MOHAWK_GUY, 649, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(630f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.MOHAWK_GUY, 649, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(600f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.MOHAWK_GUY, 649, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(610f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.Anarchist, 649, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(630f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.Anarchist, 649, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(600f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Anarchist, 649, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 // XPS3
-                p1 = new Person(level, fightscene, new Vector2(500f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.TOUGHER_KID, 649, false);
-                p2 = new Person(level, fightscene, new Vector2(550f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.TOUGHER_KID, 649, false);
-                p3 = new Person(level, fightscene, new Vector2(525f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.TOUGHER_KID, 649, false);
+                p1 = new Person(level, fightscene, new Vector2(500f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.RedBandanaTough, 649, false);
+                p2 = new Person(level, fightscene, new Vector2(550f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.RedBandanaTough, 649, false);
+                p3 = new Person(level, fightscene, new Vector2(525f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.RedBandanaTough, 649, false);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 //XPS4
-                p1 = new Person(level, fightscene, new Vector2(710f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.TOUGHER_KID, 899, false);
-                p2 = new Person(level, fightscene, new Vector2(790f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.TOUGHER_KID, 899, false);
-                p3 = new Person(level, fightscene, new Vector2(750f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.TOUGHER_KID, 899, false);
+                p1 = new Person(level, fightscene, new Vector2(710f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.RedBandanaTough, 899, false);
+                p2 = new Person(level, fightscene, new Vector2(790f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.RedBandanaTough, 899, false);
+                p3 = new Person(level, fightscene, new Vector2(750f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.RedBandanaTough, 899, false);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 //stage3
                 // XPS3
-                p1 = new Person(level, fightscene, new Vector2(860f, (fightscene.Boundaries[0].y + 15f)), MoveTemplates.MOHAWK_GUY, 899, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(830f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.MOHAWK_GUY, 899, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(855f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.MOHAWK_GUY, 899, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(860f, (fightscene.Boundaries[0].y + 15f)), (int)PersonType.Anarchist, 899, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(830f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.Anarchist, 899, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(855f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.Anarchist, 899, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
@@ -244,40 +244,40 @@ namespace TaskForce
 
                 //stage4
                 //XPS3
-                p1 = new Person(level, fightscene, new Vector2(1020f, (fightscene.Boundaries[0].y + 15f)), MoveTemplates.MOHAWK_GUY, 1149, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1100f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.MOHAWK_GUY, 1149, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(1020f, (fightscene.Boundaries[0].y + 50f)), MoveTemplates.MOHAWK_GUY, 1149, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1020f, (fightscene.Boundaries[0].y + 15f)), (int)PersonType.Anarchist, 1149, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1100f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.Anarchist, 1149, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(1020f, (fightscene.Boundaries[0].y + 50f)), (int)PersonType.Anarchist, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 // XPS4
-                p1 = new Person(level, fightscene, new Vector2(1150f, (fightscene.Boundaries[0].y + 15f)), MoveTemplates.TOUGHER_KID, 1149, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1130f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.TOUGHER_KID, 1149, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(1150f, (fightscene.Boundaries[0].y + 50f)), MoveTemplates.TOUGHER_KID, 1149, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1150f, (fightscene.Boundaries[0].y + 15f)), (int)PersonType.RedBandanaTough, 1149, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1130f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.RedBandanaTough, 1149, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(1150f, (fightscene.Boundaries[0].y + 50f)), (int)PersonType.RedBandanaTough, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 //stage 5
                 //XPS3
-                p1 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 10f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 10f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 //XPS4
-                p4 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 15f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
-                p5 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
-                p6 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
+                p4 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 15f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
+                p5 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
+                p6 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p4);
                 fightscene.Persons.Add(p5);
                 fightscene.Persons.Add(p6);
 
                 //XPS5
-                Person smg3 = new Person(level, fightscene, new Vector2(1350f, (fightscene.Boundaries[0].y + 35f)), MoveTemplates.TOUGHER_KID_SMG, 1449, true, PersonState.waitforrange);
+                Person smg3 = new Person(level, fightscene, new Vector2(1350f, (fightscene.Boundaries[0].y + 35f)), (int)PersonType.AssaultRifleShooter, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(smg3);
                 fightscene.BossName = smg3.Name;
 
@@ -324,23 +324,23 @@ namespace TaskForce
                 
                 //stage 5
                 //XPS3
-                p1 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 25f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 10f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
-                p3 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 45f)), MoveTemplates.MOHAWK_GUY, 1449, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 25f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 10f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
+                p3 = new Person(level, fightscene, new Vector2(1382f, (fightscene.Boundaries[0].y + 45f)), (int)PersonType.Anarchist, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 fightscene.Persons.Add(p3);
 
                 //XPS4
-                p4 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 15f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
-                p5 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 30f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
-                p6 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 55f)), MoveTemplates.TOUGHER_KID, 1449, false, PersonState.waitforrange);
+                p4 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 15f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
+                p5 = new Person(level, fightscene, new Vector2(1400f, (fightscene.Boundaries[0].y + 30f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
+                p6 = new Person(level, fightscene, new Vector2(1420f, (fightscene.Boundaries[0].y + 55f)), (int)PersonType.RedBandanaTough, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p4);
                 fightscene.Persons.Add(p5);
                 fightscene.Persons.Add(p6);
 
                 //XPS5
-                Person boss = new Person(level, fightscene, new Vector2(1350f, (fightscene.Boundaries[0].y + 35f)), MoveTemplates.TOUGHER_KID_SMG, 1449, true, PersonState.waitforrange);
+                Person boss = new Person(level, fightscene, new Vector2(1350f, (fightscene.Boundaries[0].y + 35f)), (int)PersonType.AssaultRifleShooter, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(boss);
                 fightscene.BossName = boss.Name;
 

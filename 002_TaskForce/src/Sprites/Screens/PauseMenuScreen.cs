@@ -74,9 +74,9 @@ namespace TaskForce
 
           
             bool schaeferappeared = true;
-            if (CurrentFightSceneType == FightSceneType.Wharf && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Schaefer] == 0)schaeferappeared = false;
+            if (CurrentFightSceneType == FightSceneType.WharfStreets && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.WharfStreets] == 0)schaeferappeared = false;
 
-            if ((CurrentFightSceneType != FightSceneType.MediationIntro && schaeferappeared != false && Global.CurrentGameMode == GameModeType.ArcadeMode) && !Global.mapModeOn)
+            if ((CurrentFightSceneType != FightSceneType.Meditation && schaeferappeared != false && Global.CurrentGameMode == GameMode.CAMPAIGN) && !Global.mapModeOn)
                 MenuEntries.Add(ReturnToMapMenuEntry);
 
             if (Global.mapModeOn && !Global.HIZBOLLIAMODE)

@@ -1833,7 +1833,7 @@ namespace TaskForce
         /// <summary>
         /// plays a sound effect with the pan clamped to the valid range
         /// </summary>
-        public void PlaySound(SoundEffect whichsound, float vol, float pitch, float pan, bool superfluous = false, bool hit = false, bool enemyhit = false, bool swoosh = false)
+        public void PlaySound(SoundEffect whichsound, float vol, float pitch = 0f, float pan = 0f, bool superfluous = false, bool hit = false, bool enemyhit = false, bool swoosh = false)
         {
             if (pan > 1f) pan = 1f;
             if (pan < -1f) pan = -1f;
@@ -3172,7 +3172,7 @@ namespace TaskForce
         /// the degree of difficulty - keep in mind these are used as bitfields, so any new choices after DEBUG_EASY will
         /// need to be added here also in score functions (down in playerindexextensions, also to menu items list)
         /// </summary>
-        private enum Difficulty
+        public enum Difficulty
         {
             BABY,
             NORMAL,

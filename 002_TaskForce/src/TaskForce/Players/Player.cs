@@ -526,7 +526,7 @@ namespace TaskForce
                     // background boss has the paint
                     if (!this.fightscene.IsAutoScroll)
                     {
-                        Object liftedobj = new TaskForce.Object(level, fightscene, position, (int)ObjectID.paintcan, this, null, -1, -1, false);
+                        Object liftedobj = new TaskForce.Object(level, fightscene, position, (int)ObjectType.paintcan, this, null, -1, -1, false);
                         fightscene.Objects.Add(liftedobj);
                         this.isHoldingObject = true;
                         this.holdingthisobject = liftedobj;

@@ -27,7 +27,7 @@ namespace TaskForce
                 else
                     Global.playerglobals[0].LevelBestTimesMP[type] = Global.TotalLevelTime;
 
-                if (type != (int)FightSceneType.TUTORIAL)
+                if (type != (int)FightSceneType.TrainingGym)
                 {
                     foreach (int i in UnlockLevels)
                     {
@@ -312,43 +312,43 @@ namespace TaskForce
                 case CutSceneEventType.crypthostage3free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
 
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, orderedmemberlist[1], orderedmemberlist[2], orderedmemberlist[3], true);
@@ -365,51 +365,51 @@ namespace TaskForce
                 case CutSceneEventType.crypthostage1free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense] = temp;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense] = temp;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense] = temp;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense] = temp;
                     }
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, orderedmemberlist[1], orderedmemberlist[2], orderedmemberlist[3], true);
                     if (players[1].IsActive) Global.playerglobals[1].LevelBeaten(type, players[1].Type, orderedmemberlist[0], orderedmemberlist[2], orderedmemberlist[3], players[1].IsAlive);
@@ -425,51 +425,51 @@ namespace TaskForce
                 case CutSceneEventType.crypthostage2free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special] = temp;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special] = temp;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special] = temp;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special] = temp;
                     }
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, orderedmemberlist[1], orderedmemberlist[2], orderedmemberlist[3], true);
                     if (players[1].IsActive) Global.playerglobals[1].LevelBeaten(type, players[1].Type, orderedmemberlist[0], orderedmemberlist[2], orderedmemberlist[3], players[1].IsAlive);
@@ -485,51 +485,51 @@ namespace TaskForce
                 case CutSceneEventType.crypthostage4free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points] = temp;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points] = temp;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points] = temp;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points] = temp;
                     }
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, orderedmemberlist[1], orderedmemberlist[2], orderedmemberlist[3], true);
                     if (players[1].IsActive) Global.playerglobals[1].LevelBeaten(type, players[1].Type, orderedmemberlist[0], orderedmemberlist[2], orderedmemberlist[3], players[1].IsAlive);
@@ -545,109 +545,109 @@ namespace TaskForce
                 case CutSceneEventType.crypthostage5free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Special] = temp;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Points] = temp;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Defense] = temp;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Special] = temp;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Points] = temp;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Defense] = temp;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
 
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Special] = temp;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Points] = temp;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Defense] = temp;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
 
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPECIAL1] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Special] = temp;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.POINTS] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Points] = temp;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.BLOCK] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Defense] = temp;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED]
-                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED];
-                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed]
+                            = ++Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed];
+                        temp = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed];
                         if (temp > (int)AttributeLimits.MAXIMUM) temp = (int)AttributeLimits.MAXIMUM;
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.SPEED] = temp;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)PlayerAttributeType.Speed] = temp;
                     }
                     Global.playerglobals[0].LevelBeaten(type, players[0].Type, orderedmemberlist[1], orderedmemberlist[2], orderedmemberlist[3], true);
                     if (players[1].IsActive) Global.playerglobals[1].LevelBeaten(type, players[1].Type, orderedmemberlist[0], orderedmemberlist[2], orderedmemberlist[3], players[1].IsAlive);
@@ -673,7 +673,7 @@ namespace TaskForce
                     break;
 
                 case CutSceneEventType.characterunlocked:
-                    if (type == (int)FightSceneType.BEAR || type == (int)FightSceneType.DOGPARK)
+                    if (type == (int)FightSceneType.BrianAndMayorRoom || type == (int)FightSceneType.DogShow)
                         level.GamePlayScreen.AddDynamicTextObject(0, dialogvector, "NEW CHARACTERS!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, 0.25f, 0);
                     else
                         level.GamePlayScreen.AddDynamicTextObject(0, dialogvector, "NEW CHARACTER!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, 0.25f, 0);
@@ -737,10 +737,10 @@ namespace TaskForce
 
         private void CheckIfCemeteryIsBeaten()
         {
-            if (Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.WITCH2] == 1 && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.ZOMBIE1] == 1 && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.ZOMBIE2] == 1
-                && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.ZOMBIE3] == 1)
+            if (Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.CryptHostage1Room] == 1 && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.CryptHostage2Room] == 1 && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.CryptHostage3Room] == 1
+                && Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.CryptHostage4Room] == 1)
             {
-                Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.A8701] = 1;
+                Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.Cemetery] = 1;
                 foreach (MapPoint mappoint in level.MapPoints)
                     mappoint.UpdateColor();
                 SaveLevelCompletionTime();

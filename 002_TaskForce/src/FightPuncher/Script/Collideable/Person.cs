@@ -898,7 +898,7 @@ namespace TaskForce
 
         public virtual void Killed()
         {
-            if (fightscene.Type == (int)LevelType.HORRORNIGHT)
+            if (fightscene.Type == (int)FightSceneType.SurvivalGraveyard)
                 HorrorExplode();
 
             // pitfall collisions kill them so they don't literally vaporize like they're normally supposed to
@@ -956,19 +956,19 @@ namespace TaskForce
                     fightscene.AddLoot(position, -1, movementx, (int)PersonType.FRUIT);
             }
             else
-            if (type == (int)PersonType.FATKNIFETHROWER && fightscene.Type == (int)LevelType.GUTTER)
+            if (type == (int)PersonType.FATKNIFETHROWER && fightscene.Type == (int)FightSceneType.GUTTER)
             {
                 fightscene.AddLoot(position, (int)PersonType.GARBAGE, movementx, type);
             }
-            else if (type == 111 && fightscene.Type == (int)LevelType.SPACEBAR)
+            else if (type == 111 && fightscene.Type == (int)FightSceneType.SPACEBAR)
             {
                 fightscene.AddLoot(position, (int)PersonType.LASERBRAIN, movementx, type);
             }
-            else if (type == (int)PersonType.STUNTVAN && fightscene.Type == (int)LevelType.CAPSLOCK)
+            else if (type == (int)PersonType.STUNTVAN && fightscene.Type == (int)FightSceneType.CAPSLOCK)
             {
                 fightscene.AddLoot(position, (int)PersonType.LAUNCHPAD, movementx, type);
             }
-            else if (type == (int)PersonType.KNIFEKIDDO && fightscene.Type == (int)LevelType.STUNTPLAZA)
+            else if (type == (int)PersonType.KNIFEKIDDO && fightscene.Type == (int)FightSceneType.STUNTPLAZA)
             {
                 fightscene.AddLoot(position, (int)PersonType.STUNTPLAZABOSS, movementx, type);
             }
@@ -992,7 +992,7 @@ namespace TaskForce
             thrownystart = 0;
             freezeframe = -1;
 
-            if (fightscene.Type == (int)LevelType.DOJOBASEMENT && fightscene.Kills == 100)
+            if (fightscene.Type == (int)FightSceneType.TrainingGym && fightscene.Kills == 100)
             {
                 fightscene.StartTutorial();
             }
@@ -1031,7 +1031,7 @@ namespace TaskForce
 
                 // a card is earned for defeating an enemy in the graveyard with the shovel
                 bool testroyalty = false;
-                if (KilledByStrike == (int)StrikeMethod.playersword && fightscene.Type == (int)LevelType.GRAVEYARD)
+                if (KilledByStrike == (int)StrikeMethod.playersword && fightscene.Type == (int)FightSceneType.Cemetery)
                     testroyalty = Global.playerglobals[KilledBy.logicalGamerIndex].DefeatEnemyInGraveyardWithShovel();
 
                 if (testroyalty)
@@ -1044,9 +1044,9 @@ namespace TaskForce
 
                     Vector2 textdisplay = new Vector2(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2, Global.ForcedTitleSafeAreaX + 525);
                     string displayheader = "P1 ";
-                    if (KilledBy.logicalGamerIndex == (int)LogicalPlayerIndex.Player2) displayheader = "P2 ";
-                    else if (KilledBy.logicalGamerIndex == (int)LogicalPlayerIndex.Player3) displayheader = "P3 ";
-                    else if (KilledBy.logicalGamerIndex == (int)LogicalPlayerIndex.Player4) displayheader = "P4 ";
+                    if (KilledBy.logicalGamerIndex == (int)LogicalGamerIndex.Two) displayheader = "P2 ";
+                    else if (KilledBy.logicalGamerIndex == (int)LogicalGamerIndex.Three) displayheader = "P3 ";
+                    else if (KilledBy.logicalGamerIndex == (int)LogicalGamerIndex.Four) displayheader = "P4 ";
 
                     if (numberofplayerslive == 1)
                         displayheader = "";
@@ -1057,7 +1057,7 @@ namespace TaskForce
 
 
             // in campaign mode the thug leaves a kid behind where he fell
-            if (type == (int)PersonType.MONSTERTHUG && fightscene.Type == (int)LevelType.SCHOOLYARD)
+            if (type == (int)PersonType.MONSTERTHUG && fightscene.Type == (int)FightSceneType.SCHOOLYARD)
             {
                 if (Global.CurrentGameMode == GameMode.CAMPAIGN)
                 {

@@ -67,7 +67,7 @@ namespace TaskForce
             if (!state.IsConnected && !state2.IsConnected && !state3.IsConnected && !state4.IsConnected)
                 KeyBoardOnly = true;
 
-            Global.playerglobals[0].GameConditions[(int)Global.GameCondition.WantedPosterViewed] = 1;
+            Global.playerglobals[0].GameConditions[(int)GameCondition.WantedPosterViewed] = 1;
             
             playerIndex = playerindex;
             DelayTime = delaytime;

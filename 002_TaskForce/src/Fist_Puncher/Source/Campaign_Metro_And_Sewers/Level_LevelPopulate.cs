@@ -139,39 +139,39 @@ namespace TaskForce
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(240, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(260, fightscene.Boundaries[0].y + 60),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(250, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(270, fightscene.Boundaries[0].y + 35),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(280, fightscene.Boundaries[0].y + 60),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(290, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(200, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(210, fightscene.Boundaries[0].y + 65),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(220, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
@@ -180,13 +180,13 @@ namespace TaskForce
                 #region wave 2
                 temp_person = new Person(level, fightscene,
                     new Vector2(300, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(350, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(380, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
@@ -196,26 +196,26 @@ namespace TaskForce
                 #region wave 3
                 temp_person = new Person(level, fightscene,
                     new Vector2(100, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(150, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(180, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug);
+                    (int)PersonType.Prisoner);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(70, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug, 349, false);
+                    (int)PersonType.Prisoner, 349, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(55, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 349, false);
+                    (int)PersonType.Prisoner, 349, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(65, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 349, false);
+                    (int)PersonType.Prisoner, 349, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
@@ -225,78 +225,78 @@ namespace TaskForce
                 #region wave 4
                 temp_person4 = new Person(level, fightscene,
                     new Vector2(610, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.ninja, 649, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 649, false, PersonState.waitforrange);
                 temp_person5 = new Person(level, fightscene,
                     new Vector2(630, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.ninja, 649, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 649, false, PersonState.waitforrange);
                 temp_person4.MaximumX = 1150;
                 temp_person5.MaximumX = 1150;
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(600, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 649, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 649, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person4);
                 fightscene.Persons.Add(temp_person5);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(400, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.woman, 649, false);
+                    (int)PersonType.BigPrisoner, 649, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(450, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(425, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.woman, 649, false);
+                    (int)PersonType.BigPrisoner, 649, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(460, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.woman, 649, false);
+                    (int)PersonType.BigPrisoner, 649, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(470, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(485, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.woman, 649, false);
+                    (int)PersonType.BigPrisoner, 649, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(500, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(460, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(480, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(550, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(510, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(540, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 649, false);
+                    (int)PersonType.Prisoner, 649, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person6 = new Person(level, fightscene,
                     new Vector2(520, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.ninja, 649, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 649, false, PersonState.waitforrange);
                 temp_person7 = new Person(level, fightscene,
                     new Vector2(550, fightscene.Boundaries[0].y + 40),
-                    (int)TaskForceCharNames.ninja, 649, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 649, false, PersonState.waitforrange);
                 temp_person8 = new Person(level, fightscene,
                     new Vector2(580, fightscene.Boundaries[0].y + 55),
-                    (int)TaskForceCharNames.ninja, 649, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 649, false, PersonState.waitforrange);
                 temp_person6.MaximumX = 1150f;
                 temp_person7.MaximumX = 1150;
                 temp_person8.MaximumX = 1150;
@@ -308,50 +308,50 @@ namespace TaskForce
                 #region wave 5
                 temp_person = new Person(level, fightscene,
                     new Vector2(710, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(790, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(750, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(810, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(780, fightscene.Boundaries[0].y + 20),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(730, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.Thug, 899, false);
+                    (int)PersonType.Prisoner, 899, false);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(860, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.woman, 899, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 899, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(830, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 899, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 899, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(855, fightscene.Boundaries[0].y + 55),
-                    (int)TaskForceCharNames.woman, 899, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 899, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(840, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.woman, 899, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 899, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(810, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 899, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 899, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(835, fightscene.Boundaries[0].y + 55),
-                    (int)TaskForceCharNames.woman, 899, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 899, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
@@ -360,64 +360,64 @@ namespace TaskForce
                 #region wave 6
                 temp_person = new Person(level, fightscene,
                     new Vector2(1120, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(1100, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(1120, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(1020, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person9 = new Person(level, fightscene,
                     new Vector2(1000, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.ninja, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.RiotCop, 1149, false, PersonState.waitforrange);
                 temp_person9.MaximumX = 1150;
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(1020, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person9);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(1129, fightscene.Boundaries[0].y + 10),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(1109, fightscene.Boundaries[0].y + 20),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(1129, fightscene.Boundaries[0].y + 40),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person = new Person(level, fightscene,
                     new Vector2(970, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(970, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(970, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
 
                 temp_person = new Person(level, fightscene,
                     new Vector2(950, fightscene.Boundaries[0].y + 15),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(950, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(950, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1149, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1149, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
@@ -426,37 +426,37 @@ namespace TaskForce
                 #region wave 7
                 temp_person = new Person(level, fightscene,
                     new Vector2(1382, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(1400, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(1382, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person10 = new Person(level, fightscene,
                         new Vector2(1420, fightscene.Boundaries[0].y + 15),
-                        (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                        (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person11 = new Person(level, fightscene,
                     new Vector2(1398, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person12 = new Person(level, fightscene,
                     new Vector2(1420, fightscene.Boundaries[0].y + 55),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person10);
                 fightscene.Persons.Add(temp_person11);
                 fightscene.Persons.Add(temp_person12);
                 temp_person13 = new Person(level, fightscene,
                     new Vector2(1399, fightscene.Boundaries[0].y + 20),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person14 = new Person(level, fightscene,
                     new Vector2(1425, fightscene.Boundaries[0].y + 40),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person15 = new Person(level, fightscene,
                     new Vector2(1389, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person13);
                 fightscene.Persons.Add(temp_person14);
                 fightscene.Persons.Add(temp_person15);
@@ -464,11 +464,11 @@ namespace TaskForce
                 #region wave 8
                 temp_person16 = new Person(level, fightscene,
                     new Vector2(8435, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person16);
                 boss = new Person(level, fightscene,
                     new Vector2(1350, fightscene.Boundaries[0].y + 35),
-                    (int)TaskForceCharNames.Bosswardrobe, 1449, true, PersonState.waitforrange);
+                    (int)PersonType.HugePrisonBoss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(boss);
                 fightscene.BossName = boss.Name;
                 boss.WaitForWhatRange = 50;
@@ -539,48 +539,48 @@ namespace TaskForce
             {
                 temp_person = new Person(level, fightscene,
                     new Vector2(1382, fightscene.Boundaries[0].y + 25),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 temp_person2 = new Person(level, fightscene,
                     new Vector2(1400, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 temp_person3 = new Person(level, fightscene,
                     new Vector2(1382, fightscene.Boundaries[0].y + 45),
-                    (int)TaskForceCharNames.woman, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.BigPrisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person);
                 fightscene.Persons.Add(temp_person2);
                 fightscene.Persons.Add(temp_person3);
                 temp_person10 = new Person(level, fightscene,
                         new Vector2(1420, fightscene.Boundaries[0].y + 15),
-                        (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                        (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person11 = new Person(level, fightscene,
                     new Vector2(1398, fightscene.Boundaries[0].y + 30),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person12 = new Person(level, fightscene,
                     new Vector2(1420, fightscene.Boundaries[0].y + 55),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person10);
                 fightscene.Persons.Add(temp_person11);
                 fightscene.Persons.Add(temp_person12);
                 temp_person13 = new Person(level, fightscene,
                     new Vector2(1399, fightscene.Boundaries[0].y + 20),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person14 = new Person(level, fightscene,
                     new Vector2(1425, fightscene.Boundaries[0].y + 40),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 temp_person15 = new Person(level, fightscene,
                     new Vector2(1389, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person13);
                 fightscene.Persons.Add(temp_person14);
                 fightscene.Persons.Add(temp_person15);
 
                 temp_person16 = new Person(level, fightscene,
                     new Vector2(8435, fightscene.Boundaries[0].y + 50),
-                    (int)TaskForceCharNames.Thug, 1449, false, PersonState.waitforrange);
+                    (int)PersonType.Prisoner, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(temp_person16);
                 boss = new Person(level, fightscene,
                     new Vector2(1350, fightscene.Boundaries[0].y + 35),
-                    (int)TaskForceCharNames.Bosswardrobe, 1449, true, PersonState.waitforrange);
+                    (int)PersonType.HugePrisonBoss, 1449, true, PersonState.waitforrange);
                 fightscene.Persons.Add(boss);
                 fightscene.BossName = boss.Name;
                 boss.WaitForWhatRange = 50;

@@ -213,7 +213,7 @@ namespace TaskForce
                                         if (groundshakingstomp_probability > fightscene.GetRandom()) GroundShakingStomp();
                                         else if (attack_electrocute == 100) Grab();
 
-                                        if (type == Etype.swami) SwamiDefends();
+                                        if (type == (int)PersonType.Swami) SwamiDefends();
                                         else CounterKick();
                                     }
                                     else
@@ -710,7 +710,7 @@ namespace TaskForce
 
             if (bodysize == 3) // pink or black gorilla
             {
-                if (type == Etype.blackGorilla) sprite.PlayAnimation(level, fightAnimation, 110);
+                if (type == (int)PersonType.blackGorilla) sprite.PlayAnimation(level, fightAnimation, 110);
                 else sprite.PlayAnimation(level, fightAnimation, 89);
 
                 movementx = 0;
@@ -1062,7 +1062,7 @@ namespace TaskForce
             {
                 fightscene.StartVibrationAllPlayers(500, .75f, 0f);
                 float volume = .25f;
-                if (type == Etype.swami) volume = .5f;
+                if (type == (int)PersonType.Swami) volume = .5f;
 
                 Global.ScreenManager.PlaySound(Global.ScreenManager.enemystomp, volume * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
                 playSoundAndVibrateWhenLand = false;

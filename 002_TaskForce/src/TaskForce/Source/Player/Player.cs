@@ -40,7 +40,7 @@ namespace TaskForce
                 if (CanBeRevived) UpdateRevive(gameTime);
 
                 bool hizbolliamode = Global.HIZBOLLIAMODE;
-                if (!((Global.CurrentGameMode != GameMode.campaign || Global.playerglobals[(int)logicalgamerindex].CampaignMode != CampaignMode.root) && (usedonlylife || !hizbolliamode)))
+                if (!((Global.CurrentGameMode != GameMode.CAMPAIGN || Global.playerglobals[(int)logicalgamerindex].CampaignMode != CampaignMode.NORMAL) && (usedonlylife || !hizbolliamode)))
                 {
                     waittocontinueTime += (float)gameTime.ElapsedGameTime.TotalSeconds;
                     if (jumping && waittocontinueTime > 3) Continue(-1);

@@ -114,7 +114,7 @@ namespace TaskForce
             Person p, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13;
             CutSceneEvent ce;
 
-            int pirando = (int)PersonGraphicsKey.rando1;
+            int pirando = (int)PersonType.WarehouseWorker;
             if (fightscene.EntryPoint == 0)
             {
                 p = new Person(level, fightscene, new Vector2(320, (float)(fightscene.Boundaries[0].y + 25)), pirando);
@@ -123,7 +123,7 @@ namespace TaskForce
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
-                p12 = new Person(level, fightscene, new Vector2(560, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.cigarette, 749, false, PersonState.waitforrange);
+                p12 = new Person(level, fightscene, new Vector2(560, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.Biker, 749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p12);
                 p = new Person(level, fightscene, new Vector2(700, (float)(fightscene.Boundaries[0].y + 15)), pirando, 749, false, PersonState.waitforrange);
                 p1 = new Person(level, fightscene, new Vector2(720, (float)(fightscene.Boundaries[0].y + 30)), pirando, 749, false, PersonState.waitforrange);
@@ -131,53 +131,53 @@ namespace TaskForce
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
-                p = new Person(level, fightscene, new Vector2(900, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonGraphicsKey.thug1, 1049, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(920, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.rando1, 1049, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(940, (float)(fightscene.Boundaries[0].y + 50)), (int)PersonGraphicsKey.thug1, 1049, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(900, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonType.WarehouseWorkerSuperFat, 1049, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(920, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.WarehouseWorker, 1049, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(940, (float)(fightscene.Boundaries[0].y + 50)), (int)PersonType.WarehouseWorkerSuperFat, 1049, false, PersonState.waitforrange);
 
-                p = new Person(level, fightscene, new Vector2(900, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonGraphicsKey.thug2, 1049, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(910, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.rando1, 1049, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(925, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonGraphicsKey.rando1, 1049, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(900, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1049, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(910, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.WarehouseWorker, 1049, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(925, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonType.WarehouseWorker, 1049, false, PersonState.waitforrange);
 
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
-                p = new Person(level, fightscene, new Vector2(1100, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.thug1, 1199, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(1150, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.thug2, 1199, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1125, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.thug1, 1199, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(1100, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.WarehouseWorkerSuperFat, 1199, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1150, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1199, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1125, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.WarehouseWorkerSuperFat, 1199, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
-                p = new Person(level, fightscene, new Vector2(1170, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonGraphicsKey.thug1, 1199, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(1170, (float)(fightscene.Boundaries[0].y + 15)), (int)PersonType.WarehouseWorkerSuperFat, 1199, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p);
-                p = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(1435, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1435, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
 
-                p3 = new Person(level, fightscene, new Vector2(1620, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p4 = new Person(level, fightscene, new Vector2(1670, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p5 = new Person(level, fightscene, new Vector2(1650, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p3 = new Person(level, fightscene, new Vector2(1620, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p4 = new Person(level, fightscene, new Vector2(1670, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p5 = new Person(level, fightscene, new Vector2(1650, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p3);
                 fightscene.Persons.Add(p4);
                 fightscene.Persons.Add(p5);
 
-                p6 = new Person(level, fightscene, new Vector2(1820, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p7 = new Person(level, fightscene, new Vector2(1870, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p8 = new Person(level, fightscene, new Vector2(1850, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p6 = new Person(level, fightscene, new Vector2(1820, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p7 = new Person(level, fightscene, new Vector2(1870, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p8 = new Person(level, fightscene, new Vector2(1850, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p6);
                 fightscene.Persons.Add(p7);
                 fightscene.Persons.Add(p8);
-                p9 = new Person(level, fightscene, new Vector2(2020, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p10 = new Person(level, fightscene, new Vector2(2070, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p11 = new Person(level, fightscene, new Vector2(2050, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p9 = new Person(level, fightscene, new Vector2(2020, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p10 = new Person(level, fightscene, new Vector2(2070, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p11 = new Person(level, fightscene, new Vector2(2050, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p9);
                 fightscene.Persons.Add(p10);
                 fightscene.Persons.Add(p11);
 
-                p13 = new Person(level, fightscene, new Vector2(1400, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.killaz1, 1449, true);
+                p13 = new Person(level, fightscene, new Vector2(1400, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.ForkLifter2, 1449, true);
                 fightscene.Persons.Add(p13);
                 fightscene.BossName = p13.Name;
 
@@ -238,34 +238,34 @@ namespace TaskForce
             }
             else
             {
-                p = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(1435, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.thug2, 1449, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(1435, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(1430, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.WarehouseWorkerSuperFatBusiness, 1449, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
 
-                p3 = new Person(level, fightscene, new Vector2(1620, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p4 = new Person(level, fightscene, new Vector2(1670, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p5 = new Person(level, fightscene, new Vector2(1650, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p3 = new Person(level, fightscene, new Vector2(1620, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p4 = new Person(level, fightscene, new Vector2(1670, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p5 = new Person(level, fightscene, new Vector2(1650, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p3);
                 fightscene.Persons.Add(p4);
                 fightscene.Persons.Add(p5);
 
-                p6 = new Person(level, fightscene, new Vector2(1820, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p7 = new Person(level, fightscene, new Vector2(1870, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p8 = new Person(level, fightscene, new Vector2(1850, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p6 = new Person(level, fightscene, new Vector2(1820, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p7 = new Person(level, fightscene, new Vector2(1870, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p8 = new Person(level, fightscene, new Vector2(1850, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p6);
                 fightscene.Persons.Add(p7);
                 fightscene.Persons.Add(p8);
-                p9 = new Person(level, fightscene, new Vector2(2020, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p10 = new Person(level, fightscene, new Vector2(2070, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
-                p11 = new Person(level, fightscene, new Vector2(2050, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonGraphicsKey.biker1, 1999, false, PersonState.ridingmotorcycle);
+                p9 = new Person(level, fightscene, new Vector2(2020, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p10 = new Person(level, fightscene, new Vector2(2070, (float)(fightscene.Boundaries[0].y + 30)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
+                p11 = new Person(level, fightscene, new Vector2(2050, (float)(fightscene.Boundaries[0].y + 45)), (int)PersonType.BikerOnMotorcycle, 1999, false, PersonState.ridingmotorcycle);
                 fightscene.Persons.Add(p9);
                 fightscene.Persons.Add(p10);
                 fightscene.Persons.Add(p11);
 
-                p13 = new Person(level, fightscene, new Vector2(1400, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonGraphicsKey.killaz1, 1449, true);
+                p13 = new Person(level, fightscene, new Vector2(1400, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.ForkLifter2, 1449, true);
                 fightscene.Persons.Add(p13);
                 fightscene.BossName = p13.Name;
 

@@ -194,7 +194,7 @@ namespace TaskForce
                             }
                         });
                 }
-                ScreenManager.PlayExit(SoundType.Exit1);
+                ScreenManager.PlayExit(1);
                 ExitScreen();
             }
 
@@ -393,7 +393,7 @@ namespace TaskForce
             string text;
             Color colorvar = Color.White;
 
-            sprites.Draw(Global.ScreenManager.ObjectSheet[(int)ObjectSheetNumber.XBONE],
+            sprites.Draw(Global.ScreenManager.ObjectSheet[2],
                 new Vector2(sprites.GraphicsDevice.Viewport.Width - 450, sprites.GraphicsDevice.Viewport.Height / 2), 
                 new Rectangle(2, 1823, 416, 222), Color.White, 0f,
                 new Vector2(416 / 2, 222 / 2), 2f, 0, 1f);

@@ -183,11 +183,11 @@ namespace TaskForce
                             {
                                 if (Global.StartingNewGameFromCutScene)
                                 {
-                                    LoadingScreen.Load(ScreenManager, true, LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), new GameplayScreen(true, FightSceneType.MediationIntro));
+                                    LoadingScreen.Load(ScreenManager, true, LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), new GameplayScreen(true, FightSceneType.Meditation));
                                     Global.ScreenManager.StartCutSceneAnimation(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), 11, false);
                                 }
                                 else
-                                    LoadingScreen.Load(ScreenManager, true, LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), new GameplayScreen(true, FightSceneType.Wharf));
+                                    LoadingScreen.Load(ScreenManager, true, LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), new GameplayScreen(true, FightSceneType.WharfStreets));
                             }
 
                             Global.StartingNewGame = false;
@@ -236,19 +236,19 @@ namespace TaskForce
 
             Global.playercharacter[0] = InitialPlayerType[0];
 
-            Global.playerglobals[0].GameConditions[(int)GameConditionType.HEAD] = InitialPlayerType[0];
+            Global.playerglobals[0].GameConditions[(int)GameCondition.tagNewChar] = InitialPlayerType[0];
 
             Global.playercharacter[1] = InitialPlayerType[1];
 
-            Global.playerglobals[1].GameConditions[(int)GameConditionType.HEAD] = InitialPlayerType[1];
+            Global.playerglobals[1].GameConditions[(int)GameCondition.tagNewChar] = InitialPlayerType[1];
 
             Global.playercharacter[2] = InitialPlayerType[2];
 
-            Global.playerglobals[2].GameConditions[(int)GameConditionType.HEAD] = InitialPlayerType[2];
+            Global.playerglobals[2].GameConditions[(int)GameCondition.tagNewChar] = InitialPlayerType[2];
 
             Global.playercharacter[3] = InitialPlayerType[3];
 
-            Global.playerglobals[3].GameConditions[(int)GameConditionType.HEAD] = InitialPlayerType[3];
+            Global.playerglobals[3].GameConditions[(int)GameCondition.tagNewChar] = InitialPlayerType[3];
 
             Global.StartFightScene = false;
         }

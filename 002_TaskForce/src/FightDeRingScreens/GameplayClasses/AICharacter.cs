@@ -159,11 +159,14 @@ namespace TaskForce
 
             if (!awake)
             {
-                if (waitforwhatrange > 0)
+                foreach (Player p in fightscene.Players)
                 {
-                    foreach (Player p in fightscene.Players)
-                        if (p.IsAlive && Math.Abs(p.Position.X - position.X) < waitforwhatrange)
-                            WakeUp(PersonState.attack, 10);
+                    if (!p.IsAlive)
+                        continue;
+                    if (!turnmanually)
+                        facingLeft = p.Position.X < position.X;
+                    if (waitforwhatrange > 0 && Math.Abs(p.Position.X - position.X) < waitforwhatrange)
+                        WakeUp(PersonState.attack, 10);
                 }
                 return;
             }

@@ -168,9 +168,9 @@ namespace TaskForce
         Player playertoevade;
 
         //***PROJECTILES***
-        List<Projectile> projectiles;
+        List<Projectile> projectiles = new List<Projectile>();
         int currentprojectile;
-        List<Drone> drones;
+        List<Drone> drones = new List<Drone>();
 
         bool overridebossmultiplier;
 

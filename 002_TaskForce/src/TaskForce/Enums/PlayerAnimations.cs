@@ -14,6 +14,6 @@ namespace TaskForce
         Run = 19,
         Hurt = 20,
         HurtObject = 20,
-        ThrowFireballField
+        ThrowFireballField = 174
     }
 }

@@ -138,7 +138,7 @@ namespace TaskForce
             foreach (int c in allowed)
                 CharactersUnlocked[c] = 1;
 
-            GameConditions[(int)WhichMeleeSpecial.tagNewChar] = player;
+            GameConditions[(int)GameCondition.tagNewChar] = player;
             LevelsBeaten[1] = 1;
         }
 
@@ -185,7 +185,7 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// Frees the fighters held or beaten in this level.
+        /// The fighters met in a level join once it is beaten.
         /// </summary>
         public void UnlockCharacterAfterLevelDefeated(FightSceneType level)
         {
@@ -194,6 +194,34 @@ namespace TaskForce
                 case FightSceneType.OGradyChild:
                     CharactersUnlocked[(int)TaskForceMember.ogrady] = 1;
                     CharactersUnlocked[(int)TaskForceMember.kid] = 1;
+                    break;
+                case FightSceneType.BrianAndMayorRoom:
+                    CharactersUnlocked[(int)TaskForceMember.steve] = 1;
+                    CharactersUnlocked[(int)TaskForceMember.ash] = 1;
+                    break;
+                case FightSceneType.HerobrineKodoshinHouse:
+                    CharactersUnlocked[(int)TaskForceMember.kodoshin] = 1;
+                    break;
+                case FightSceneType.Zotmeister:
+                    CharactersUnlocked[(int)TaskForceMember.zotmeister] = 1;
+                    break;
+                case FightSceneType.WrestlingTemple:
+                    CharactersUnlocked[(int)TaskForceMember.decapitan] = 1;
+                    break;
+                case FightSceneType.CryptBossRoom3Giants:
+                    CharactersUnlocked[(int)TaskForceMember.wolfman] = 1;
+                    break;
+                case FightSceneType.ControlRoomLevelRobots:
+                    CharactersUnlocked[(int)TaskForceMember.milkman] = 1;
+                    break;
+                case FightSceneType.FinalBattleFistPuncher:
+                    CharactersUnlocked[(int)TaskForceMember.lastboss] = 1;
+                    break;
+                case FightSceneType.HizbolliaCity:
+                    CharactersUnlocked[(int)TaskForceMember.greenmohamed] = 1;
+                    CharactersUnlocked[(int)TaskForceMember.redmohamed] = 1;
+                    CharactersUnlocked[(int)TaskForceMember.goldmohamed] = 1;
+                    CharactersUnlocked[(int)TaskForceMember.alhazardous] = 1;
                     break;
             }
         }

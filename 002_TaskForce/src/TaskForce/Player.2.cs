@@ -778,6 +778,21 @@ namespace TaskForce
             jumpanimation = 14;
             talkanimation = 79;
         }
+
+        /// <summary>
+        /// Lets go of the object held: set down (0) or knocked out of the hands (2), as Object.Release takes it.
+        /// </summary>
+        public void ReleaseObject(int droppedby)
+        {
+            isHoldingObject = false;
+            isHoldingObjectOverhead = false;
+            idleanimation = defaultidleanimation;
+            walkanimation = 1;
+            runanimation = 19;
+            jumpanimation = 14;
+            talkanimation = 79;
+            liftedobject.Release(droppedby);
+        }
         #endregion
     }
 }

@@ -124,7 +124,7 @@ namespace TaskForce
         public static bool[] playerisactive = { false, false, false, false, false };   // is this player actually pressing a button to join the game
         public static int[] playercharacter = { 0, 0, 0, 0, 0 };
 
-        public static PlayerGlobals[] playerglobals = new PlayerGlobals[5];
+        public static PlayerGlobals[] playerglobals = { new PlayerGlobals(0), new PlayerGlobals(1), new PlayerGlobals(2), new PlayerGlobals(3), new PlayerGlobals(4) };
 
         public static string[] characternames = { "Angel", "Snake", "Assassin", "Sagan", "Coco", "Sampson", "Maria", "Stone" };
         public static int numberofmovesinmovelist = 225;

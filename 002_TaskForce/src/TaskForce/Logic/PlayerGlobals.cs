@@ -75,9 +75,9 @@ namespace TaskForce
         public bool[] RageLetters = new bool[4];
 
         /// <summary>
-        /// 1 where a move of Global.movelist is shown in the move lists.
+        /// 1 where a move of Global.movelist is shown in the move lists (set by InitMoveListVisibility).
         /// </summary>
-        public int[,] movesvisible = new int[50, Global.numberofmovesinmovelist];
+        public int[,] movesvisible;
 
         #endregion
 
@@ -368,14 +368,13 @@ namespace TaskForce
         /// </summary>
         public void InitMoveListVisibility()
         {
+            movesvisible = new int[Global.movelist.GetLength(0), Global.movelist.GetLength(1)];
             for (int c = 0; c < movesvisible.GetLength(0); c++)
             {
                 for (int m = 0; m < movesvisible.GetLength(1); m++)
                 {
                     if (Global.movelist[c, m, 0] != "")
                         movesvisible[c, m] = 1;
-                    else
-                        movesvisible[c, m] = 0;
                 }
             }
         }

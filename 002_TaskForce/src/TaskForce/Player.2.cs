@@ -364,9 +364,19 @@ namespace TaskForce
             get { return flip; }
             set { flip = value; }
         }
+        public int IdleAnimation
+        {
+            get { return idleanimation; }
+            set { idleanimation = value; }
+        }
         public int ThrowFromOverHeadAnimation
         {
             get { return throwfromoverheadanimation; }
+        }
+        public int TestCount
+        {
+            get { return testcount; }
+            set { testcount = value; }
         }
         public PlayerControlState PlayerControl
         {
@@ -415,6 +425,11 @@ namespace TaskForce
         {
             get { return isRunning; }
             set { isRunning = value; }
+        }
+        public bool IsDashing
+        {
+            get { return isDashing; }
+            set { isDashing = value; }
         }
         public bool Jumping
         {

@@ -16,7 +16,7 @@ namespace TaskForce
         const int cellcount = 100;      // FightAnimationPlayer reads cells 0..99 as row = tens, column = units
 
         // idles, walks, runs, jumps, holds, talks, dashes, riding, levitating
-        static readonly int[] loopinganimations = { 0, 1, 12, 13, 14, 19, 22, 27, 61, 79, 87, 91, 95, 99, 113, 115, 116, 117, 118, 131, 133,
+        static readonly int[] loopinganimations = { 0, 1, 12, 13, 14, 19, 22, 27, 61, 79, 87, 91, 95, 99, 113, 115, 116, 117, 118, 122, 128, 130, 131, 133,
             148, 155, 167, 168, 169, 171, 178, 179, 180, 181, 182, 192, 198, 201, 202 };
         // animations with a strike frame: the attacks, and the actions Player commits on the strike frame (getting up, grabbing, releasing, firing...)
         static readonly int[] strikeanimations = { 2, 3, 5, 10, 16, 21, 24, 26, 30, 31, 32, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48,
@@ -33,7 +33,8 @@ namespace TaskForce
             { 133, 2, (int)StrikeMethod.flashkickclosedstance }, { 132, 2, (int)StrikeMethod.flashsweepkick }, { 134, 2, (int)StrikeMethod.flashspinkick },
             { 136, 2, (int)StrikeMethod.flashspinkick }, { 135, 2, (int)StrikeMethod.cranekick }, { 161, 2, (int)StrikeMethod.flashkickopenstance },
             { 177, 2, (int)StrikeMethod.flashwolfball }, { 178, 2, (int)StrikeMethod.flashwolfball }, { 192, 2, (int)StrikeMethod.motorcycledash },
-            { 198, 2, (int)StrikeMethod.charge } };
+            { 198, 2, (int)StrikeMethod.charge }, { 122, 2, (int)StrikeMethod.supermanpunch }, { 128, 2, (int)StrikeMethod.flashsweepkick },
+            { 130, 2, (int)StrikeMethod.jumpkick } };
         // { animation, animation played when it ends }: knocked down, lying, getting up; the dead hold their last frame
         static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 } };
         // the player cannot act: hurt (PlayerAnimations.Hurt2 6, Hurt and HurtObject 20), dead, knocked down, lying, getting up,
@@ -180,6 +181,7 @@ namespace TaskForce
                     if (Array.IndexOf(jumpkicks, a) >= 0) { AnimationStrikeBox[a] = 4; StrikeMethods[a] = StrikeMethod.jumpkick; }
                     if (Array.IndexOf(bluntswings, a) >= 0) { AnimationStrikeBox[a] = 5; StrikeMethods[a] = StrikeMethod.bluntobject; }
                     if (Array.IndexOf(stomps, a) >= 0) { AnimationStrikeBox[a] = 8; StrikeMethods[a] = StrikeMethod.curbstomp; }
+                    if (a == 160) AnimationStrikeBox[a] = 10;   // the last boss's back strike (Player.Elbow) hits behind
                 }
                 AnimationKnockDownFactor[a] = 1;
                 AnimationPlayerControl[a] = Array.IndexOf(nocontrol, a) < 0;

@@ -752,6 +752,17 @@ namespace TaskForce
             return outputText;
         }
 
+        /// <summary>
+        /// Draws the icon of a perk above its description. No perk icon art exists:
+        /// a blank square in the character's colour stands in for it.
+        /// </summary>
+        private void DrawPerkIcon(int perkNum, SpriteBatch spriteBatch, int x, int width, int y, int height, float alpha)
+        {
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet,
+                new Rectangle(x + width / 2 - 32, y, 64, 64),
+                new Rectangle(1, 0, 1, 1), characterColors[(int)CharacterNum] * alpha);
+        }
+
         private string ParseText(string text, Rectangle textBox, 
                                                SpriteFont font, int scale)
         {

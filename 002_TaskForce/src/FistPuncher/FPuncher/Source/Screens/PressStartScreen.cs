@@ -87,6 +87,7 @@ namespace TaskForce
 
 
             }
+            Global.UpdatePlayerIsActiveArrayAtStartup((int)LogicalGamerIndex.One);
                     
             GetGamers();
             Global.LoadProgress();

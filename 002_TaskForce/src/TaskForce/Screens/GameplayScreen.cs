@@ -205,7 +205,15 @@ namespace TaskForce
                 if (level.CurrentState == GameState.fight)
                 {
                     fightscene.Update(gameTime);
-                    foreach (TutorialOverlayObject tutorial in tutorialobjects) tutorial.Update(gameTime);
+                    bool tutorialshowing = false;
+                    foreach (TutorialOverlayObject tutorial in tutorialobjects)
+                    {
+                        tutorial.Update(gameTime);
+                        if (tutorial.IsActive) tutorialshowing = true;
+                    }
+
+                    // A locked tutorial holds the players until the last of its pages has slid away.
+                    if (fightscene.LockedTutorialOn && !tutorialshowing) fightscene.EndTutorial();
                 }
                 else level.Update(gameTime);
             }

@@ -79,7 +79,7 @@ namespace TaskForce
         //state machine: awaiting command, performing action, response action
         PersonState currentstate;
 
-        bool currenttargetisplayer; //whether target class is player or person
+        bool currenttargetisplayer = true; //whether target class is player or person
         int currentplayertarget;
         Person currentpersontarget;
         public Vector2 MoveToSpotPosition;
@@ -194,10 +194,10 @@ namespace TaskForce
         int chanceofdecapitation;
 
         string name;
-        string tauntdialog1;
-        string tauntdialog2;
-        string downdialog1;
-        string downdialog2;
+        string tauntdialog1 = "";
+        string tauntdialog2 = "";
+        string downdialog1 = "";
+        string downdialog2 = "";
         string[] mercydialog;
 
         int PreferredAttackRange;

@@ -58,5 +58,24 @@ namespace TaskForce
         }
 
         #endregion
+
+        #region Perk texts
+
+        /// <summary>
+        /// A perk text for every character and perk number (PerkNames, PerkDescriptions): no
+        /// perk texts exist, so each perk is named by its number after the given words.
+        /// </summary>
+        static string[,] PerkTexts(string words)
+        {
+            string[,] texts = new string[50, 60];
+            for (int c = 0; c < 50; c++)
+            {
+                for (int p = 0; p < 60; p++)
+                    texts[c, p] = words + (p + 1);
+            }
+            return texts;
+        }
+
+        #endregion
     }
 }

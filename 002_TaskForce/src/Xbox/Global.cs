@@ -126,14 +126,17 @@ namespace TaskForce
 
         public static PlayerGlobals[] playerglobals = { new PlayerGlobals(0), new PlayerGlobals(1), new PlayerGlobals(2), new PlayerGlobals(3), new PlayerGlobals(4) };
 
-        public static string[] characternames = { "Angel", "Snake", "Assassin", "Sagan", "Coco", "Sampson", "Maria", "Stone" };
+        public static string[] characternames = { "Angel", "Snake", "Assassin", "Sagan", "Coco", "Sampson", "Maria", "Stone",
+            "O'Grady", "", "Kid", "Justice", "Preston", "Endicott", "De", "Capitan", "Steven", "", "Ash", "", "Zotmeister", "", "Chairman", "Kodoshin",
+            "Quentin", "", "The", "Milkman", "Lady", "Chop Chop", "Robot", "Unicorn", "Farooq", "", "Omar", "the Red", "Golden", "Falcon", "Al", "Hazardous",
+            "Bath Salt", "Zombie", "Murdering", "Clown", "Samhain", "", "Dojo", "Master" };
         public static int numberofmovesinmovelist = 225;
         public static string[, ,] movelist;
         public static string[] LootNamesAsStrings;
         public static string[] LootNameDescriptionsAsStrings;
         public static int[,] PerkOrder;
-        public static string[,] PerkNames;
-        public static string[,] PerkDescriptions; 
+        public static string[,] PerkNames = PerkTexts("Perk ");
+        public static string[,] PerkDescriptions = PerkTexts("Use a perk point to purchase this new move or ability: perk "); 
 
         public static int[] GameConditions;
         //GameConditions array
@@ -150,7 +153,9 @@ namespace TaskForce
         //    index 40-59      hints about enemies
         //    index 60-69      hints about weapons
         public static int ShowHintNumber;
-        public static string[] hinttext;
+        public static string[] hinttext = { "PRESS [X] TO PUNCH AND [Y] TO KICK", "PRESS [A] TO JUMP", "PRESS [B] TO GRAB AN ENEMY OR PICK UP A WEAPON",
+            "HOLD [LT] TO DEFEND", "PRESS [RT] AND [X] TOGETHER FOR A SPECIAL ATTACK", "SPECIAL ATTACKS DRAIN SPECIAL ENERGY",
+            "USE LEVEL POINTS TO MAKE YOUR FIGHTER STRONGER", "USE PERK POINTS TO PURCHASE NEW MOVES AND ABILITIES" };
         #endregion
 
 

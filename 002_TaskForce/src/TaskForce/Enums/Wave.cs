@@ -5,6 +5,6 @@ namespace TaskForce
     /// </summary>
     public enum Wave
     {
-        LEVELBEATAUTO
+        LEVELBEATAUTO = 5
     }
 }

@@ -460,8 +460,6 @@ namespace TaskForce
         #region Chemical Passage
         public void ChemicalPassageRoom()
         {
-            fightscene.CarryOverTime = true;
-            fightscene.CarryOverLife = true;
             fightscene.IsSealedRoom = true;
             level.FreeZoom = 5;
             fightscene.ExperienceMultiplier = 2f;

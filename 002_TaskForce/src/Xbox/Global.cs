@@ -134,7 +134,7 @@ namespace TaskForce
         public static string[, ,] movelist;
         public static string[] LootNamesAsStrings;
         public static string[] LootNameDescriptionsAsStrings;
-        public static int[,] PerkOrder;
+        public static int[,] PerkOrder = new int[50, 40];
         public static string[,] PerkNames = PerkTexts("Perk ");
         public static string[,] PerkDescriptions = PerkTexts("Use a perk point to purchase this new move or ability: perk "); 
 

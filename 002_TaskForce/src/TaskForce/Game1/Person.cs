@@ -298,11 +298,13 @@ namespace TaskForce
 
         readonly string[] SkinheadHeadPaths = { "racist", "sss", "nazi" };
         readonly Color[] SkinheadBodyColors = { new Color(139, 0, 0), new Color(127, 0, 0), new Color(105, 0, 0), new Color(68, 51, 51), new Color(84, 60, 60), new Color(84, 68, 68), new Color(34, 0, 0) };
-        readonly Color[] SkinheadLegColors = { new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6) };
+        readonly Color[] SkinheadLegColors = { new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6),
+            new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6), new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6) }; // 9 drawn from: repeated
 
         readonly string[] RedBandanaHeadPaths = { "toughback", "punkfaceToughRedHair" };
         readonly Color[] RedBandanaBodyColors = { new Color(68, 51, 51), new Color(84, 60, 60), new Color(84, 68, 68), new Color(34, 34, 34), new Color(138, 52, 52), new Color(136, 92, 92), new Color(133, 71, 71), new Color(127, 74, 74), new Color(105, 43, 43), new Color(73, 56, 37), new Color(68, 56, 47), new Color(0, 17, 17) };
-        readonly Color[] RedBandanaLegColors = { new Color(102, 51, 51), new Color(139, 0, 0) };
+        readonly Color[] RedBandanaLegColors = { new Color(102, 51, 51), new Color(139, 0, 0),
+            new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51) }; // 9 drawn from: repeated
 
         readonly string[] RedBandanaBodyPaths = { "RedBandana", "RedBandanaRedStar" };
 
@@ -373,7 +375,9 @@ namespace TaskForce
             new Color(198, 148, 120),// light
             new Color(195, 157, 115),// average
             new Color(162, 120, 93),// tan
-            new Color(127, 74, 74)// dark
+            new Color(127, 74, 74),// dark
+            // the callers draw from 10: the shades repeat
+            new Color(188, 172, 155), new Color(198, 148, 120), new Color(195, 157, 115), new Color(162, 120, 93), new Color(127, 74, 74)
         };
         readonly Color[] bodyColors =
         {
@@ -385,7 +389,10 @@ namespace TaskForce
             new Color(60, 84, 84), // Teal
             new Color(105, 6, 6), // devil
             new Color(127, 127, 127), // brute
-            new Color(0, 0, 127) // BlueBody
+            new Color(0, 0, 127), // BlueBody
+            // the callers draw from 20: the colors repeat
+            new Color(26, 32, 34), new Color(39, 49, 52), new Color(51, 102, 51), new Color(57, 75, 74), new Color(63, 73, 76), new Color(60, 84, 84),
+            new Color(105, 6, 6), new Color(127, 127, 127), new Color(0, 0, 127), new Color(26, 32, 34), new Color(39, 49, 52)
         };
         readonly Color[] protesterbodyColors =
         {
@@ -400,7 +407,9 @@ namespace TaskForce
             new Color(34, 34, 34), // Coal
             new Color(39, 49, 52), // PantsGrey40,49,52
             new Color(51, 102, 51), // evil and zombie
-            new Color(58, 53, 46) // BrownPants
+            new Color(58, 53, 46), // BrownPants
+            // the callers draw from 10: the colors repeat
+            new Color(26, 32, 34), new Color(34, 34, 34), new Color(39, 49, 52), new Color(51, 102, 51), new Color(58, 53, 46)
         };
 
         Vector2 position;

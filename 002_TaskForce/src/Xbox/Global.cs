@@ -126,7 +126,7 @@ namespace TaskForce
 
         public static PlayerGlobals[] playerglobals = { new PlayerGlobals(0), new PlayerGlobals(1), new PlayerGlobals(2), new PlayerGlobals(3), new PlayerGlobals(4) };
 
-        public static string[] characternames = { "Angel", "Snake", "Assassin", "Sagan", "Coco", "Sampson", "Maria", "Stone",
+        public static string[] characternames = { "Dr.", "Karate", "Steroid", "Jackson", "The", "Beekeeper", "Hella", "Fistgerald",
             "O'Grady", "", "Kid", "Justice", "Preston", "Endicott", "De", "Capitan", "Steven", "", "Ash", "", "Zotmeister", "", "Chairman", "Kodoshin",
             "Quentin", "", "The", "Milkman", "Lady", "Chop Chop", "Robot", "Unicorn", "Farooq", "", "Omar", "the Red", "Golden", "Falcon", "Al", "Hazardous",
             "Bath Salt", "Zombie", "Murdering", "Clown", "Samhain", "", "Dojo", "Master" };

@@ -740,6 +740,7 @@ namespace TaskForce
             unlocky1 = Global.playerglobals[0].LevelBeaten(type, players[0].Type, oldtaskforce[1], oldtaskforce[2], oldtaskforce[3],true); 
             if (unlocky1)
                 unlockcount++;
+            Global.playerglobals[0].UnlockCharacterAfterLevelDefeated((FightSceneType)type);
             if (players[1].IsActive)
                 unlocky2 = Global.playerglobals[1].LevelBeaten(type, players[1].Type, oldtaskforce[0], oldtaskforce[2], oldtaskforce[3], players[1].IsAlive);
             if (unlocky2)

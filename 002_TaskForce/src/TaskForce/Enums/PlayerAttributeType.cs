@@ -14,7 +14,11 @@ namespace TaskForce
         Defense = 5,
         Special = 6,
         Unique = 7,
-        CharacterRingType,
-        AdditionalLives
+        CharacterRingType = 8,
+        /// <summary>
+        /// what Player.LevelUp adds 2 to at each level: the level points of column 2 ("at each level, a
+        /// fighter gets 2 level points", HowToPlayLevelUp)
+        /// </summary>
+        AdditionalLives = 2
     }
 }

@@ -301,7 +301,8 @@ namespace TaskForce
         readonly Color[] SkinheadLegColors = { new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6),
             new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6), new Color(127, 127, 127), new Color(102, 51, 51), new Color(105, 6, 6) }; // 9 drawn from: repeated
 
-        readonly string[] RedBandanaHeadPaths = { "toughback", "punkfaceToughRedHair" };
+        readonly string[] RedBandanaHeadPaths = { "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair",
+            "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair", "toughback", "punkfaceToughRedHair" }; // 16 drawn from: repeated
         readonly Color[] RedBandanaBodyColors = { new Color(68, 51, 51), new Color(84, 60, 60), new Color(84, 68, 68), new Color(34, 34, 34), new Color(138, 52, 52), new Color(136, 92, 92), new Color(133, 71, 71), new Color(127, 74, 74), new Color(105, 43, 43), new Color(73, 56, 37), new Color(68, 56, 47), new Color(0, 17, 17) };
         readonly Color[] RedBandanaLegColors = { new Color(102, 51, 51), new Color(139, 0, 0),
             new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51), new Color(139, 0, 0), new Color(102, 51, 51) }; // 9 drawn from: repeated
@@ -350,7 +351,13 @@ namespace TaskForce
         readonly string[,] bigheadPaths =
         {
                 {"normal", "zzz", "scared"},
-                {"ASIAN", "bald", "racist"}
+                {"ASIAN", "bald", "racist"},
+                // the callers draw from 19: the two looks repeat
+                {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"}, {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"},
+                {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"}, {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"},
+                {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"}, {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"},
+                {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"}, {"normal", "zzz", "scared"}, {"ASIAN", "bald", "racist"},
+                {"normal", "zzz", "scared"}
         };
         readonly string[,] bigbutcherheadPaths =
         {

@@ -17,7 +17,7 @@ namespace TaskForce
 
         // idles, walks, runs, jumps, holds, talks, dashes, riding, levitating
         static readonly int[] loopinganimations = { 0, 1, 12, 13, 14, 19, 22, 27, 61, 79, 87, 91, 95, 99, 113, 115, 116, 117, 118, 122, 128, 130, 131, 133,
-            148, 155, 167, 168, 169, 171, 178, 179, 180, 181, 182, 192, 198, 201, 202 };
+            134, 136, 148, 155, 161, 167, 168, 169, 171, 178, 179, 180, 181, 182, 192, 198, 201, 202 };
         // animations with a strike frame: the attacks, and the actions Player commits on the strike frame (getting up, grabbing, releasing, firing...)
         static readonly int[] strikeanimations = { 2, 3, 5, 10, 16, 21, 24, 26, 30, 31, 32, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48,
             49, 50, 51, 52, 53, 56, 57, 60, 62, 63, 64, 65, 66, 67, 68, 70, 71, 72, 73, 74, 75, 76, 77, 78, 81, 83, 86, 88, 90, 92, 94, 96, 98,
@@ -36,7 +36,9 @@ namespace TaskForce
             { 198, 2, (int)StrikeMethod.charge }, { 122, 2, (int)StrikeMethod.supermanpunch }, { 128, 2, (int)StrikeMethod.flashsweepkick },
             { 130, 2, (int)StrikeMethod.jumpkick } };
         // { animation, animation played when it ends }: knocked down, lying, getting up; the dead hold their last frame
-        static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 } };
+        // the spin kicks (41, 71) chain through their eight half turns (to 48, 78), each striking once
+        static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 }, { 41, 42 }, { 42, 43 }, { 43, 44 }, { 44, 45 },
+            { 45, 46 }, { 46, 47 }, { 47, 48 }, { 71, 72 }, { 72, 73 }, { 73, 74 }, { 74, 75 }, { 75, 76 }, { 76, 77 }, { 77, 78 } };
         // the player cannot act: hurt (PlayerAnimations.Hurt2 6, Hurt and HurtObject 20), dead, knocked down, lying, getting up,
         // hurt holding a knife, entering a door, waking, stunned, bowing
         static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 20, 59, 102, 103, 104, 105, 114, 149, 154, 191 };
@@ -44,8 +46,8 @@ namespace TaskForce
         static readonly int[] cannotbehit = { 7, 8, 9, 10, 59, 69, 131 };
         // the stick still moves the player: blocking and ducking (down picks the duck), jump attacks, the roll
         static readonly int[] movinganimations = { 15, 16, 18, 69, 106, 108, 187, 193 };
-        // moving replaces these with the walk, run or jump (or keeps the jump attack playing)
-        static readonly int[] airborneattacks = { 16, 106, 108, 187, 193 };
+        // moving replaces these with the walk, run or jump (or keeps the jump attack or the roll playing)
+        static readonly int[] airborneattacks = { 16, 69, 106, 108, 187, 193 };
         #endregion
 
         #region Fields
@@ -160,6 +162,11 @@ namespace TaskForce
                 float time = frametime;
                 if (a == 3) frames = 10;
                 if (a == 49 || a == 50) frames = 12;
+                if ((a > 40 && a < 49) || (a > 70 && a < 79))
+                {
+                    frames = 4;
+                    time = frametime / 2;
+                }
                 if (a == 9)
                 {
                     frames = 10;

@@ -28,8 +28,8 @@ namespace TaskForce
         static readonly int[] jumpkicks = { 16, 106, 108, 129, 130, 187, 193 };
         static readonly int[] bluntswings = { 24, 30, 153, 195, 196 };
         static readonly int[] stomps = { 164, 165 };
-        // { animation, kind of dash (1 dash, 2 dash that strikes the persons it runs into), StrikeMethod }
-        static readonly int[,] dashes = { { 131, 1, (int)StrikeMethod.none }, { 113, 2, (int)StrikeMethod.flashkickclosedstance },
+        // { animation, kind of dash (1 dash, 2 dash that strikes the persons it runs into), StrikeMethod }; the roll (69) moves on like a dash
+        static readonly int[,] dashes = { { 131, 1, (int)StrikeMethod.none }, { 69, 1, (int)StrikeMethod.none }, { 113, 2, (int)StrikeMethod.flashkickclosedstance },
             { 133, 2, (int)StrikeMethod.flashkickclosedstance }, { 132, 2, (int)StrikeMethod.flashsweepkick }, { 134, 2, (int)StrikeMethod.flashspinkick },
             { 136, 2, (int)StrikeMethod.flashspinkick }, { 135, 2, (int)StrikeMethod.cranekick }, { 161, 2, (int)StrikeMethod.flashkickopenstance },
             { 177, 2, (int)StrikeMethod.flashwolfball }, { 178, 2, (int)StrikeMethod.flashwolfball }, { 192, 2, (int)StrikeMethod.motorcycledash },

@@ -261,6 +261,11 @@ namespace TaskForce
             // 27 is aura variation 2
             Object o = new Object(level, this, position, type, heldbyplayer, heldbyperson, 27, 0, false);
             objects.Add(o);
+            if (heldbyperson != null)
+            {
+                o.PersonHold(heldbyperson, 0, -5);
+                heldbyperson.HeldObject = o;
+            }
         }
 
         public void AddObject(Vector2 position, int type)

@@ -60,7 +60,7 @@ namespace TaskForce
         Object greenwave1;//transphasing
         Object luciteblockobj;
         Object hearticon;
-        public float MaximumX;
+        public float MaximumX = 99999f;
 
         //***MILK BOT STUFF***
         int MilkBotBarragesFired;
@@ -175,20 +175,20 @@ namespace TaskForce
         bool overridebossmultiplier;
 
         //speedstats
-        private float RunSpeed;
-        private float WalkSpeed;
-        private float dashattackspeed;
-        private float evadespeed;
+        private float RunSpeed = 100f;
+        private float WalkSpeed = 35f;
+        private float dashattackspeed = 200f;
+        private float evadespeed = 1f;
 
         int follows;
         public int knockbackdown;
-        float maxsenseTime;
-        float maxsenseTime2;
-        float maxescapeholdTime;
+        float maxsenseTime = 1f;
+        float maxsenseTime2 = 5f;
+        float maxescapeholdTime = 1f;
         int maxhealth;
 
         public int bloodtype;
-        int givesexperience;
+        int givesexperience = 10;
         int kodamagelimit;
         int dropfruitbeforedeathchance;
         int chanceofdecapitation;
@@ -219,8 +219,8 @@ namespace TaskForce
         int knockbackopponent;
         int ChargeRange;
         int ChargeStrength;//related to damage
-        int ChargeSpeed;
-        int MaxPain;
+        int ChargeSpeed = 200;
+        int MaxPain = 9999;
 
         int CounterAttack;
         //will they get a chance to counterattack next opponent turn or retaliate after they themselves are hurt? based on difficulty
@@ -231,7 +231,7 @@ namespace TaskForce
 
 
         //fighting stats
-        int Strength;
+        int Strength = 5;
         int ChanceOfCombo; // Chances of combo attack going past three hits until one attack animation plays
         bool throwscocktails;
         bool throwsninjastars;
@@ -294,7 +294,7 @@ namespace TaskForce
 
         int loottype;
 
-        string sayswhat;
+        string sayswhat = "";
 
         readonly string[] SkinheadHeadPaths = { "racist", "sss", "nazi" };
         readonly Color[] SkinheadBodyColors = { new Color(139, 0, 0), new Color(127, 0, 0), new Color(105, 0, 0), new Color(68, 51, 51), new Color(84, 60, 60), new Color(84, 68, 68), new Color(34, 0, 0) };
@@ -316,7 +316,19 @@ namespace TaskForce
 
         readonly string[] headPaths =
             {
-            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS"
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            // the callers draw from 87: the looks repeat
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "SSS", "Pink", "PunkFace", "PunkFaceToughGrey", "SSS",
+            "Pink", "PunkFace", "PunkFaceToughGrey"
         };
         readonly string[] suitheadPaths =
         {
@@ -324,6 +336,9 @@ namespace TaskForce
         };
         readonly string[] militaryheadPaths =
         {
+            "Black", "MASKED",
+            // the callers draw from 12: the looks repeat
+            "Black", "MASKED", "Black", "MASKED", "Black", "MASKED", "Black", "MASKED",
             "Black", "MASKED"
         };
         readonly string[] kidnapperheadPaths =
@@ -336,7 +351,11 @@ namespace TaskForce
         };
         readonly string[] bikerheadPaths =
         {
-            "ToughBack", "Pink", "PunkFace", "PunkFaceToughGrey", "PunkFaceToughRedHair", "PunkFaceToughRedHairRedStar", "tranquillizer"
+            "ToughBack", "Pink", "PunkFace", "PunkFaceToughGrey", "PunkFaceToughRedHair", "PunkFaceToughRedHairRedStar", "tranquillizer",
+            // the callers draw from 31: the looks repeat
+            "ToughBack", "Pink", "PunkFace", "PunkFaceToughGrey", "PunkFaceToughRedHair", "PunkFaceToughRedHairRedStar", "tranquillizer", "ToughBack",
+            "Pink", "PunkFace", "PunkFaceToughGrey", "PunkFaceToughRedHair", "PunkFaceToughRedHairRedStar", "tranquillizer", "ToughBack", "Pink",
+            "PunkFace", "PunkFaceToughGrey", "PunkFaceToughRedHair", "PunkFaceToughRedHairRedStar", "tranquillizer", "ToughBack", "Pink", "PunkFace"
         };
         readonly string[] luchadorheadPaths =
         {
@@ -344,7 +363,11 @@ namespace TaskForce
         };
         readonly Color[] luchadorlegcolors =
         {
-            new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6) // brute, evil, devil
+            new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6), // brute, evil, devil
+            // the callers draw from 19: the colors repeat
+            new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6), new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6),
+            new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6), new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6),
+            new Color(127, 127, 127), new Color(51, 102, 51), new Color(105, 6, 6), new Color(127, 127, 127)
         };
 
 
@@ -406,7 +429,11 @@ namespace TaskForce
             new Color(63, 72, 204), // blue
             new Color(34, 177, 76), // green
             new Color(185, 122, 87), // brown
-            new Color(237, 28, 36) // red
+            new Color(237, 28, 36), // red
+            // the callers draw from 20: the colors repeat
+            new Color(63, 72, 204), new Color(34, 177, 76), new Color(185, 122, 87), new Color(237, 28, 36), new Color(63, 72, 204), new Color(34, 177, 76),
+            new Color(185, 122, 87), new Color(237, 28, 36), new Color(63, 72, 204), new Color(34, 177, 76), new Color(185, 122, 87), new Color(237, 28, 36),
+            new Color(63, 72, 204), new Color(34, 177, 76), new Color(185, 122, 87), new Color(237, 28, 36)
         };
         readonly Color[] legColors =
         {
@@ -450,13 +477,13 @@ namespace TaskForce
 
         int framecount; // Frame count before starting animation
 
-        int strikeheight; // Where we're from from their Position and below in order to hit them.
-        int strikez; // How high in the air (0.0 is flush against ground and increasing in altitude) to strike them
+        int strikeheight = 35; // Where we're from from their Position and below in order to hit them.
+        int strikez = 30; // How high in the air (0.0 is flush against ground and increasing in altitude) to strike them
         //used to tell animations not to perform incompatible punches
 
-        public bool[] DashStrikeAllowed;
-        public bool[] JumpKickStrikeAllowed;
-        public bool[] ThrownPersonStrikeAllowed;
+        public bool[] DashStrikeAllowed = { true, true, true, true };
+        public bool[] JumpKickStrikeAllowed = { true, true, true, true };
+        public bool[] ThrownPersonStrikeAllowed = { true, true, true, true };
         #endregion
 
         #region Accessors

@@ -118,7 +118,6 @@ namespace TaskForce
             this.type = type;
             this.heldbyplayer = heldbyplayer;
             this.heldbyperson = heldbyperson;
-            if (heldbyperson != null) heldbyperson.HeldObject = this; // the weapon a person starts with (isHoldingObject)
             this.pointsToLevel = pointstolevel;
             this.pointsToLevelEntryPoint = pointstolevelentrypoint;
             this.doorislocked = startslocked;

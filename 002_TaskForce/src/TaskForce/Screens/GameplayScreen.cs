@@ -264,6 +264,7 @@ namespace TaskForce
                 fightscene.Draw(gameTime, spriteBatch);
 
                 spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null);
+                DrawFightHUD(spriteBatch);
                 foreach (TutorialOverlayObject tutorial in tutorialobjects) tutorial.Draw(gameTime, spriteBatch);
                 foreach (DynamicTextObject text in dynamictextobjects) text.Draw(gameTime, spriteBatch);
                 spriteBatch.End();
@@ -275,6 +276,64 @@ namespace TaskForce
             {
                 float alpha = MathHelper.Lerp(1f - TransitionAlpha, 1f, pauseAlpha / 2);
                 ScreenManager.FadeBackBufferToBlack(alpha);
+            }
+        }
+
+        /// <summary>
+        /// What the fight shows over the level: the letterbox of its cut scenes, each active player's
+        /// panel with health and special (the pieces HowToPlayGamePlay shows as the player HUD), the
+        /// boss's health, the countdown, the kill counter and the message of a failed level.
+        /// </summary>
+        private void DrawFightHUD(SpriteBatch spriteBatch)
+        {
+            Viewport viewport = ScreenManager.GraphicsDevice.Viewport;
+            SpriteFont font = ScreenManager.Font;
+            Texture2D sheet = Global.ScreenManager.ObjectSheet[2];
+            int top = Global.ForcedTitleSafeAreaY + 20;
+
+            if (fightscene.LetterBoxOn)
+            {
+                int barheight = viewport.Height / 8;
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, viewport.Width, barheight), new Rectangle(1, 0, 1, 1), Color.Black);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, viewport.Height - barheight, viewport.Width, barheight), new Rectangle(1, 0, 1, 1), Color.Black);
+                return;
+            }
+
+            for (int i = 0; i < fightscene.Players.Count; i++)
+            {
+                Player player = fightscene.Players[i];
+                if (!player.IsActive) continue;
+
+                Vector2 panel = new Vector2(Global.ForcedTitleSafeAreaX + 40 + i * viewport.Width / 4, top);
+                spriteBatch.DrawString(font, "P" + (i + 1), panel, Color.Yellow);
+                panel.X += 40;
+                spriteBatch.Draw(sheet, new Rectangle((int)panel.X, (int)panel.Y, 106, 44), new Rectangle(712, 962, 106, 44), Color.White);
+                int health = player.MaxHealth > 0 ? (int)(100 * MathHelper.Clamp(player.Health / player.MaxHealth, 0, 1)) : 0;
+                int special = player.MaxSpecial > 0 ? (int)(100 * MathHelper.Clamp(player.Special / player.MaxSpecial, 0, 1)) : 0;
+                spriteBatch.Draw(sheet, new Rectangle((int)panel.X + 3, (int)panel.Y + 3, health, 10), new Rectangle(416, 884, 1, 10), Color.White);
+                spriteBatch.Draw(sheet, new Rectangle((int)panel.X + 3, (int)panel.Y + 17, special, 10), new Rectangle(428, 884, 1, 10), Color.White);
+            }
+
+            if (fightscene.IsBossActive)
+            {
+                int bosswidth = viewport.Width / 2;
+                int bossx = (viewport.Width - bosswidth) / 2;
+                int bossy = viewport.Height - Global.ForcedTitleSafeAreaY - 50;
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(bossx, bossy, bosswidth, 12), new Rectangle(1, 0, 1, 1), Color.Black * 0.6f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(bossx, bossy, (int)(bosswidth * MathHelper.Clamp(fightscene.BossHealthPercentage / 100f, 0, 1)), 12), new Rectangle(1, 0, 1, 1), Color.Red);
+            }
+
+            string counter = "";
+            if (fightscene.CountdownTimerOn) counter = (fightscene.CountdownTimer / 60) + ":" + (fightscene.CountdownTimer % 60).ToString("00");
+            else if (fightscene.KillCounterOn) counter = fightscene.Kills + " / " + fightscene.KillsToComplete;
+            if (counter != "")
+                spriteBatch.DrawString(font, counter, new Vector2((viewport.Width - font.MeasureString(counter).X) / 2, top + 60), Color.Yellow);
+
+            if (fightscene.IsFailed && fightscene.FailMessage > 0)
+            {
+                string[] failmessages = { "", "MISSION FAILED", "LEVEL FAILED", "SURVIVAL OVER" };
+                string message = failmessages[fightscene.FailMessage];
+                spriteBatch.DrawString(font, message, (new Vector2(viewport.Width, viewport.Height) - font.MeasureString(message)) / 2, Color.Yellow);
             }
         }
 

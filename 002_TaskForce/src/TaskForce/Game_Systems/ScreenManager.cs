@@ -3111,6 +3111,8 @@ namespace TaskForce
                 Global.DebugMode = debugmode;
                 Global.VibrationOn = vibrationon;
                 Global.friendlyfireon = friendlyfire;
+                Global.FullScreenOn = fullscreen;
+                Global.UpdateFullScreenRequired = fullscreen;
                 Global.SIMPLEKEYBOARD = true;
 
                 Global.Difficulty = (int)currentDifficulty;

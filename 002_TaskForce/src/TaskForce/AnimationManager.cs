@@ -38,8 +38,9 @@ namespace TaskForce
             { 103, 1 }, { 110, 1 }, { 115, 1 }, { 116, 1 }, { 118, 1 }, { 119, 1 }, { 123, 4 }, { 129, 1 } };
         // strike frames without a strike box: throws, cocktails, the end of a chain stun
         static readonly int[] strikewithoutbox = { 17, 54, 55, 104, 122, 130, 131 };
-        // the person is out of action: hurt, knocked out, down, getting up, stomped, dying, dead, vaporized, stunned
-        static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 20, 34, 46, 73, 82, 83, 84, 85, 93, 97, 104 };
+        // the person is out of action: hurt, knocked out, down, getting up, stomped, dying, dead, stunned (the explosion, 73,
+        // stays in Update so that its strike frame vaporizes the bomber)
+        static readonly int[] nocontrol = { 6, 7, 8, 9, 10, 20, 34, 46, 82, 83, 84, 85, 93, 97, 104 };
         // the blow misses: guard, duck, vaporized, Swami disappearing
         static readonly int[] cannotbehit = { 15, 18, 73, 129 };
         // looping animations that still keep the person from starting another action

@@ -458,7 +458,7 @@ namespace TaskForce
         bool felltodeath;
         public int falldepthoffset;
 
-        bool isOnGround; // If playerheight == 0
+        bool isOnGround = true; // If playerheight == 0
 
         bool isSolid; // If true, Players are blocked when running into us
         bool isSolidToPerson; // If true, at least another Person is blocked when running into us

@@ -177,7 +177,7 @@ namespace TaskForce
         //speedstats
         private float RunSpeed = 100f;
         private float WalkSpeed = 35f;
-        private float dashattackspeed = 200f;
+        private float dashattackspeed = 100f;
         private float evadespeed = 1f;
 
         int follows;
@@ -200,7 +200,7 @@ namespace TaskForce
         string downdialog2 = "";
         string[] mercydialog;
 
-        int PreferredAttackRange;
+        int PreferredAttackRange = 10;
         int Defense; //reduce damage and may affect attack strength; lower is better
         float FallDefense;//lower is better
         float strengthrequiredtograb;//lower is better

@@ -187,7 +187,8 @@ namespace TaskForce
             float dy = target.Y - position.Y;
             facingLeft = dx < 0;
 
-            if (Math.Abs(dx) > 25f)
+            // close in to within a punch's reach (18 in front, the target 4 either side of its middle)
+            if (Math.Abs(dx) > 18f)
                 movement = Math.Sign(dx);
             if (Math.Abs(dx) > 150f)
                 isRunning = true;
@@ -195,7 +196,7 @@ namespace TaskForce
                 movementy = Math.Sign(dy);
 
             attackTimer = Math.Max(0f, attackTimer - (float)gameTime.ElapsedGameTime.TotalSeconds);
-            if (Math.Abs(dx) <= 35f && Math.Abs(dy) <= 8f && attackTimer == 0f)
+            if (Math.Abs(dx) <= 22f && Math.Abs(dy) <= 8f && attackTimer == 0f)
             {
                 int roll = fightscene.GetRandom();
                 if (roll < 55)

@@ -186,6 +186,23 @@ namespace TaskForce.Tests
         }
 
         [Fact]
+        public void CardAlbumShowsAndReturns()
+        {
+            g.Run(delegate
+            {
+                g.ToMainMenu();
+                g.Choose("MORE");
+                g.StepUntilTop("MoreMenuScreen");
+                g.Choose("ACHIEVEMENT CARD ALBUM");
+                g.StepUntilTop("CardAlbumScreen");
+                g.Press(Global.KeyBindings.MoveRight, Global.KeyBindings.MoveDown);
+                g.Step(60);
+                g.Press(Keys.Escape);
+                g.StepUntilTop("MoreMenuScreen");
+            });
+        }
+
+        [Fact]
         public void CreditsShowAndReturn()
         {
             g.Run(delegate

@@ -89,8 +89,13 @@ namespace TaskForce.Tests
                 if (condition()) return;
                 Game.Tick();
             }
-            Assert.Fail("not reached in " + seconds + " s: " + what + "; screens: " + string.Join(", ", Screens().Select(s => s.GetType().Name)));
+            Assert.Fail("not reached in " + seconds + " s: " + what + "; screens: " + string.Join(", ", Screens().Select(s => s.GetType().Name)) + Trace());
         }
+
+        /// <summary>
+        /// What a test adds to the message of a step that did not arrive.
+        /// </summary>
+        public Func<string> Trace = delegate { return ""; };
 
         public GameScreen[] Screens()
         {

@@ -7,8 +7,8 @@ using Xunit;
 namespace TaskForce.Tests
 {
     /// <summary>
-    /// The jobs of the campaign: starting it, choosing fighters, the city map, fighting, winning,
-    /// losing, pausing, and the pages reached from them; played with the keyboard on the running game.
+    /// The jobs of the campaign: starting it, choosing fighters, the city map, fighting, losing,
+    /// pausing, and the pages reached from them; played with the keyboard on the running game.
     /// </summary>
     [Collection("Game")]
     public class CampaignTests

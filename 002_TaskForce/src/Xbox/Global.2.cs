@@ -77,5 +77,21 @@ namespace TaskForce
         }
 
         #endregion
+
+        #region Loot texts
+
+        /// <summary>
+        /// A text for every loot type (LootNamesAsStrings): its LootNames name, spaces for the underscores.
+        /// No loot descriptions exist, so a description is left empty.
+        /// </summary>
+        static string[] LootTexts(bool descriptions)
+        {
+            string[] texts = System.Enum.GetNames(typeof(LootNames));
+            for (int i = 0; i < texts.Length; i++)
+                texts[i] = descriptions ? "" : texts[i].Replace('_', ' ');
+            return texts;
+        }
+
+        #endregion
     }
 }

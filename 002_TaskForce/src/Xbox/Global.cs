@@ -132,8 +132,8 @@ namespace TaskForce
             "Bath Salt", "Zombie", "Murdering", "Clown", "Samhain", "", "Dojo", "Master" };
         public static int numberofmovesinmovelist = 225;
         public static string[, ,] movelist;
-        public static string[] LootNamesAsStrings;
-        public static string[] LootNameDescriptionsAsStrings;
+        public static string[] LootNamesAsStrings = LootTexts(false);
+        public static string[] LootNameDescriptionsAsStrings = LootTexts(true);
         public static int[,] PerkOrder = new int[50, 40];
         public static string[,] PerkNames = PerkTexts("Perk ");
         public static string[,] PerkDescriptions = PerkTexts("Use a perk point to purchase this new move or ability: perk "); 

@@ -3111,8 +3111,8 @@ namespace TaskForce
                 Global.DebugMode = debugmode;
                 Global.VibrationOn = vibrationon;
                 Global.friendlyfireon = friendlyfire;
+                Global.UpdateFullScreenRequired = fullscreen != Global.FullScreenOn;
                 Global.FullScreenOn = fullscreen;
-                Global.UpdateFullScreenRequired = fullscreen;
                 Global.SIMPLEKEYBOARD = true;
 
                 Global.Difficulty = (int)currentDifficulty;

@@ -10,7 +10,8 @@ namespace TaskForce
         // Rooms and halls: Paranoid Parker's room (laid out like HospitalRoom1), the storage (like Warehouse),
         // the training wing (like the Dojo of EmptyDojo) and the halls drawn from "interiors1" like the cult rooms.
         // Entry point 0 starts at the left, any other (a continue once the save line is crossed) before the boss;
-        // killing the boss completes the level.
+        // killing the boss completes the level, or at the Crimson Shiv and the birthday party opens the door to
+        // the cell of Miss Mexico (90) or Miss France (85), which completes it.
 
         #region Paranoid Room
         public void ParanoidRoom()
@@ -218,29 +219,24 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
             fightscene.Boundaries.Add(new Boundary((int)(1000 * fightscene.Backgroundzoom), 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
 
-            //the battle royal: wrestlers and luchadors, the strongest waits in his corner
-            if (fightscene.EntryPoint == 0)
+            //the battle royal (FightScene.TestProgress): four wrestlers in the ring, then persons 4-7, 8-10, 11-16
+            //and 17-19 drop into it (1000 to the left of where they wait, beyond the wall) after 4, 8, 11 and 17
+            //kills, and after 20 Decapitan (aicharacters[0]), whose defeat completes the ring
+            int[] wrestlers = { 21, 22, 21, 22, 21, 22, 61, 22, 21, 54, 22, 21, 61, 22, 21, 22, 54, 21, 22, 54 };
+            for (int i = 0; i < wrestlers.Length; i++)
             {
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(250, fightscene.Boundaries[0].y + 15), 21, 299, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(280, fightscene.Boundaries[0].y + 45), 22, 299, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(500, fightscene.Boundaries[0].y + 15), 22, 549, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(520, fightscene.Boundaries[0].y + 30), 21, 549, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(540, fightscene.Boundaries[0].y + 50), 22, 549, false, PersonState.waitforrange));
-                fightscene.ProgressList = new int[] { 300, 550, 850, 3000 };
+                float x = 300 + 100 * (i % 5);
+                if (i >= 4)
+                    x += 1000;
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(x, fightscene.Boundaries[0].y + 15 + 12 * (i % 4)), wrestlers[i], 1f, false, PersonState.waitforrange));
             }
-            else
-            {
-                fightscene.ProgressList = new int[] { 850, 3000 };
-                fightscene.Player1Start = new Vector2(650, fightscene.Boundaries[0].y + 20);
-                fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
-                fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
-                fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
-            }
-            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(800, fightscene.Boundaries[0].y + 50), 21, 849, false, PersonState.waitforrange));
-            Person boss = new Person(level, fightscene, new Vector2(820, fightscene.Boundaries[0].y + 25), 54, 849, true);
-            fightscene.Persons.Add(boss);
-            fightscene.BossName = boss.Name;
-            fightscene.SaveLine = 650;
+            AICharacter decapitan = new AICharacter(level, fightscene, new Vector2(1600, fightscene.Boundaries[0].y + 30), TaskForceMember.decapitan, LogicalGamerIndex.One);
+            fightscene.AICharacters.Add(decapitan);
+            fightscene.WhoIsBossAICharacter = decapitan;
+            fightscene.IsBossPerson = false;
+            fightscene.BossName = "Decapitan";
+            fightscene.ProgressList = new int[] { 1000, 3000 };
+            SetPlayersStart(80, false);
         }
         #endregion
 
@@ -272,27 +268,38 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
             fightscene.Boundaries.Add(new Boundary((int)(1500 * fightscene.Backgroundzoom), 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
 
-            //the bikers at the bar
+            //Miss Mexico's cell (MissMexicoRoom, level 90): the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1420, 71), 108, 90, 0, true);
+
+            //the bikers at the bar (persons 0-11), then the riders (persons 12-44, FightScene.TestProgress) who
+            //ride in from beyond the end of the bar as the kills add up: 3 after 2 kills, 9 after 7, then 3, 3,
+            //6, 6 and 3 after 13, 18, 24, 30 and 36
+            int[] bikers = { 57, 98, 102, 97, 98, 57, 93, 98, 57, 102, 97, 98 };
+            int[] progress = { 399, 399, 399, 749, 749, 749, 1049, 1049, 1049, 1299, 1299, 1299 };
+            int first = 0;
             if (fightscene.EntryPoint == 0)
-            {
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 15), 57, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), 98, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 50), 102, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), 97, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), 98, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(740, fightscene.Boundaries[0].y + 50), 57, 749, false, PersonState.waitforrange));
-                fightscene.ProgressList = new int[] { 400, 750, 1300, 2400, 3000 };
-            }
+                fightscene.ProgressList = new int[] { 400, 750, 1050, 1300, 2400, 3000 };
             else
             {
+                first = 9;
                 fightscene.ProgressList = new int[] { 1300, 2400, 3000 };
                 fightscene.Player1Start = new Vector2(1050, fightscene.Boundaries[0].y + 20);
                 fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
                 fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
                 fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
             }
-            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1230, fightscene.Boundaries[0].y + 15), 93, 1299, false, PersonState.waitforrange));
-            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1250, fightscene.Boundaries[0].y + 50), 98, 1299, false, PersonState.waitforrange));
+            for (int i = 0; i < bikers.Length; i++)
+            {
+                //after a continue (from 1050) the first nine wait at the end of the bar
+                float x = progress[Math.Max(i, first)] - 80 + 20 * (i % 3);
+                PersonState state = PersonState.waitforrange;
+                if (i < 3 && first == 0)
+                    state = PersonState.wait;
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(x, fightscene.Boundaries[0].y + 15 + 17 * (i % 3)), bikers[i], progress[Math.Max(i, first)], false, state));
+            }
+            for (int i = 0; i < 33; i++)
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1560 + 40 * (i % 4), fightscene.Boundaries[0].y + 15 + 15 * (i % 5)), (int)PersonType.BikerOnMotorcycle, 9999, false, PersonState.ridingmotorcycle));
             Person boss = new Person(level, fightscene, new Vector2(1280, fightscene.Boundaries[0].y + 30), 92, 1299, true);
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
@@ -320,6 +327,10 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(144 * fightscene.Backgroundzoom), (int)(1500 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
             fightscene.Boundaries.Add(new Boundary((int)(1500 * fightscene.Backgroundzoom), 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
+
+            //Miss France's cell (MissFranceRoom, level 85): the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1420, 71), 108, 85, 0, true);
 
             //the party guests
             if (fightscene.EntryPoint == 0)
@@ -371,6 +382,10 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(144 * fightscene.Backgroundzoom), (int)(1500 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
             fightscene.Boundaries.Add(new Boundary((int)(1500 * fightscene.Backgroundzoom), 0, 1, (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true));
+
+            //Miss France's cell (MissFranceRoom, level 85): the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1420, 71), 108, 85, 0, true);
 
             //the party guests
             if (fightscene.EntryPoint == 0)

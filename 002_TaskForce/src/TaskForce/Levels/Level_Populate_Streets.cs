@@ -94,24 +94,31 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(110 * fightscene.Backgroundzoom), 1, (int)(145 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(2048 * fightscene.Backgroundzoom), (int)(110 * fightscene.Backgroundzoom), 1, (int)(145 * fightscene.Backgroundzoom)));
 
-            //the motorcycle gang that took over the street
+            //the motorcycle gang that took over the street: three bikers in front of the players, then the
+            //riders (persons 3-26, FightScene.TestProgress) ride in from beyond the end of the street as the
+            //kills add up (2, 3, 3, 5, 5 and 6 of them after 2, 4, 6, 8, 12 and 17 kills)
+            float startx = 320;
             if (fightscene.EntryPoint == 0)
-            {
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), 57, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), 97, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), 98, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), 57, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), 102, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(740, fightscene.Boundaries[0].y + 45), 97, 749, false, PersonState.waitforrange));
                 fightscene.ProgressList = new int[] { 400, 750, 1300, 2400, 3000 };
-            }
             else
             {
+                startx = 1080;
                 fightscene.ProgressList = new int[] { 1300, 2400, 3000 };
                 fightscene.Player1Start = new Vector2(1050, fightscene.Boundaries[0].y + 25);
                 fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
                 fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
                 fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
+            }
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(startx, fightscene.Boundaries[0].y + 25), 57, startx + 79, false));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(startx + 50, fightscene.Boundaries[0].y + 30), 97, startx + 79, false));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(startx + 30, fightscene.Boundaries[0].y + 45), 98, startx + 79, false));
+            for (int i = 0; i < 24; i++)
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(2100 + 40 * (i % 4), fightscene.Boundaries[0].y + 15 + 15 * (i % 5)), (int)PersonType.BikerOnMotorcycle, 9999, false, PersonState.ridingmotorcycle));
+            if (fightscene.EntryPoint == 0)
+            {
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), 57, 749, false, PersonState.waitforrange));
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), 102, 749, false, PersonState.waitforrange));
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(740, fightscene.Boundaries[0].y + 45), 97, 749, false, PersonState.waitforrange));
             }
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1230, fightscene.Boundaries[0].y + 15), 98, 1299, false, PersonState.waitforrange));
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1250, fightscene.Boundaries[0].y + 45), 102, 1299, false, PersonState.waitforrange));

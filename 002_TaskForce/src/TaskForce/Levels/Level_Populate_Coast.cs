@@ -11,7 +11,7 @@ namespace TaskForce
         // beach of SurvivalNudeBeach and the cliffs of BikeChase1. Each is a map level: entry point 0 starts at the
         // left end (the Wharf is also where MeditationIntro's door and a new campaign lead, with entry point 0),
         // any other (a continue once the save line is crossed) starts before the last gang; killing its boss
-        // completes the level.
+        // completes the level (the Yacht's opens the door to Miss Russia's cell, which completes it).
 
         #region Wharf
         public void Wharf()
@@ -325,24 +325,36 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(110 * fightscene.Backgroundzoom), 1, (int)(145 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(1800 * fightscene.Backgroundzoom), (int)(110 * fightscene.Backgroundzoom), 1, (int)(145 * fightscene.Backgroundzoom)));
 
-            //Miss Fist Puncher's captors
-            if (fightscene.EntryPoint == 0)
+            //Miss Russia's cell (MissRussiaRoom, level 86): the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1500, 86), 108, 86, 0, true);
+
+            //Miss Fist Puncher's captors. Persons 0-8 wait in their boats beyond the stern and jump onto the yacht
+            //three at a time (FightScene.TestProgress, Person.JumpOntoYacht, which moves them 1000 to the left)
+            //after 21, 24 and 27 kills, or after 9, 12 and 15 after a continue (entry point -1, from 900): the
+            //deck's crew (persons 9 on) are those first kills
+            for (int i = 0; i < 9; i++)
+                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(2100 + 50 * (i / 3), fightscene.Boundaries[0].y + 15 + 30 * (i % 3)), 81 + i % 2, 9999, false, PersonState.waitforrange));
+            int firstgroup = 0;
+            if (fightscene.EntryPoint == -1)
             {
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), 81, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), 81, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), 82, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(650, fightscene.Boundaries[0].y + 15), 82, 699, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(670, fightscene.Boundaries[0].y + 30), 81, 699, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(690, fightscene.Boundaries[0].y + 45), 82, 699, false, PersonState.waitforrange));
-                fightscene.ProgressList = new int[] { 400, 700, 1150, 2400, 3000 };
-            }
-            else
-            {
-                fightscene.ProgressList = new int[] { 1150, 2400, 3000 };
+                firstgroup = 4;
+                fightscene.ProgressList = new int[] { 1000, 1150, 2400, 3000 };
                 fightscene.Player1Start = new Vector2(900, fightscene.Boundaries[0].y + 25);
                 fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
                 fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
                 fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
+            }
+            else
+                fightscene.ProgressList = new int[] { 400, 550, 700, 850, 1000, 1150, 2400, 3000 };
+            for (int group = firstgroup; group < 7; group++)
+            {
+                float x = 320 + 150 * Math.Min(group, 5);
+                PersonState state = PersonState.waitforrange;
+                if (group == firstgroup)
+                    state = PersonState.wait;
+                for (int i = 0; i < 3; i++)
+                    fightscene.Persons.Add(new Person(level, fightscene, new Vector2(x + 25 * i, fightscene.Boundaries[0].y + 15 + 15 * i), 81 + (group + i) % 2, x + 79, false, state));
             }
             Person boss = new Person(level, fightscene, new Vector2(1120, fightscene.Boundaries[0].y + 30), 91, 1149, true);
             fightscene.Persons.Add(boss);

@@ -8,10 +8,11 @@ namespace TaskForce
     partial class Level_Populate
     {
         // The chemical plant, the Dracogen lab and the slaughterhouse, laid out like the hospital's corridors
-        // (whose clean room layers are the chemical plant's) and the Warehouse. The plant and the lab are map
-        // levels whose boss completes them. The Slaughter House (map point 44) goes on through doors: its
-        // Giant Butcher's death opens the door to the killing floor (45), whose Head Butcher's death opens the
-        // door to the robot room (46); the robot room's boss completes the Slaughter House.
+        // (whose clean room layers are the chemical plant's) and the Warehouse. The lab is a map level whose
+        // boss completes it; the plant's boss opens the door to Miss Japan's cell (87), which completes it. The
+        // Slaughter House (map point 44) goes on through doors: its Giant Butcher's death opens the door to the
+        // killing floor (45), whose Head Butcher's death opens the door to the robot room (46), whose boss opens
+        // the door to Miss UK's cell (88), which completes the Slaughter House.
         // Entry point 0 starts at the left, any other (a continue once the save line is crossed) before the boss.
 
         #region Chemical Plant
@@ -37,6 +38,10 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(195 * fightscene.Backgroundzoom), (int)(2000 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(2000 * fightscene.Backgroundzoom), (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
+
+            //Miss Japan's cell (MissJapanRoom, level 87): the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1420, 71.25f), 108, 87, 0, true);
 
             //the plant's workers in their radiation suits
             if (fightscene.EntryPoint == 0)
@@ -248,6 +253,10 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(195 * fightscene.Backgroundzoom), (int)(1200 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(1200 * fightscene.Backgroundzoom), (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
+
+            //Miss UK's cell (MissUKRoom, level 88), which beats the Slaughter House: the boss's death opens its door
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1000, 71.25f), 108, 88, 0, true);
 
             //the slaughterhouse's robots
             if (fightscene.EntryPoint == 0)

@@ -10,8 +10,9 @@ namespace TaskForce
         #region Cemetery
         // The Watsonville Cemetery (map point 10), laid out like the playground's sand and the crypts'
         // cemetery props: the gunned down boss's gang at his funeral. Entry point 0 starts at the cemetery
-        // gate, any other (a continue once the save line is crossed) before the grave; killing the boss
-        // completes the level.
+        // gate, any other (a continue once the save line is crossed) before the grave. Killing the boss opens
+        // the door of the crypts (the crypt corridor, 99, whose rooms lead back to it): the Cemetery is beaten
+        // when the four crypt hostages are freed (FightScene.CheckIfCemeteryIsBeaten).
         public void Cemetery()
         {
             fightscene.Background_Name = "none";
@@ -40,6 +41,9 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(222 * fightscene.Backgroundzoom), (int)(2200 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(105 * fightscene.Backgroundzoom), 1, (int)(135 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(2200 * fightscene.Backgroundzoom), (int)(105 * fightscene.Backgroundzoom), 1, (int)(155 * fightscene.Backgroundzoom)));
+
+            fightscene.BossCompletesLevel = false;
+            fightscene.AddDoorToNewLevel(new Vector2(1420, 91), 105, 99, 0, true);
 
             //mourners in suits and their gunmen
             if (fightscene.EntryPoint == 0)

@@ -98,6 +98,9 @@ namespace TaskForce
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesUntilNextSurvivalIteration = 6;
             fightscene.AddObject(new Vector2(250, -100), 208);
+            // the cut scene FightScene.UpdateSurvivalEnemies starts after the last wave: the survival is won
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(330, fightscene.Boundaries[0].y + 80), false));
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.levelcomplete, new Vector2(330, fightscene.Boundaries[0].y + 80), false));
             fightscene.ProgressList = new int[] { 9999 };// Don't Delete - Management Of How Far You Can Scroll Level After Check Point
             fightscene.Player1Start = new Vector2(275, fightscene.Boundaries[0].y + 80);
             fightscene.Player2Start = new Vector2(300, fightscene.Boundaries[0].y + 80);
@@ -230,6 +233,11 @@ namespace TaskForce
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
+            // its twelve cultists come in two waves of six, as in SurvivalNudeBeach; then the survival is won
+            fightscene.SurvivalIterations = 2;
+            fightscene.EnemiesUntilNextSurvivalIteration = 6;
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(215, fightscene.Boundaries[0].y + 135), false));
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.levelcomplete, new Vector2(215, fightscene.Boundaries[0].y + 135), false));
             fightscene.ProgressList = new int[] { 420, 9999 };// Don't Delete - Management Of How Far You Can Scroll Level After Check Point
             fightscene.Player1Start = new Vector2(215, fightscene.Boundaries[0].y + 135);
             fightscene.Player2Start = new Vector2(195, fightscene.Boundaries[0].y + 125);

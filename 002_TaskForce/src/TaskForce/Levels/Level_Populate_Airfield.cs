@@ -15,7 +15,7 @@ namespace TaskForce
         // when the players leave them through their door or NextLevel.
 
         #region Helicopters
-        // A map level: killing the boss on the helipads completes it.
+        // A map level: the soldiers dropped by the helicopters, then a ride away on one of them.
         public void Helicopters()
         {
             fightscene.Background_Name = "none";
@@ -39,31 +39,28 @@ namespace TaskForce
             fightscene.Boundaries.Add(new Boundary(0, (int)(125 * fightscene.Backgroundzoom), 1, (int)(115 * fightscene.Backgroundzoom)));
             fightscene.Boundaries.Add(new Boundary((int)(2348 * fightscene.Backgroundzoom), (int)(125 * fightscene.Backgroundzoom), 1, (int)(115 * fightscene.Backgroundzoom)));
 
-            //the soldiers guarding the helicopters
-            if (fightscene.EntryPoint == 0)
-            {
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), 67, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), 67, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), 68, 399, false));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), 69, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), 67, 749, false, PersonState.waitforrange));
-                fightscene.Persons.Add(new Person(level, fightscene, new Vector2(740, fightscene.Boundaries[0].y + 45), 68, 749, false, PersonState.waitforrange));
-                fightscene.ProgressList = new int[] { 400, 750, 1300, 2400, 3000 };
-            }
-            else
-            {
-                fightscene.ProgressList = new int[] { 1300, 2400, 3000 };
-                fightscene.Player1Start = new Vector2(1050, fightscene.Boundaries[0].y + 25);
-                fightscene.Player2Start = new Vector2(fightscene.Player1Start.X, fightscene.Player1Start.Y + 20);
-                fightscene.Player3Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y);
-                fightscene.Player4Start = new Vector2(fightscene.Player1Start.X - 20, fightscene.Player1Start.Y + 20);
-            }
+            //the soldiers guarding the helipads; the helicopters circling over them drop three more each time
+            //round (Object 176, FightScene.AddHelicopterRider: 42 at most, then 101 after the cut scene's special
+            //event 0). FightScene.TestProgress: after 51 kills the cut scene, after 100 a player who jumps and
+            //grabs a helicopter completes the level (FightScene.PlayerGrabsHelicopter)
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(320, fightscene.Boundaries[0].y + 25), 67, 399, false));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 30), 67, 399, false));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(350, fightscene.Boundaries[0].y + 45), 68, 399, false));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(700, fightscene.Boundaries[0].y + 15), 69, 749, false, PersonState.waitforrange));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(720, fightscene.Boundaries[0].y + 30), 67, 749, false, PersonState.waitforrange));
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(740, fightscene.Boundaries[0].y + 45), 68, 749, false, PersonState.waitforrange));
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1230, fightscene.Boundaries[0].y + 15), 68, 1299, false, PersonState.waitforrange));
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1250, fightscene.Boundaries[0].y + 45), 69, 1299, false, PersonState.waitforrange));
-            Person boss = new Person(level, fightscene, new Vector2(1280, fightscene.Boundaries[0].y + 30), 34, 1299, true);
-            fightscene.Persons.Add(boss);
-            fightscene.BossName = boss.Name;
-            fightscene.SaveLine = 1050;
+            fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1280, fightscene.Boundaries[0].y + 30), 67, 1299, false, PersonState.waitforrange));
+            for (int i = 0; i < 6; i++)
+                fightscene.AddObject(new Vector2(-900 + 650 * i, fightscene.Boundaries[0].y + 20), 176);
+
+            fightscene.ProgressList = new int[] { 400, 750, 1300, 1300, 2400, 3000 };
+            fightscene.CutSceneTriggerList = new int[] { 9999, 9999 };
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(1100, fightscene.Boundaries[0].y + 40), false));
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.special, fightscene.Persons[0], PersonState.attack, 0));
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true));
+            fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true));
         }
         #endregion
 
@@ -76,7 +73,9 @@ namespace TaskForce
             fightscene.CarryOverTime = true;
             fightscene.Background_Name = "none";
             fightscene.ExperienceMultiplier = 3f;
-            level.FreeZoom = 5.0f;
+            //the hangar's walls are seen as in ArcadeHangar: lower and wider, or the players can't reach the floor
+            level.FreeZoom = 4f;
+            fightscene.CameraOffsetY = 90;
 
             BackgroundImage backimage;
             for (float x = -448; x < 1800; x += 558)

@@ -54,6 +54,9 @@ namespace TaskForce
         MasterChef2 = 65,
         MasterChef3 = 66,
         Military = 67,
+        // the hangar's "dumb security guys" (ArcadeHangar): its soldiers, unarmed and with the assault rifle
+        Otis_Wrench = 67,
+        Otis_Wrench_Armed = 68,
         FlameThrower = 69,
         Nudist = 76,
         GiantNudist = 77,
@@ -139,8 +142,6 @@ namespace TaskForce
         NappingHarold,
         ONEARMEDBANDIT,
         OPIUMKID,
-        Otis_Wrench,
-        Otis_Wrench_Armed,
         PRIESTMASK,
         ProtestorFemale,
         Punk,

@@ -91,7 +91,7 @@ namespace TaskForce
             Boundary wall = new Boundary((int)(416 * fightscene.Backgroundzoom), (int)(0 * fightscene.Backgroundzoom), (int)(0 * fightscene.Backgroundzoom), (int)(300 * fightscene.Backgroundzoom));
             fightscene.Boundaries.Add(wall);
 
-            Person person = new Person(level, fightscene, new Vector2(280, 110), 115, 1f, false, PersonState.waitforrange);
+            Person person = new Person(level, fightscene, new Vector2(280, 110), 115, 1f, true, PersonState.waitforrange);
             fightscene.Persons.Add(person);
 
             Person person2 = new Person(level, fightscene, new Vector2(1110, 130), 115, 1f, false, PersonState.waitforrange);

@@ -233,9 +233,9 @@ namespace TaskForce
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
             fightscene.EnemiesAtSurvivalIteration.Add(6);
-            // its twelve cultists come in two waves of six, as in SurvivalNudeBeach; then the survival is won
-            fightscene.SurvivalIterations = 2;
-            fightscene.EnemiesUntilNextSurvivalIteration = 6;
+            // its nine cultists fight at once (one wave); when they are down the survival is won
+            fightscene.SurvivalIterations = 1;
+            fightscene.EnemiesUntilNextSurvivalIteration = 9;
             fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(215, fightscene.Boundaries[0].y + 135), false));
             fightscene.CutSceneEvents.Add(new CutSceneEvent(fightscene, CutSceneEventType.levelcomplete, new Vector2(215, fightscene.Boundaries[0].y + 135), false));
             fightscene.ProgressList = new int[] { 420, 9999 };// Don't Delete - Management Of How Far You Can Scroll Level After Check Point

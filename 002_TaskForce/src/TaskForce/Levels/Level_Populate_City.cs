@@ -218,10 +218,10 @@ namespace TaskForce
                 fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Airport/hangar3", new Vector2(x, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 558, 200), Color.White, 0f, new Vector2(0, 0), 1f, SpriteEffects.None, 9999f));
             fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Airport/rocket3", new Vector2(354, 118), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 40, 93), Color.White, 0f, new Vector2(20, 93), 1f, SpriteEffects.None, 9999.1f));
 
-            fightscene.Boundaries.Add(new Boundary(0, (int)(151 * fightscene.Backgroundzoom), (int)(1000 * fightscene.Backgroundzoom), 1));
-            fightscene.Boundaries.Add(new Boundary(0, (int)(270 * fightscene.Backgroundzoom), (int)(1000 * fightscene.Backgroundzoom), 1));
+            fightscene.Boundaries.Add(new Boundary(0, (int)(151 * fightscene.Backgroundzoom), (int)(1200 * fightscene.Backgroundzoom), 1));
+            fightscene.Boundaries.Add(new Boundary(0, (int)(270 * fightscene.Backgroundzoom), (int)(1200 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(151 * fightscene.Backgroundzoom), 1, (int)(130 * fightscene.Backgroundzoom)));
-            fightscene.Boundaries.Add(new Boundary((int)(1000 * fightscene.Backgroundzoom), (int)(151 * fightscene.Backgroundzoom), 1, (int)(180 * fightscene.Backgroundzoom)));
+            fightscene.Boundaries.Add(new Boundary((int)(1200 * fightscene.Backgroundzoom), (int)(151 * fightscene.Backgroundzoom), 1, (int)(180 * fightscene.Backgroundzoom)));
 
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(370, fightscene.Boundaries[0].y + 20), 67, 399, false, PersonState.waitforrange));
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(380, fightscene.Boundaries[0].y + 60), 68, 399, false, PersonState.waitforrange));

@@ -327,7 +327,7 @@ namespace TaskForce
 
             //Miss Russia's cell (MissRussiaRoom, level 86): the boss's death opens its door
             fightscene.BossCompletesLevel = false;
-            fightscene.AddDoorToNewLevel(new Vector2(1500, 86), 108, 86, 0, true);
+            fightscene.AddDoorToNewLevel(new Vector2(1300, 86), 108, 86, 0, true);
 
             //Miss Fist Puncher's captors. Persons 0-8 wait in their boats beyond the stern and jump onto the yacht
             //three at a time (FightScene.TestProgress, Person.JumpOntoYacht, which moves them 1000 to the left)

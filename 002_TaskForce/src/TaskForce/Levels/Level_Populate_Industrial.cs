@@ -256,7 +256,7 @@ namespace TaskForce
 
             //Miss UK's cell (MissUKRoom, level 88), which beats the Slaughter House: the boss's death opens its door
             fightscene.BossCompletesLevel = false;
-            fightscene.AddDoorToNewLevel(new Vector2(1000, 71.25f), 108, 88, 0, true);
+            fightscene.AddDoorToNewLevel(new Vector2(860, 71.25f), 108, 88, 0, true);
 
             //the slaughterhouse's robots
             if (fightscene.EntryPoint == 0)

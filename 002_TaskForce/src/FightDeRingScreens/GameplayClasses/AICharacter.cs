@@ -255,6 +255,8 @@ namespace TaskForce
                 fightscene.LevelComplete(6);
                 fightscene.IsBossActive = false;
             }
+            else
+                fightscene.TestProgress();
         }
         #endregion
     }

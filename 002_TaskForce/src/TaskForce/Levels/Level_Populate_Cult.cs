@@ -210,10 +210,10 @@ namespace TaskForce
             fightscene.AddDoorToNewLevel(new Vector2(100, 71), 109, 70, 1, true);
             fightscene.AddDoorToNewLevel(new Vector2(700, 71), 109, 75, 0, true);
 
-            fightscene.Boundaries.Add(new Boundary(0, (int)(95 * fightscene.Backgroundzoom), (int)(800 * fightscene.Backgroundzoom), 1));
-            fightscene.Boundaries.Add(new Boundary(0, (int)(195 * fightscene.Backgroundzoom), (int)(800 * fightscene.Backgroundzoom), 1));
+            fightscene.Boundaries.Add(new Boundary(0, (int)(95 * fightscene.Backgroundzoom), (int)(1000 * fightscene.Backgroundzoom), 1));
+            fightscene.Boundaries.Add(new Boundary(0, (int)(195 * fightscene.Backgroundzoom), (int)(1000 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
-            fightscene.Boundaries.Add(new Boundary((int)(800 * fightscene.Backgroundzoom), (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
+            fightscene.Boundaries.Add(new Boundary((int)(1000 * fightscene.Backgroundzoom), (int)(40 * fightscene.Backgroundzoom), 1, (int)(265 * fightscene.Backgroundzoom)));
 
             //rows of spikes across the corridor, with a gap at the back
             for (float x = 250; x < 600; x += 150)

@@ -11,7 +11,8 @@ namespace TaskForce
         // CryptBossRoom1 and CryptEmptyHostageRoom (doors 114 on the left, 115 on the right; entry point 0 at the
         // left door, 1 at the right one; the corridor's entry points 1-4 are at its doors to 109, 110, 102, 103).
         //   corridor -(blue key)-> 102 loot room: left to 106 passage room (back to the corridor), right to the
-        //      111 dead end (the orange key: 103 dark room -> 105 -> 101 -> 143 hostage 4, who has the purple key)
+        //      111 dead end (the orange key: 103 dark room -> 105 -> 101 -> 143 hostage 4, who has the purple key),
+        //      whose far door leads to 107 the casket room (back to the corridor) -> 104
         //   corridor -(purple key)-> 110 shadow boss room: left to 170 the second NPC (the black key: 109 -> 100
         //      -> 140 hostage 1), right to 141 hostage 2
         //   104 centre piece room -> 169 the first NPC -> 108 giants' room -> 142 hostage 3
@@ -58,8 +59,10 @@ namespace TaskForce
             fightscene.Backgroundzoom = 1f;
             fightscene.CameraOffsetY = 0;
             AddRoomWall(new Rectangle(1345, 0, 320, 200), Color.DarkSalmon);
-            //the only door leads back to the loot room
+            //back to the loot room, and on to the casket room (107), whose door leads back to the corridor: the
+            //way to the centre piece room (104) and hostage 3, which no other door reaches
             fightscene.AddDoorToNewLevel(new Vector2(30, 110), 114, 102, 1, true);
+            fightscene.AddDoorToNewLevel(new Vector2(229, 110), 115, 107, 0, true);
 
             AddRoomBoundaries(150);
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(150, fightscene.Boundaries[0].y + 25), 125, 1f, false, PersonState.waitforrange));

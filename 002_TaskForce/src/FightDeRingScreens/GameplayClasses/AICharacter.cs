@@ -41,17 +41,17 @@ namespace TaskForce
 
         #region Constructors
         public AICharacter(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex playerindex)
-            : this(level, f, position, t, playerindex, true, 1)
+            : this(level, f, position, t, playerindex, false, 1)
         {
         }
 
         /// <summary>
-        /// isenemy: it fights the players (otherwise the enemies); aistrength multiplies the damage of its blows.
+        /// isally: it fights the enemies (otherwise the players); aistrength multiplies the damage of its blows.
         /// </summary>
-        public AICharacter(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex playerindex, bool isenemy, int aistrength)
+        public AICharacter(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex playerindex, bool isally, int aistrength)
             : base(level, f, position, t, playerindex)
         {
-            IsEnemy = isenemy;
+            IsEnemy = !isally;
             AIStrength = aistrength;
         }
         #endregion

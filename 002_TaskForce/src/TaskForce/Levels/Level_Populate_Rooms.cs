@@ -112,7 +112,7 @@ namespace TaskForce
         /// </summary>
         AICharacter AddWaitingCharacter(Vector2 position, TaskForceMember member)
         {
-            AICharacter character = new AICharacter(level, fightscene, position, member, LogicalGamerIndex.One, false, 1);
+            AICharacter character = new AICharacter(level, fightscene, position, member, LogicalGamerIndex.One, true, 1);
             fightscene.AICharacters.Add(character);
             character.TurnManually = true;
             character.FaceLeft();

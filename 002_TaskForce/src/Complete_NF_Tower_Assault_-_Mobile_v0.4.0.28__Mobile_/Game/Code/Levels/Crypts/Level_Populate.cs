@@ -533,25 +533,25 @@ namespace TaskForce
             // Characters: Hella, the Dark Karate Master, the Steroid, Beekeeper
 
             AICharacter person1 = new AICharacter(level, fightscene, new Vector2((float)(240), (float)(fightscene.Boundaries[0].y + 20)),
-                TaskForceMember.hella, LogicalGamerIndex.One, true, 1);
+                TaskForceMember.hella, LogicalGamerIndex.One, false, 1);
             fightscene.AICharacters.Add(person1);
             person1.TurnManually = true;
             person1.FaceLeft();
 
             AICharacter person2 = new AICharacter(level, fightscene, new Vector2((float)(210), (float)(fightscene.Boundaries[0].y + 30)),
-                TaskForceMember.drkarate, LogicalGamerIndex.One, true, 1);
+                TaskForceMember.drkarate, LogicalGamerIndex.One, false, 1);
             fightscene.AICharacters.Add(person2);
             person2.TurnManually = true;
             person2.FaceLeft();
 
             AICharacter person3 = new AICharacter(level, fightscene, new Vector2((float)(240), (float)(fightscene.Boundaries[0].y + 60)),
-                TaskForceMember.steroid, LogicalGamerIndex.One, true, 1);
+                TaskForceMember.steroid, LogicalGamerIndex.One, false, 1);
             fightscene.AICharacters.Add(person3);
             person3.TurnManually = true;
             person3.FaceLeft();
 
             AICharacter person4 = new AICharacter(level, fightscene, new Vector2((float)(210), (float)(fightscene.Boundaries[0].y + 70)),
-                TaskForceMember.beekeeper, LogicalGamerIndex.One, true, 1);
+                TaskForceMember.beekeeper, LogicalGamerIndex.One, false, 1);
             fightscene.AICharacters.Add(person4);
             person4.TurnManually = true;
             person4.FaceLeft();

@@ -138,7 +138,7 @@ namespace TaskForce
         public static string[,] PerkNames = PerkTexts("Perk ");
         public static string[,] PerkDescriptions = PerkTexts("Use a perk point to purchase this new move or ability: perk "); 
 
-        public static int[] GameConditions;
+        public static int[] GameConditions = new int[300];
         //GameConditions array
         //    index 0-59    players 1  - hints - on or off
         //    index 60-119  players 2

@@ -30,7 +30,7 @@ namespace TaskForce
             AddRoomBoundaries(144);
             //thugs with bats from the cage
             AddRoomEnemies(3, 150, 190, 40);
-            fightscene.AddLoot(new Vector2(225, fightscene.Boundaries[0].y + 35), (int)LootNames.Baseball_Card, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(225, fightscene.Boundaries[0].y + 35), (int)LootNames.Green_Dogshow_Ticket, 0, 1, 999);
 
             fightscene.ProgressList = new int[] { 256, 256, 2400, 3000 };
             SetRoomStart();

@@ -35,6 +35,9 @@ namespace TaskForce
             { 177, 2, (int)StrikeMethod.flashwolfball }, { 178, 2, (int)StrikeMethod.flashwolfball }, { 192, 2, (int)StrikeMethod.motorcycledash },
             { 198, 2, (int)StrikeMethod.charge }, { 122, 2, (int)StrikeMethod.supermanpunch }, { 128, 2, (int)StrikeMethod.flashsweepkick },
             { 130, 2, (int)StrikeMethod.jumpkick } };
+        // { punch, strike frame } (Player.PressPunchButton): the punches land on frame 3 as the other blows do, however long their combo
+        // window stays open (2 before frame 4, 3 before 9); the combos 49 and 50 carry on from that frame and land on the frame after it
+        static readonly int[,] punchstrikeframes = { { 3, 3 }, { 49, 4 }, { 50, 9 } };
         // { animation, animation played when it ends }: knocked down, lying, getting up; the dead hold their last frame
         // the spin kicks (41, 71) chain through their eight half turns (to 48, 78), each striking once
         static readonly int[,] playnext = { { 7, 7 }, { 8, 9 }, { 9, 10 }, { 59, 59 }, { 41, 42 }, { 42, 43 }, { 43, 44 }, { 44, 45 },
@@ -204,6 +207,8 @@ namespace TaskForce
                 ObjectFrameToFrameArray[a] = new int[frames];               // held objects show their first frame
                 PersonFrameToFrameArray[a] = new int[frames];               // a held person shows its first four-panel frame
             }
+            for (int i = 0; i < punchstrikeframes.GetLength(0); i++)
+                AnimationStrikeFrames[punchstrikeframes[i, 0]] = punchstrikeframes[i, 1];
         }
 
         static int[] FilledArray(int length, int value)

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework.Input;
@@ -183,6 +184,36 @@ namespace TaskForce.Tests
                         fight.Players[0].Hit(50, false, fight.Persons[0], null, 0, true, true, false);
                     return g.Top() != null && g.Top().GetType().Name == "ContinueScreen";
                 }, 30, "the continue screen");
+            });
+        }
+
+        /// <summary>
+        /// O'Grady's playground is won when O'Grady falls: the point is beaten and saved, and the map comes back
+        /// with the level up screen (a perk point to spend) under the cut scene of O'Grady and the kid joining.
+        /// </summary>
+        [Fact]
+        public void WinningALevelMarksItBeatenSavesAndReturnsToTheMap()
+        {
+            g.Run(delegate
+            {
+                ToMap();
+                Global.playerglobals[0].PerkPoints[(int)TaskForceMember.drkarate] = 1;
+                Walk(Keys.Right);
+                FightHere(FightSceneType.OGradyChild);
+                FightScene fight = Fight();
+                Player ogrady = fight.AICharacters.First(a => a.Type == TaskForceMember.ogrady);
+                g.StepUntil(delegate
+                {
+                    if (ogrady.IsAlive && !ogrady.IsDown)
+                        ogrady.Hit(50, false, null, fight.Players[0], 0, true, false, false);
+                    return fight.PermanentlyCompleted;
+                }, 30, "O'Grady down");
+                g.StepUntilTop("CutSceneOGradyJoins", 30);
+                Assert.Equal(GameState.map, Map().CurrentState);
+                Assert.Contains(g.Screens(), s => s is LevelUpScreen);
+                Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.OGradyChild]);
+                string[] save = File.ReadAllLines(g.SaveFile(Global.fileName_player1save));
+                Assert.Equal("1", save[1 + 200 + 200 + (int)FightSceneType.OGradyChild]);
             });
         }
 

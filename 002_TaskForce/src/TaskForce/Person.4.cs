@@ -126,13 +126,13 @@ namespace TaskForce
             SetLook(1, 0, Color.White, Color.Black, Color.Black);
             name = "Giant Masked Man";
             loottype = 3;
-            Strength = 12;
-            CounterAttack = 20;
+            Strength = 8;
+            CounterAttack = 4;
             JumpKickDefense = 40;
             strengthrequiredtograb = 30;
             weight = 30;
-            kodamagelimit = 40;
-            maxhealth = 90;
+            kodamagelimit = 35;
+            maxhealth = 35;
             grab_probabilty = 50;
         }
         #endregion

@@ -33,6 +33,12 @@ namespace TaskForce
             }
             backimage = new BackgroundImage(fightscene, "Graphics/Backgrounds/Airport/tower1", new Vector2(780, -3), new Rectangle(0, 0, 0, 0), new Rectangle(123, 2, 67, 88), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
             fightscene.BackgroundImages.Add(backimage);
+            //the tarmac the players fight on, as in FinalBattle
+            for (float x = 0; x < 2400; x += 600)
+            {
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x, 98), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x - 200, 160), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+            }
 
             fightscene.Boundaries.Add(new Boundary(0, (int)(130 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(240 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));

@@ -158,6 +158,11 @@ namespace TaskForce
             backimage = new BackgroundImage(fightscene, "Graphics/Backgrounds/Prison/beige building", new Vector2(1420, 46), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 125, 174), Color.DarkSeaGreen, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.3f);
             fightscene.BackgroundImages.Add(backimage);
             fightscene.AddDoorToNewLevel(new Vector2(1450, 144), 108, 156, 0, true);
+            for (float x = 0; x < 2400; x += 600)
+            {
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x, 98), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x - 200, 160), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+            }
 
             fightscene.Boundaries.Add(new Boundary(0, (int)(130 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(240 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));

@@ -64,6 +64,7 @@ namespace TaskForce
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
             fightscene.SaveLine = 1050;
+            Global.ContinueFightIndex = fightscene.Type;
         }
         #endregion
 

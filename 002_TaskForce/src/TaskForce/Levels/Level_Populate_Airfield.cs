@@ -14,6 +14,20 @@ namespace TaskForce
         // Control Room (149) and the Final Battle (82): Level.EnterDoorToLevel marks 50, 29, 156 and 149 beaten
         // when the players leave them through their door or NextLevel.
 
+        #region Tarmac
+        /// <summary>
+        /// The tarmac the players fight on, as FinalBattle lays it: two rows of the hospital rooftop, "width" long.
+        /// </summary>
+        void AddTarmac(int width)
+        {
+            for (float x = 0; x < width; x += 600)
+            {
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x, 98), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x - 200, 160), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
+            }
+        }
+        #endregion
+
         #region Helicopters
         // A map level: the soldiers dropped by the helicopters, then a ride away on one of them.
         public void Helicopters()
@@ -33,12 +47,7 @@ namespace TaskForce
             }
             backimage = new BackgroundImage(fightscene, "Graphics/Backgrounds/Airport/tower1", new Vector2(780, -3), new Rectangle(0, 0, 0, 0), new Rectangle(123, 2, 67, 88), Color.White, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
             fightscene.BackgroundImages.Add(backimage);
-            //the tarmac the players fight on, as in FinalBattle
-            for (float x = 0; x < 2400; x += 600)
-            {
-                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x, 98), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
-                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x - 200, 160), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
-            }
+            AddTarmac(2400);
 
             fightscene.Boundaries.Add(new Boundary(0, (int)(130 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(240 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));
@@ -158,11 +167,7 @@ namespace TaskForce
             backimage = new BackgroundImage(fightscene, "Graphics/Backgrounds/Prison/beige building", new Vector2(1420, 46), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 125, 174), Color.DarkSeaGreen, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.3f);
             fightscene.BackgroundImages.Add(backimage);
             fightscene.AddDoorToNewLevel(new Vector2(1450, 144), 108, 156, 0, true);
-            for (float x = 0; x < 2400; x += 600)
-            {
-                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x, 98), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
-                fightscene.BackgroundImages.Add(new BackgroundImage(fightscene, "Graphics/Backgrounds/Hospital/HospitalRooftop", new Vector2(x - 200, 160), new Rectangle(0, 0, 0, 0), new Rectangle(0, 11, 900, 87), Color.Gray, 0.0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.0f));
-            }
+            AddTarmac(2400);
 
             fightscene.Boundaries.Add(new Boundary(0, (int)(130 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));
             fightscene.Boundaries.Add(new Boundary(0, (int)(240 * fightscene.Backgroundzoom), (int)(2348 * fightscene.Backgroundzoom), 1));

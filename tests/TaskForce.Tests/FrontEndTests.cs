@@ -60,16 +60,14 @@ namespace TaskForce.Tests
                 {
                     Global.Difficulty = 1;
                     Global.friendlyfireon = false;
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                     Assert.Equal(2, Global.Difficulty);
                     Assert.True(Global.friendlyfireon);
                 }
                 finally
                 {
                     g.DeleteSave(Global.fileName_options);
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                 }
             });
         }
@@ -91,8 +89,7 @@ namespace TaskForce.Tests
                 try
                 {
                     Global.KeyBindings.SIMPLEPUNCH = Keys.A;
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                     Assert.Equal(Keys.K, Global.KeyBindings.SIMPLEPUNCH);
                 }
                 finally

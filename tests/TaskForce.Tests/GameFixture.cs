@@ -213,6 +213,15 @@ namespace TaskForce.Tests
         }
 
         /// <summary>
+        /// Reads the options and key bindings files again, as the game does at its start.
+        /// </summary>
+        public void LoadSettings()
+        {
+            Global.ScreenManager.LoadUserOptionsAndKeyBindings();
+            Step(2);
+        }
+
+        /// <summary>
         /// Deletes the four players' progress files.
         /// </summary>
         public void DeleteProgress()

@@ -107,8 +107,7 @@ namespace TaskForce.Tests
                 try
                 {
                     g.WriteSave(Global.fileName_options, file.Replace("\n", Environment.NewLine) + Environment.NewLine);
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                     Assert.Equal(difficulty, Global.Difficulty);
                     Assert.Equal(vibration, Global.VibrationOn);
                     Assert.Equal(friendlyfire, Global.friendlyfireon);
@@ -118,8 +117,7 @@ namespace TaskForce.Tests
                 finally
                 {
                     g.DeleteSave(Global.fileName_options);
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                 }
             });
         }
@@ -137,8 +135,7 @@ namespace TaskForce.Tests
                 try
                 {
                     g.WriteSave(Global.fileName_keybindings, string.Join(Environment.NewLine, keys) + Environment.NewLine);
-                    Global.ScreenManager.LoadUserOptionsAndKeyBindings();
-                    g.Step(2);
+                    g.LoadSettings();
                     Assert.Equal(Keys.J, Global.KeyBindings.SIMPLEPUNCH);
                     Assert.Equal(Keys.F, Global.KeyBindings.SIMPLEKICK);
                     Assert.False(Global.NoStorageDeviceSelected);

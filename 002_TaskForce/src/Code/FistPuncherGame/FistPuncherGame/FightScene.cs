@@ -190,10 +190,10 @@ namespace TaskForce
         {
             int temp = 0;
             TaskForceMember[] orderedmemberlist = new TaskForceMember[] { players[0].Type, players[1].Type, players[2].Type, players[3].Type };
-            if (!players[0].IsActive || players[0].IsAlive) orderedmemberlist[0] = TaskForceMember.none;
-            if (!players[1].IsActive || players[1].IsAlive) orderedmemberlist[1] = TaskForceMember.none;
-            if (!players[2].IsActive || players[2].IsAlive) orderedmemberlist[2] = TaskForceMember.none;
-            if (!players[3].IsActive || players[3].IsAlive) orderedmemberlist[3] = TaskForceMember.none;
+            if (!players[0].IsActive || !players[0].IsAlive) orderedmemberlist[0] = TaskForceMember.none;
+            if (!players[1].IsActive || !players[1].IsAlive) orderedmemberlist[1] = TaskForceMember.none;
+            if (!players[2].IsActive || !players[2].IsAlive) orderedmemberlist[2] = TaskForceMember.none;
+            if (!players[3].IsActive || !players[3].IsAlive) orderedmemberlist[3] = TaskForceMember.none;
 
             Vector2 dialogvector = new Vector2(Global.ForcedTitleSafeAreaX + titlesafearea.Width / 2, Global.ForcedTitleSafeAreaY + 350);
 

@@ -427,7 +427,6 @@ namespace TaskForce
             Person person1 = new Person(level, fightscene, new Vector2((float)(200), (float)(fightscene.Boundaries[0].y + 45)), 126,
                 (float)1, true, PersonState.waitforrange);
             fightscene.Persons.Add(person1);
-            fightscene.Persons.Add(person1);
             // send the name of the boss to fightscene. This makes him the focus for the announcer.
             fightscene.BossName = person1.Name;
 

@@ -67,6 +67,10 @@ namespace TaskForce
 
         public void Draw(SpriteBatch spriteBatch, bool testvisible)
         {
+            Vector2 position = this.position;
+            Rectangle destination = this.destination;
+            float scale = this.scale;
+
             //Test in view
             if (testvisible == true)
             {

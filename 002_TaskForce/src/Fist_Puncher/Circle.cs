@@ -40,7 +40,7 @@ namespace TaskForce
             Vector2 direction = Center - v;
             float distanceSquared = direction.LengthSquared();
 
-            return ((distanceSquared > 0) && (distanceSquared < Radius * Radius));
+            return (distanceSquared < Radius * Radius);
         }
     }
 }

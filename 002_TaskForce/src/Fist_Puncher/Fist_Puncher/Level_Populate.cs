@@ -280,7 +280,6 @@ namespace TaskForce
                 fightscene.Persons.Add(person);
                 fightscene.Persons.Add(person2);
                 fightscene.Persons.Add(person3);
-                fightscene.Persons.Add(person3);
                 person = new Person(level, fightscene, new Vector2(0 + 9225, fightscene.Boundaries[0].y + 15), 44, 1299 + 0, false, PersonState.waitforrange);
                 fightscene.Persons.Add(person);
 

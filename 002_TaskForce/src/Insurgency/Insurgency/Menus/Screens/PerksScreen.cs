@@ -508,7 +508,7 @@ namespace TaskForce
 
                     if (gridi == currHighlightedSlotNum)
                     {
-                        currHighlightedPerkNumOutOfAllPerks = currPerkIndex;
+                        currHighlightedPerkNumOutOfAllPerks = (i < totalUnhiddenPerks) ? currPerkIndex : -1;
                     }
                 }
                 ++gridi;

@@ -111,7 +111,6 @@ namespace TaskForce
             Person boss;
             boss = new Person(level, fightscene, new Vector2(950, 105), 52, 799, true);
             fightscene.Persons.Add(boss);
-            fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
             fightscene.ProgressList = new int[] { 400, 600, 1000, 3000 };

@@ -710,7 +710,7 @@ namespace TaskForce
         }
         public void TriggerAutoEscape()
         {
-            float cx = (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2;
+            float cx = fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f;
             if (position.X > cx)
             {
                 autoescape = -1;

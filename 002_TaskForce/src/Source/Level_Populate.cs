@@ -123,7 +123,6 @@ namespace TaskForce
                     this.fightscene.Persons.Add(person27);
                     Person person28 = new Person(this.level, this.fightscene, new Vector2(1195f, 115f), 31, 1300f, true, PersonState.waitforrange);
                     this.fightscene.Persons.Add(person28);
-                    this.fightscene.Persons.Add(person28);
                     this.fightscene.BossName = person28.Name;
                     person28.WaitForWhatRange = 50;
                     this.fightscene.ProgressList = new int[7]
@@ -173,7 +172,6 @@ namespace TaskForce
                     this.fightscene.Persons.Add(person24);
                     this.fightscene.Persons.Add(person25);
                     Person person26 = new Person(this.level, this.fightscene, new Vector2(1195f, 115f), 31, 1300f, true, PersonState.waitforrange);
-                    this.fightscene.Persons.Add(person26);
                     this.fightscene.Persons.Add(person26);
                     this.fightscene.BossName = person26.Name;
                     person26.WaitForWhatRange = 50;

@@ -169,7 +169,7 @@ namespace TaskForce
             part = 3400;
             for (int part2 = 105; part2 < 205; part2 += 10)
             {
-                if (part2 != 116 && part2 != 126 && part2 != 136)
+                if (part2 != 115 && part2 != 125 && part2 != 135)
                 {
                     fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
                 }

@@ -247,6 +247,7 @@ namespace TaskForce
             CutSceneEvent cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.movetoposition, new Vector2(95f, (float) (this.fightscene.Boundaries[0].y + 0x19)), false);
             this.fightscene.CutSceneEvents.Add(cutSceneEvent);
             cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.conversation, 0x194, boss);
+            this.fightscene.CutSceneEvents.Add(cutSceneEvent);
             cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.wakeup, boss, PersonState.attack, 10);
             this.fightscene.CutSceneEvents.Add(cutSceneEvent);
             cutSceneEvent = new CutSceneEvent(this.fightscene, CutSceneEventType.endcutscene, new Vector2(1000f, 105f), true);

@@ -159,7 +159,7 @@ namespace TaskForce
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 thisposition)
         {
             spriteBatch.Draw(fistsprite, thisposition, new Rectangle(0,0,34,26), Color.White, 0f,new Vector2(17,13), fistsize, SpriteEffects.None, 1f);
-            spriteBatch.Draw(titlesprite, thisposition, new Rectangle(titleframe * 234, 0, 234, 75), Color.White, 0, new Vector2(117,37.5f), 3, SpriteEffects.None, 2f);
+            spriteBatch.Draw(titlesprite, thisposition, new Rectangle(titleframe * 234, 0, 234, 75), Color.White, 0, new Vector2(117,37.5f), 3, SpriteEffects.None, 1f);
         }
     }
 }

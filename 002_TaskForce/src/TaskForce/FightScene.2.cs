@@ -778,7 +778,7 @@ namespace TaskForce
                         Color.Tan * 0.3f, 12f, 0f);
                     p.IsPooled = true;
                     p.Deactivate();
-                    particlespurplesmoke.Add(p);
+                    particlestansmoke.Add(p);
                     particles.Add(p);
                 }
                 currentpurplesmokeparticleinpool = 0;

@@ -123,6 +123,14 @@ namespace TaskForce
 
                 ExitScreen();
             }
+            else if (NumButtonsToShow == 2 && input.IsMenuCancel(ControllingPlayer, out playerIndex))
+            {
+                // Raise the cancelled event, then exit the message box.
+                if (Cancelled != null)
+                    Cancelled(this, new PlayerIndexEventArgs(playerIndex));
+
+                ExitScreen();
+            }
 
 
         }

@@ -628,10 +628,10 @@ namespace TaskForce
 
         public float BossRage(int strength)
         {
-            if (health < maxhealth / 4)
-                return strength * 1.25f; //at one fourth of life, boss can fight better
-            else if (health < maxhealth / 10)
+            if (health < maxhealth / 10)
                 return strength * MaxStateTime; //at one tenth of life, boss goes into an adrenalin rush
+            else if (health < maxhealth / 4)
+                return strength * 1.25f; //at one fourth of life, boss can fight better
             else
                 return strength;
         }

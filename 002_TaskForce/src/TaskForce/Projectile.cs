@@ -38,6 +38,7 @@ namespace TaskForce
         SpriteEffects flip = SpriteEffects.None;
 
         Player controllingplayer;
+        Player originalplayer;
         Person controllingperson;
 
         bool isAlive = true;
@@ -227,6 +228,7 @@ namespace TaskForce
         public Projectile(Player createdbyplayer, Level level, FightScene fightscene, Vector2 position, Vector2 direction, float speed, ProjectileType type, string image, Rectangle bounds, StrikeMethod thisstrikemethod, int weight)
         {
             this.controllingplayer = createdbyplayer;
+            this.originalplayer = createdbyplayer;
             this.level = level;
             this.fightscene = fightscene;
             this.position = position;
@@ -297,6 +299,7 @@ namespace TaskForce
             lifeTime = MaxLifeTime;
             hits = 0;
             washit = false;
+            controllingplayer = originalplayer;
             knockedback = false;
             awake = false;
             escaping = false;

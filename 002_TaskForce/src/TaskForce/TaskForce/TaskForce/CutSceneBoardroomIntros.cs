@@ -591,7 +591,8 @@ namespace TaskForce
             {
                 texttypingtimer = 0;
 
-                if (characterstodisplay < storyitems[currentstoryitemnumber].Text.Length)
+                if (storyitems[currentstoryitemnumber].Text != null &&
+                    characterstodisplay < storyitems[currentstoryitemnumber].Text.Length)
                 {
                     characterstodisplay++;
                     Random r = new Random();
@@ -785,7 +786,8 @@ namespace TaskForce
 
 
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
-            String textdisplayed = storyitems[currentstoryitemnumber].Text.Substring(0, characterstodisplay);
+            String textdisplayed = storyitems[currentstoryitemnumber].Text == null ? null :
+                storyitems[currentstoryitemnumber].Text.Substring(0, characterstodisplay);
             if (storyitems[currentstoryitemnumber].Type == 1 || 
                 storyitems[currentstoryitemnumber].Type == 6)
                 spriteBatch.DrawString(Global.ScreenManager.StoryFont, ParseText(storyitems[currentstoryitemnumber].Text, 

@@ -895,12 +895,12 @@ namespace TaskForce
             device.DeviceSelectorCanceled += (s, e) => e.Response = SaveDeviceEventResponse.Prompt;
             device.DeviceDisconnected += (s, e) => e.Response = SaveDeviceEventResponse.Force;
 
+            // Load the person lists once a device has been selected
+            device.DeviceSelected += new System.EventHandler<EventArgs>(Device_DeviceSelected);
+
             // On the 360, this will show the StorageDevice selector
             // On Windows/WP7, this will instantly call your DeviceSelected event handler
             device.PromptForDevice();
-
-            // Load the person lists once a device has been selected
-            device.DeviceSelected += new System.EventHandler<EventArgs>(Device_DeviceSelected);
         }
 
         void Device_DeviceSelected(object sender, EventArgs e)
@@ -917,23 +917,24 @@ namespace TaskForce
                         //head, body, flesh, legs
 
                         tempstr = reader.ReadLine();
-                        List<string> tempstringlist = new List<string>(tempstr.Split(','));                        
+                        List<string> tempstringlist = new List<string>(tempstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));                        
                         PersonHeadList.Add(tempstringlist);
 
                         tempstr = reader.ReadLine();
-                        tempstringlist = new List<string>(tempstr.Split(','));
+                        tempstringlist = new List<string>(tempstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                         PersonBodyList.Add(tempstringlist);
 
                         tempstr = reader.ReadLine();
-                        tempstringlist = new List<string>(tempstr.Split(','));
+                        tempstringlist = new List<string>(tempstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                         PersonFleshList.Add(tempstringlist);
 
                         tempstr = reader.ReadLine();
-                        tempstringlist = new List<string>(tempstr.Split(','));
+                        tempstringlist = new List<string>(tempstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                         PersonLegList.Add(tempstringlist);
                         
                         totalnumberofPersonsReadFromFile++;
                     }
+                    LoadComplete = true;
 
 
 

@@ -347,7 +347,12 @@ namespace TaskForce
             if (CurrentPadStateTwo.IsButtonDown(Buttons.X) && IsActive)
             {
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
-                    Global.ScreenManager.AddScreen(new CharacterSelectScreen(), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                {
+                    if (Global.SIMPLEKEYBOARD)
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                    else
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                }
                 P2holdingx = true;
             }
             else
@@ -355,7 +360,12 @@ namespace TaskForce
             if (CurrentPadStateThree.IsButtonDown(Buttons.X) && IsActive)
             {
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
-                    Global.ScreenManager.AddScreen(new CharacterSelectScreen(), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                {
+                    if (Global.SIMPLEKEYBOARD)
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                    else
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                }
                 P3holdingx = true;
             }
             else
@@ -363,7 +373,12 @@ namespace TaskForce
             if (CurrentPadStateFour.IsButtonDown(Buttons.X) && IsActive)
             {
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
-                    Global.ScreenManager.AddScreen(new CharacterSelectScreen(), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                {
+                    if (Global.SIMPLEKEYBOARD)
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                    else
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                }
                 P4holdingx = true;
             }
             else

@@ -167,7 +167,6 @@ namespace TaskForce
                 //bigger guy
                 Person p7 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 35), 52, 1449, true);
                 fightscene.Persons.Add(p7);
-                fightscene.Persons.Add(p7);
                 fightscene.BossName = p7.Name;
 
                 //user defined events
@@ -242,7 +241,6 @@ namespace TaskForce
 
                 //bigger guy
                 Person p7 = new Person(level, fightscene, new Vector2(1350, fightscene.Boundaries[0].y + 35), 52, 1449, true);
-                fightscene.Persons.Add(p7);
                 fightscene.Persons.Add(p7);
                 fightscene.BossName = p7.Name;
 

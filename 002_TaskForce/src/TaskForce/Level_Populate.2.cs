@@ -193,7 +193,6 @@ fightscene.Persons.Add(person3);
 
 boss = new Person(level, fightscene, new Vector2(1195, 115), 107 /*boss*/, 1000, true);
 fightscene.Persons.Add(boss);
-fightscene.Persons.Add(boss);
 fightscene.BossName = boss.Name;
 
 boss.attack_flashkick = 80;
@@ -263,7 +262,6 @@ fightscene.Persons.Add(person3);
 
 boss = new Person(level, fightscene, new Vector2(1195, 115), 107 /*boss*/, 399, true, PersonState.waitforrange);
 fightscene.Persons.Add(boss);
-fightscene.Persons.Add(boss);
 fightscene.BossName = boss.Name;
 
 boss.attack_flashkick = 80;
@@ -307,7 +305,6 @@ fightscene.Persons.Add(person3);
 
 
 boss = new Person(level, fightscene, new Vector2(1195, 115), 107 /*boss*/, 1000, true);
-fightscene.Persons.Add(boss);
 fightscene.Persons.Add(boss);
 fightscene.BossName = boss.Name;
 

@@ -577,7 +577,7 @@ namespace TaskForce
                 else
                 {
                     // if we're over 50% x the screen then shift one way, if you're under 50% x the screen then shift the other way
-                    float center = (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2;
+                    float center = fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f;
                     if (position.X > center)
                         StartEscapeCorner(-1);
                     else

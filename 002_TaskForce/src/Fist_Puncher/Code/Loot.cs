@@ -991,7 +991,7 @@ namespace TaskForce
                 {
                     if (boundary.FlyingIntersects(new Rectangle((int)Position.X - 3, (int)Position.Y - 2, 6, 4)))
                     {
-                        if (this.basePosition.X > (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2)
+                        if (this.basePosition.X > fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2f)
                             this.basePosition.X -= 1;
                         else
                             this.basePosition.X += 1;

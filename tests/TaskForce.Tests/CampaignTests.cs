@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using TaskForce;
 using Xunit;
@@ -112,6 +113,17 @@ namespace TaskForce.Tests
                 ToDojoFight();
             g.StepUntil(delegate { return !Fight().Players[0].IsDown; }, 5, "the player standing");
             return Fight().Players[0];
+        }
+
+        /// <summary>
+        /// Leaves the fight by a door to this level and entry, as a player walking into it does.
+        /// </summary>
+        void ThroughDoor(int level, int entrypoint)
+        {
+            Fight().NextLevel = level;
+            Fight().EntryPoint = entrypoint;
+            Fight().StartFightSceneFadeOut(FadeOutCases.NextLevel);
+            g.StepUntil(delegate { return Fight().Type == level; }, 10, "the level behind the door");
         }
 
         #endregion
@@ -361,6 +373,47 @@ namespace TaskForce.Tests
                 Assert.Equal(experience + 25, progress.CharacterAttributes[(int)player.Type, (int)PlayerAttributeType.Experience]);
                 Assert.Equal(score + 200, Map().Score);
                 Assert.True(player.Health > health);
+            });
+        }
+
+        /// <summary>
+        /// The background drawn into one texture at the fight's start leaves the level's images where the level put them.
+        /// </summary>
+        [Fact]
+        public void RenderingTheBackgroundLeavesItsImagesInPlace()
+        {
+            g.Run(delegate
+            {
+                InDojoFight();
+                Vector2[] positions = Fight().BackgroundImages.Select(b => b.Position).ToArray();
+
+                Fight().RenderBackground();
+
+                Assert.NotEmpty(positions);
+                Assert.Equal(positions, Fight().BackgroundImages.Select(b => b.Position).ToArray());
+            });
+        }
+
+        /// <summary>
+        /// A level entered by its door lists each person once (twice, he is updated and drawn twice a frame),
+        /// and the crypt's boss speaks before he fights.
+        /// </summary>
+        [Fact]
+        public void LevelsBehindDoorsListEachPersonOnceAndTheCryptBossSpeaks()
+        {
+            g.Run(delegate
+            {
+                InDojoFight();
+                int[,] doors = { { (int)FightSceneType.HospitalRoof, 0 }, { (int)FightSceneType.WestWingofTheHospital, 1 },
+                    { (int)FightSceneType.BurningBuildingRooftop, 0 }, { (int)FightSceneType.South, 0 }, { (int)FightSceneType.CryptBossRoom2Shadow, 0 } };
+                for (int i = 0; i < doors.GetLength(0); i++)
+                {
+                    ThroughDoor(doors[i, 0], doors[i, 1]);
+                    Assert.Equal(Fight().Persons.Count, Fight().Persons.Distinct().Count());
+                }
+
+                ThroughDoor((int)FightSceneType.CryptBossRoom1, 0);
+                Assert.Contains(Fight().CutSceneEvents, e => e.Type == CutSceneEventType.conversation && e.OtherPerson.IsBoss);
             });
         }
 

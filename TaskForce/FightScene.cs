@@ -1240,536 +1240,536 @@ namespace TaskForce
 
             AddPoolLoot();
 
-            Level_Populate Retmapping = new Level_Populate(Global.ScreenManager.FightSceneContentManager, this, level, "D"); //Init the map D
+            Level_Populate levelpopulate = new Level_Populate(Global.ScreenManager.FightSceneContentManager, this, level, "D"); //Init the map D
 
             switch (type)
             {
                 case (int)FightSceneType.EmptyDojo:
-                    Retmapping.EmptyDojo();
+                    levelpopulate.EmptyDojo();
                     break;
                 case (int)FightSceneType.Pacificave:
-                    Retmapping.PacificAvenue();
+                    levelpopulate.PacificAvenue();
                     break;
                 case (int)FightSceneType.Rooftop:
-                    Retmapping.Rooftop();
+                    levelpopulate.Rooftop();
                     break;
                 case (int)FightSceneType.ParanoidRoom:
-                    Retmapping.ParanoidRoom();
+                    levelpopulate.ParanoidRoom();
                     break;
                 case (int)FightSceneType.WharfStreets:
-                    Retmapping.Wharf();
+                    levelpopulate.Wharf();
                     break;
                 case (int)FightSceneType.LaserBeachcomber:
-                    Retmapping.PleasurePoint();
+                    levelpopulate.PleasurePoint();
                     break;
                 case (int)FightSceneType.PeaceParade:
-                    Retmapping.PeaceParade();
+                    levelpopulate.PeaceParade();
                     break;
                 case (int)FightSceneType.Laundromat:
-                    Retmapping.Laundromat();
+                    levelpopulate.Laundromat();
                     break;
                 case (int)FightSceneType.Cliffs:
-                    Retmapping.Cliffs();
+                    levelpopulate.Cliffs();
                     break;
                 case (int)FightSceneType.Cemetery:
-                    Retmapping.Cemetery();
+                    levelpopulate.Cemetery();
                     break;
                 case (int)FightSceneType.OGradyChild:
-                    Retmapping.PlaygroundOGradyKid();
+                    levelpopulate.PlaygroundOGradyKid();
                     break;
                 case (int)FightSceneType.Hospital:
-                    Retmapping.Hospital();
+                    levelpopulate.Hospital();
                     break;
                 case (int)FightSceneType.HospitalRoof:
-                    Retmapping.HospitalRooftop();
+                    levelpopulate.HospitalRooftop();
                     break;
                 case (int)FightSceneType.EastWingofTheHospital:
-                    Retmapping.HospitalEastWing();
+                    levelpopulate.HospitalEastWing();
                     break;
                 case (int)FightSceneType.WestWingofTheHospital:
-                    Retmapping.HospitalWestWing();
+                    levelpopulate.HospitalWestWing();
                     break;
                 case (int)FightSceneType.HospitalRoom1:
                     {
-                        Retmapping.HospitalRoom1();
+                        levelpopulate.HospitalRoom1();
                         break;
                     }
                 case (int)FightSceneType.HospitalRoom2:
                     {
-                        Retmapping.HospitalRoom2();
+                        levelpopulate.HospitalRoom2();
                         break;
                     }
                 case (int)FightSceneType.HospitalRoom3:
                     {
-                        Retmapping.HospitalRoom3();
+                        levelpopulate.HospitalRoom3();
                         break;
                     }
                 case (int)FightSceneType.HospitalRoom4:
                     {
-                        Retmapping.HospitalRoom4();
+                        levelpopulate.HospitalRoom4();
                         break;
                     }
                 case (int)FightSceneType.HospitalRoom5:
                     {
-                        Retmapping.HospitalRoom5();
+                        levelpopulate.HospitalRoom5();
                         break;
                     }
                 case (int)FightSceneType.HospitalRoom6:
                     {
-                        Retmapping.HospitalRoom6();
+                        levelpopulate.HospitalRoom6();
                         break;
                     }
                 case (int)FightSceneType.AnarchyWay:
-                    Retmapping.AnarchyWay(); 
+                    levelpopulate.AnarchyWay(); 
                     break;
                 case (int)FightSceneType.Orchard:
-                    Retmapping.Orchard();
+                    levelpopulate.Orchard();
                     break;
                 case (int)FightSceneType.Gunstore:
-                    Retmapping.BillsStorage();
+                    levelpopulate.BillsStorage();
                     break;
                  case (int)FightSceneType.DryViaduct:
-                    Retmapping.DryViaduct();
+                    levelpopulate.DryViaduct();
                     break;
                 case (int)FightSceneType.SixthStreetOverpass:
-                    Retmapping.SixthStreetOverpass();
+                    levelpopulate.SixthStreetOverpass();
                     break;
                case (int)FightSceneType.CultCatacombFountainEntrance:
-                    Retmapping.CultCatacombEntrance();
+                    levelpopulate.CultCatacombEntrance();
                     break;
                 case (int)FightSceneType.KingStreet:
-                    Retmapping.KingStreet();
+                    levelpopulate.KingStreet();
                     break;
                 case (int)FightSceneType.StripperDistrict:
-                    Retmapping.StripperDistrict();
+                    levelpopulate.StripperDistrict();
                     break;
                 case (int)FightSceneType.LostPier:
-                    Retmapping.LostPier();
+                    levelpopulate.LostPier();
                     break;
                 case (int)FightSceneType.BurningBuildingRooftop:
-                    Retmapping.BurningBuildingRooftop();
+                    levelpopulate.BurningBuildingRooftop();
                     break;
                 case (int)FightSceneType.ConstructionSite:
-                    Retmapping.ConstructionSite();
+                    levelpopulate.ConstructionSite();
                     break;
                 case (int)FightSceneType.MasonLodge:
-                    Retmapping.MasonLodge();
+                    levelpopulate.MasonLodge();
                     break;
                 case (int)FightSceneType.Airport:
-                    Retmapping.Airport();
+                    levelpopulate.Airport();
                     break;
                 case (int)FightSceneType.Prison:
-                    Retmapping.Prison();
+                    levelpopulate.Prison();
                     break;
                 case (int)FightSceneType.ChemicalPlant:
-                    Retmapping.ChemicalPlant();
+                    levelpopulate.ChemicalPlant();
                     break;
                 case (int)FightSceneType.Lab:
-                    Retmapping.Lab();
+                    levelpopulate.Lab();
                     break;
                 case (int)FightSceneType.DesertGasStation:
-                    Retmapping.DesertGasStation();
+                    levelpopulate.DesertGasStation();
                     break;
                 case (int)FightSceneType.StreetsofOutrage:
-                    Retmapping.StreetsofOutrage();
+                    levelpopulate.StreetsofOutrage();
                     break;
                 case (int)FightSceneType.TrainingGym:
-                    Retmapping.TrainingGym();
+                    levelpopulate.TrainingGym();
                     break;
                 case (int)FightSceneType.UrbanWarehouse:
-                    Retmapping.Warehouse();
+                    levelpopulate.Warehouse();
                     break;
                 case (int)FightSceneType.WrestlingRing:
-                    Retmapping.WrestlingRing();
+                    levelpopulate.WrestlingRing();
                     break;
                 case (int)FightSceneType.RadarIsland:
-                    Retmapping.Helicopters();
+                    levelpopulate.Helicopters();
                     break;
                 case (int)FightSceneType.Kony:
-                    Retmapping.Kony();
+                    levelpopulate.Kony();
                     break;
                 case (int)FightSceneType.EyewearDistrict:
-                    Retmapping.EyewearDistrict();
+                    levelpopulate.EyewearDistrict();
                     break;
                 case (int)FightSceneType.NudeBeach:
-                    Retmapping.NudeBeach();
+                    levelpopulate.NudeBeach();
                     break;
                 case (int)FightSceneType.HitlerBirthday:
-                    if (Global.GERMANVERSION) Retmapping.HitlersBirthdayGermany();
-                    else Retmapping.HitlersBirthday();
+                    if (Global.GERMANVERSION) levelpopulate.HitlersBirthdayGermany();
+                    else levelpopulate.HitlersBirthday();
                     break;
                 case (int)FightSceneType.Meditation:
-                    Retmapping.MeditationIntro();
+                    levelpopulate.MeditationIntro();
                     break;
                 case (int)FightSceneType.SlaughterHouse:
-                    Retmapping.Slaughterhouse();
+                    levelpopulate.Slaughterhouse();
                     break;
                 case (int)FightSceneType.SlaughterHouse2:
-                    Retmapping.Slaughterhouse2();
+                    levelpopulate.Slaughterhouse2();
                     break;
                 case (int)FightSceneType.SlaughterRobotRoom:
-                    Retmapping.SlaughterhouseRobotRoom();
+                    levelpopulate.SlaughterhouseRobotRoom();
                     break;
                 case (int)FightSceneType.South:
-                    Retmapping.Hoentown();
+                    levelpopulate.Hoentown();
                     break;
                 case (int)FightSceneType.LuxuryYacht:
-                    Retmapping.Yacht();
+                    levelpopulate.Yacht();
                     break;
                 case (int)FightSceneType.LostBlueLine:
-                    Retmapping.BlueLineSubwayBombs();
+                    levelpopulate.BlueLineSubwayBombs();
                     break;
                 case (int)FightSceneType.HelicopterInterior:
-                    Retmapping.HelicopterInterior();
+                    levelpopulate.HelicopterInterior();
                     break;
                 case (int)FightSceneType.OrangeLine:
-                    Retmapping.OrangeLineElevatedTrain();
+                    levelpopulate.OrangeLineElevatedTrain();
                     break;
                 case (int)FightSceneType.WasteLine:
-                    Retmapping.RedLineSubway();
+                    levelpopulate.RedLineSubway();
                     break;
                 case (int)FightSceneType.PollutionLine:
-                    Retmapping.SubwayGasAttack();
+                    levelpopulate.SubwayGasAttack();
                     break;
                 case (int)FightSceneType.GridLineOutageLine:
-                    Retmapping.YellowLineSubway();
+                    levelpopulate.YellowLineSubway();
                     break;
                 case (int)FightSceneType.AccidentLine:
-                    Retmapping.GreenLineSubwayLawyers();
+                    levelpopulate.GreenLineSubwayLawyers();
                     break;
                 case (int)FightSceneType.TankDangerLine:
-                    Retmapping.ConstructionSite();
+                    levelpopulate.ConstructionSite();
                     break;
                 case (int)FightSceneType.BikerBar:
-                    Retmapping.BikerBar();
+                    levelpopulate.BikerBar();
                     break;
                 case (int)FightSceneType.AnarchyMall:
-                    Retmapping.AnarchyMall();
+                    levelpopulate.AnarchyMall();
                     break;
                 case (int)FightSceneType.BattingCage:
-                    Retmapping.BattingCage();
+                    levelpopulate.BattingCage();
                     break;
                 case (int)FightSceneType.HerobrineIsle:
-                    Retmapping.House1();
+                    levelpopulate.House1();
                     break;
                 case (int)FightSceneType.HerobrineChefHouse:
-                    Retmapping.ChefHouse();
+                    levelpopulate.ChefHouse();
                     break;
                 case (int)FightSceneType.HerobrineLeakerHouse:
-                    Retmapping.LeakerHouse();
+                    levelpopulate.LeakerHouse();
                     break;
 
                 case (int)FightSceneType.HerobrineKodoshinHouse:
-                    Retmapping.KodoshinHouse();
+                    levelpopulate.KodoshinHouse();
                     break;
 
                 case (int)FightSceneType.CultHobbyRoom:
-                    Retmapping.CultRoom1();
+                    levelpopulate.CultRoom1();
                     break;
                 case (int)FightSceneType.CultPrayerRoom:
-                    Retmapping.CultRoom2();
+                    levelpopulate.CultRoom2();
                     break;
                 case (int)FightSceneType.CultRitualRoom:
-                    Retmapping.CultRoom3();
+                    levelpopulate.CultRoom3();
                     break;
                 case (int)FightSceneType.CultFountainRoom:
-                    Retmapping.CultRoom4();
+                    levelpopulate.CultRoom4();
                     break;
                 case (int)FightSceneType.CultDeadEndRoom1:
-                    Retmapping.CultDeadEndRoom1();
+                    levelpopulate.CultDeadEndRoom1();
                     break;
                 case (int)FightSceneType.CultDeadEndRoom2:
-                    Retmapping.CultDeadEndRoom2();
+                    levelpopulate.CultDeadEndRoom2();
                     break;
                 case (int)FightSceneType.CultAmbushRoom:
-                    Retmapping.CultWifeRoom1();
+                    levelpopulate.CultWifeRoom1();
                     break;
                 case (int)FightSceneType.CultGargoyleRoom:
-                    Retmapping.CultPriestRoom1();
+                    levelpopulate.CultPriestRoom1();
                     break;
                 case (int)FightSceneType.CultCurseRoom:
-                    Retmapping.CultElderRoom();
+                    levelpopulate.CultElderRoom();
                     break;
                 case (int)FightSceneType.CultSpikedCorridor:
-                    Retmapping.CultSpikedCorridor();
+                    levelpopulate.CultSpikedCorridor();
                     break;
                 case (int)FightSceneType.CultGreenRoom:
-                    Retmapping.CultGreenRoom();
+                    levelpopulate.CultGreenRoom();
                     break;
                 case (int)FightSceneType.CultHighPriestRoom:
-                    Retmapping.CultHighPriestRoom();
+                    levelpopulate.CultHighPriestRoom();
                     break;
 
                 case (int)FightSceneType.CultBossRoom:
-                    Retmapping.CultBossRoom();
+                    levelpopulate.CultBossRoom();
                     break;
                 case (int)FightSceneType.CultMissFistPuncherRoom:
-                    Retmapping.CultMissFistPuncherRoom();
+                    levelpopulate.CultMissFistPuncherRoom();
                     break;
                 case (int)FightSceneType.CityCenter:
-                    Retmapping.Downtown();
+                    levelpopulate.Downtown();
                     break;
                 case (int)FightSceneType.TareanStation:
-                    Retmapping.TowerLobby();
+                    levelpopulate.TowerLobby();
                     break;
                 case (int)FightSceneType.TareanStreet:
-                    Retmapping.TowerStreet();
+                    levelpopulate.TowerStreet();
                     break;
                 case (int)FightSceneType.TareanPleasureCenterPenthouse:
-                    Retmapping.TowerPenthouse();
+                    levelpopulate.TowerPenthouse();
                     break;
                 case (int)FightSceneType.TareanSlaughterRoom:
-                    Retmapping.TareanSlaughterRoom();
+                    levelpopulate.TareanSlaughterRoom();
                     break;
                 case (int)FightSceneType.Barkers:
-                    Retmapping.RandomShops();
+                    levelpopulate.RandomShops();
                     break;
                 case (int)FightSceneType.DogShow:
-                    Retmapping.DogShow();
+                    levelpopulate.DogShow();
                     break;
                 case (int)FightSceneType.MuckleyMansion:
-                    Retmapping.MasonLodge();
+                    levelpopulate.MasonLodge();
                     break;
                 case (int)FightSceneType.BikeChaseOutLaw:
-                    Retmapping.BikeChase1();
+                    levelpopulate.BikeChase1();
                     break;
                 case (int)FightSceneType.BikeChasePolice:
-                    Retmapping.BikeChase2();
+                    levelpopulate.BikeChase2();
                     break;
                 case (int)FightSceneType.OstrichBossGhost:
-                    Retmapping.OstrichChase1();
+                    levelpopulate.OstrichChase1();
                     break;
                  case (int)FightSceneType.MineFieldIntro:
-                    Retmapping.MineFieldIntro();
+                    levelpopulate.MineFieldIntro();
                     break;
                case (int)FightSceneType.BrianAndMayorRoom:
-                    Retmapping.SteveandAshRoom();
+                    levelpopulate.SteveandAshRoom();
                     break;
                 case (int)FightSceneType.FinalBattleFistPuncher:
-                    Retmapping.FinalBattle();
+                    levelpopulate.FinalBattle();
                     break;
                 case (int)FightSceneType.MissChinaFist:
-                    Retmapping.MissChinaRoom();
+                    levelpopulate.MissChinaRoom();
                     break;
                 case (int)FightSceneType.MissCanadaFist:
-                    Retmapping.MissCanadaRoom();
+                    levelpopulate.MissCanadaRoom();
                     break;
                 case (int)FightSceneType.MissFranceFist:
-                    Retmapping.MissFranceRoom();
+                    levelpopulate.MissFranceRoom();
                     break;
                 case (int)FightSceneType.MissRussiaFist:
-                    Retmapping.MissRussiaRoom();
+                    levelpopulate.MissRussiaRoom();
                     break;
                 case (int)FightSceneType.MissJapanFist:
-                    Retmapping.MissJapanRoom();
+                    levelpopulate.MissJapanRoom();
                     break;
                 case (int)FightSceneType.MissUKFist:
-                    Retmapping.MissUKRoom();
+                    levelpopulate.MissUKRoom();
                     break;
                 case (int)FightSceneType.MissUSAFist: 
-                    Retmapping.MissUSARoom();
+                    levelpopulate.MissUSARoom();
                     break;
                 case (int)FightSceneType.MissMexicoFist: 
-                    Retmapping.MissMexicoRoom();
+                    levelpopulate.MissMexicoRoom();
                     break;
                 case (int)FightSceneType.MissBrazilFist: 
-                    Retmapping.MissBrazilRoom();
+                    levelpopulate.MissBrazilRoom();
                     break;
                 case (int)FightSceneType.Arcade: 
-                    Retmapping.Arcade();
+                    levelpopulate.Arcade();
                     break;
                 case (int)FightSceneType.Zotmeister: 
-                    Retmapping.ZotmeisterRoom() ;
+                    levelpopulate.ZotmeisterRoom() ;
                     break;
                 case (int)FightSceneType.Hangar: 
-                    Retmapping.Hangar() ;
+                    levelpopulate.Hangar() ;
                     break;
                 case (int)FightSceneType.WrestlingTemple: 
-                    Retmapping.WrestlingStreet();
+                    levelpopulate.WrestlingStreet();
                     break;
                 case (int)FightSceneType.CryptCorridor:
-                    Retmapping.CryptCorridorLevel();
+                    levelpopulate.CryptCorridorLevel();
                     break;
                 case (int)FightSceneType.CryptBossRoom1:
-                    Retmapping.CryptBossRoom1();
+                    levelpopulate.CryptBossRoom1();
                     break;
                 case (int)FightSceneType.CryptPassageRoom:
-                    Retmapping.CryptPassageRoom();
+                    levelpopulate.CryptPassageRoom();
                     break;
                 case (int)FightSceneType.CryptBossRoom4Ghost:
-                    Retmapping.CryptBossRoom4Ghost();
+                    levelpopulate.CryptBossRoom4Ghost();
                     break;
                 case (int)FightSceneType.CryptDeadEndRoom:
-                    Retmapping.CryptDeadEndRoom();
+                    levelpopulate.CryptDeadEndRoom();
                     break;
                 case (int)FightSceneType.CryptCenterPieceRoom:
-                    Retmapping.CryptCenterPieceRoom();
+                    levelpopulate.CryptCenterPieceRoom();
                     break;
                 case (int)FightSceneType.CryptAltarRoom:
-                    Retmapping.CryptAltarRoom();
+                    levelpopulate.CryptAltarRoom();
                     break;
                 case (int)FightSceneType.CryptCasketRoom:
-                    Retmapping.CryptCasketRoom();
+                    levelpopulate.CryptCasketRoom();
                     break;
                 case (int)FightSceneType.CryptTrapRoom:
-                    Retmapping.CryptTrapRoom();
+                    levelpopulate.CryptTrapRoom();
                     break;
                 case (int)FightSceneType.CryptLootRoom:
-                    Retmapping.CryptLootRoom();
+                    levelpopulate.CryptLootRoom();
                     break;
                 case (int)FightSceneType.CryptDarkRoom:
-                    Retmapping.CryptDarkRoom();
+                    levelpopulate.CryptDarkRoom();
                     break;
                 case (int)FightSceneType.CryptBossRoom3Giants:
-                    Retmapping.CryptBossRoom3Giants();
+                    levelpopulate.CryptBossRoom3Giants();
                     break;
                 case (int)FightSceneType.CryptBossRoom2Shadow:
-                    Retmapping.CryptBossRoom2Shadow();
+                    levelpopulate.CryptBossRoom2Shadow();
                     break;
                 case (int)FightSceneType.CryptNPC1Room:
-                    Retmapping.CryptNPC1Room();
+                    levelpopulate.CryptNPC1Room();
                     break;
                 case (int)FightSceneType.CryptNPC2Room:
-                    Retmapping.CryptNPC2Room();
+                    levelpopulate.CryptNPC2Room();
                     break;
                 case (int)FightSceneType.CryptHostage1Room:
-                    Retmapping.CryptHostage1Room();
+                    levelpopulate.CryptHostage1Room();
                     break;
                 case (int)FightSceneType.CryptHostage2Room:
-                    Retmapping.CryptHostage2Room();
+                    levelpopulate.CryptHostage2Room();
                     break;
                 case (int)FightSceneType.CryptHostage3Room:
-                    Retmapping.CryptHostage3Room();
+                    levelpopulate.CryptHostage3Room();
                     break;
                 case (int)FightSceneType.CryptHostage4Room:
-                    Retmapping.CryptHostage4Room();
+                    levelpopulate.CryptHostage4Room();
                     break;
                 case (int)FightSceneType.CryptEmptyHostageRoom:
-                    Retmapping.CryptEmptyHostageRoom();
+                    levelpopulate.CryptEmptyHostageRoom();
                     break;
                 case (int)FightSceneType.SurvivalNudeBeach:
-                    Retmapping.SurvivalNudeBeach();
+                    levelpopulate.SurvivalNudeBeach();
                     break;
                 case (int)FightSceneType.SurvivalGraveyard:
-                    Retmapping.SurvivalGraveyard();
+                    levelpopulate.SurvivalGraveyard();
                     break;
                 case (int)FightSceneType.SurvivalCult:
-                    Retmapping.SurvivalCult();
+                    levelpopulate.SurvivalCult();
                     break;
                 case (int)FightSceneType.GolfCourse:
-                    Retmapping.GolfCourse();
+                    levelpopulate.GolfCourse();
                     break;
                 case (int)FightSceneType.AngerManagement:
-                    Retmapping.AngerManagement();
+                    levelpopulate.AngerManagement();
                     break;
                 case (int)FightSceneType.Convent:
-                    Retmapping.Convent();
+                    levelpopulate.Convent();
                     break;
                 case (int)FightSceneType.BoyBandAssembly:
-                    Retmapping.BoyBand();
+                    levelpopulate.BoyBand();
                     break;
                 case (int)FightSceneType.SkyTram:
-                    Retmapping.SkyTram();
+                    levelpopulate.SkyTram();
                     break;
                 case (int)FightSceneType.PopcornTruck:
-                    Retmapping.PopcornTruck();
+                    levelpopulate.PopcornTruck();
                     break;
                 case (int)FightSceneType.SodaPopTruck:
-                    Retmapping.SodaTruck();
+                    levelpopulate.SodaTruck();
                     break;
                 case (int)FightSceneType.DracogenKFCTruck:
-                    Retmapping.DracogenTruck();
+                    levelpopulate.DracogenTruck();
                     break;
                 case (int)FightSceneType.BurgerTruck:
-                    Retmapping.BurgerTruck();
+                    levelpopulate.BurgerTruck();
                     break;
                case (int)FightSceneType.TareanSkyHotel:
-                    Retmapping.TowerHallOfDoors();
+                    levelpopulate.TowerHallOfDoors();
                     break;
                 case (int)FightSceneType.TrainRooftop:
-                    Retmapping.TrainRoof();
+                    levelpopulate.TrainRoof();
                     break;
                 case (int)FightSceneType.ControlRoomLevel:
-                    Retmapping.ControlRoom();
+                    levelpopulate.ControlRoom();
                     break;
                 case (int)FightSceneType.ControlRoomLevelRobots:
-                    Retmapping.ControlRoom();
+                    levelpopulate.ControlRoom();
                     break;
                 case (int)FightSceneType.MilkbotPassage:
-                    Retmapping.MilkBotPassage();
+                    levelpopulate.MilkBotPassage();
                     break;
              case (int)FightSceneType.SerpentBossLevel:
-                    Retmapping.ChemicalBossRoom();
+                    levelpopulate.ChemicalBossRoom();
                     break;
                 case (int)FightSceneType.SerpentPassage:
-                    Retmapping.ChemicalPassageRoom();
+                    levelpopulate.ChemicalPassageRoom();
                     break;
                 case (int)FightSceneType.WaitingRoom1:
-                    Retmapping.ArcadeMeditationIntro();
+                    levelpopulate.ArcadeMeditationIntro();
                     break;
                 case (int)FightSceneType.WaitingRoom2:
-                    Retmapping.ArcadeWharf();
+                    levelpopulate.ArcadeWharf();
                     break;
                 case (int)FightSceneType.WaitingRoom3:
-                    Retmapping.ArcadeAnarchyWay();
+                    levelpopulate.ArcadeAnarchyWay();
                     break;
                 case (int)FightSceneType.WaitingRoom4:
-                    Retmapping.ArcadeGraveyard();
+                    levelpopulate.ArcadeGraveyard();
                     break;
                 case (int)FightSceneType.WaitingRoom5:
-                    Retmapping.ArcadeBikerBar();
+                    levelpopulate.ArcadeBikerBar();
                     break;
                 case (int)FightSceneType.WaitingRoom6:
-                    Retmapping.ArcadeGolfCourse();
+                    levelpopulate.ArcadeGolfCourse();
                     break;
                 case (int)FightSceneType.WaitingRoom7:
-                    Retmapping.ArcadeNudeBeach();
+                    levelpopulate.ArcadeNudeBeach();
                     break;
                 case (int)FightSceneType.WaitingRoom8:
-                    Retmapping.ArcadeWarehouse();
+                    levelpopulate.ArcadeWarehouse();
                     break;
                 case (int)FightSceneType.WaitingRoom9:
-                    Retmapping.ArcadeConstructionSite();
+                    levelpopulate.ArcadeConstructionSite();
                     break;
                 case (int)FightSceneType.WaitingRoom10:
-                    Retmapping.ArcadeHitlersBirthday();
+                    levelpopulate.ArcadeHitlersBirthday();
                     break;
                 case (int)FightSceneType.WaitingRoom11:
-                    Retmapping.ArcadePrison();
+                    levelpopulate.ArcadePrison();
                     break;
                 case (int)FightSceneType.WaitingRoom12:
-                    Retmapping.ArcadeDesertGasStation();
+                    levelpopulate.ArcadeDesertGasStation();
                     break;
                 case (int)FightSceneType.WaitingRoom13:
-                    Retmapping.ArcadeHelicopters();
+                    levelpopulate.ArcadeHelicopters();
                     break;
                 case (int)FightSceneType.WaitingRoom14:
-                    Retmapping.ArcadeAirport();
+                    levelpopulate.ArcadeAirport();
                     break;
                 case (int)FightSceneType.WaitingRoom15:
-                    Retmapping.ArcadeHangar();
+                    levelpopulate.ArcadeHangar();
                     break;
                  case (int)FightSceneType.HizbolliaDesert:
-                    Retmapping.HizbolliaDesert();
+                    levelpopulate.HizbolliaDesert();
                     break;
                 case (int)FightSceneType.HizbolliaSandStorm:
-                    Retmapping.HizbolliaSandStorm();
+                    levelpopulate.HizbolliaSandStorm();
                     break;
                 case (int)FightSceneType.HizbolliaGraveyard:
-                    Retmapping.HizbolliaGraveyard();
+                    levelpopulate.HizbolliaGraveyard();
                     break;
                 case (int)FightSceneType.HizbolliaCave:
-                    Retmapping.HizbolliaCave();
+                    levelpopulate.HizbolliaCave();
                     break;
                 case (int)FightSceneType.HizbolliaRuins:
-                    Retmapping.HizbolliaRuins();
+                    levelpopulate.HizbolliaRuins();
                     break;
                  case (int)FightSceneType.HizbolliaCity:
-                    Retmapping.HizbolliaCity();
+                    levelpopulate.HizbolliaCity();
                    break;
 
                 default:
-                    Retmapping.RandomShops();
+                    levelpopulate.RandomShops();
                     break;
 
             }

@@ -28,7 +28,7 @@ namespace TaskForce
         /// <summary>
         /// Difficulty level for the game
         /// </summary>
-        enum Ungulate
+        enum Difficulty
         {
             Easy,
             Medium,

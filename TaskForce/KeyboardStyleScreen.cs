@@ -18,11 +18,11 @@ namespace TaskForce
         bool KeyBoardOnly;
 
         private enum SoundLevel { Off, Quiet, Normal };
-        private enum Ungulate { Easy, Medium, Hard };
+        private enum Difficulty { Easy, Medium, Hard };
 
         private static SoundLevel currentMusicVolume = SoundLevel.Normal;
         private static SoundLevel currentSoundEffectsVolume = SoundLevel.Normal;
-        private static Ungulate currentDifficulty = Ungulate.Medium;
+        private static Difficulty currentDifficulty = Difficulty.Medium;
         private static string[] languages = { "English", "Canadian English", "Regular English" };
         private static int currentLanguage = 0;
         private static bool fullscreenallowed = false;

@@ -90,7 +90,7 @@ namespace TaskForce
         }
     }
 
-    static class Program1
+    static class Program
     {
         static void Main()
         {

@@ -402,7 +402,7 @@ namespace TaskForce
             int titleheight = (int)(viewport.Height * 0.5f * titlezoom);
             int toppaneldecorwidth = (int)(viewport.Width * 0.65f * titlezoom);
             int toppaneldecorheight = (int)(viewport.Height * 0.4f * titlezoom);
-            Rectangle toppaneltitle = new Rectangle((int)(viewport.Width * 0.5f - titlewidth * 0.5f), 94 - (int)(210 * titlezoom), titlewidth, titleheight);
+            Rectangle mothership = new Rectangle((int)(viewport.Width * 0.5f - titlewidth * 0.5f), 94 - (int)(210 * titlezoom), titlewidth, titleheight);
             Rectangle toppaneldecor = new Rectangle((int)(viewport.Width * 0.5f - toppaneldecorwidth * 0.5f), 94 - (int)(100 * titlezoom) + (int)(200 * titlezoom), toppaneldecorwidth, toppaneldecorheight);
             Rectangle tractorbeam = new Rectangle((int)(viewport.Width * 0.5f - 104*tractorbeamzoom*0.5f), 140, 104 * tractorbeamzoom, tractorbeamheight*tractorbeamzoom);
             Matrix projection = Matrix.CreateScale(new Vector3(1f, 1f, 1f)) *
@@ -457,11 +457,11 @@ namespace TaskForce
                 new Color(TransitionAlpha, TransitionAlpha, TransitionAlpha)*MotherShipAlpha*0.5f);
 
             //mothership red light UFO
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, toppaneltitle, new Rectangle(864, 1096, 283, 131),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, mothership, new Rectangle(864, 1096, 283, 131),
                 new Color(TransitionAlpha, TransitionAlpha, TransitionAlpha));
 
             //mothership yellow light UFO
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, toppaneltitle, new Rectangle(1146, 1096, 283, 131),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, mothership, new Rectangle(1146, 1096, 283, 131),
                 new Color(TransitionAlpha, TransitionAlpha, TransitionAlpha) * MotherShipAlpha);
 
             if (state < 5)

@@ -70,15 +70,15 @@ namespace TaskForce
             int personspawntype = 0;
 
             // Pause spawning based on room for this addition in an individual round
-            int deaths = 0;
+            int personsalive = 0;
             
             foreach(Person per in persons)
             {
-                if (per.IsAlive) deaths++;
+                if (per.IsAlive) personsalive++;
             }
 
             // Pause when the action on the screen is more than this at present (will have to fit in specific locations where objects can be)
-            if (deaths >= 50) return;
+            if (personsalive >= 50) return;
 
 
             // Select from list for spawn fighter types

@@ -89,86 +89,86 @@ namespace TaskForce {
 
       Vector2 picpos = new Vector2(0,0);
 
-      Vector2 getStudentPosFor = new Vector2(670, 420) + picpos;
+      Vector2 keypos = new Vector2(670, 420) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "JUMP", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(650, 290) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "JUMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(520, 250) + picpos;
+      keypos = new Vector2(650, 290) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "SPECIAL", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(520, 190) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "ESCAPE", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(400, 290) + picpos;
+      keypos = new Vector2(520, 250) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "PUNCH", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(900, 280) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "LEFT", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SPECIAL", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(1020, 280) + picpos;
+      keypos = new Vector2(520, 190) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "DOWN", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(1140, 280) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "RIGHT", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "ESCAPE", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(1020, 220) + picpos;
+      keypos = new Vector2(400, 290) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "UP", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "PUNCH", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(900, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "LEFT", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1020, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "DOWN", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1140, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "RIGHT", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1020, 220) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "UP", keypos, Color.Yellow * totalAlpha);
 
 
 
@@ -276,86 +276,86 @@ namespace TaskForce {
 
       Vector2 picpos = new Vector2(0,0);
 
-      Vector2 getStudentPosFor = new Vector2(670, 420) + picpos;
+      Vector2 keypos = new Vector2(670, 420) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "JUMP", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(650, 290) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "JUMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(520, 250) + picpos;
+      keypos = new Vector2(650, 290) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "SPECIAL", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(520, 190) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "ESCAPE", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(400, 290) + picpos;
+      keypos = new Vector2(520, 250) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "PUNCH", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(900, 280) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "LEFT", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SPECIAL", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(1020, 280) + picpos;
+      keypos = new Vector2(520, 190) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "DOWN", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(1140, 280) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "RIGHT", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "ESCAPE", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(1020, 220) + picpos;
+      keypos = new Vector2(400, 290) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "UP", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "PUNCH", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(900, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "LEFT", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1020, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "DOWN", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1140, 280) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "RIGHT", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(1020, 220) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "UP", keypos, Color.Yellow * totalAlpha);
 
 
 
@@ -470,57 +470,57 @@ namespace TaskForce {
       
       y += 45;
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.1f);
-      Vector2 getStudentPosFor = new Vector2(x, y);
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIAL2String(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIAL2String()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      Vector2 keypos = new Vector2(x, y);
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIAL2String(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIAL2String()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK 2", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK 2", keypos, Color.Yellow * totalAlpha);
 
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.4f);
-      getStudentPosFor.X = x;
-      getStudentPosFor.Y = y;
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEKICKString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEKICKString()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      keypos.X = x;
+      keypos.Y = y;
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEKICKString(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEKICKString()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "KICK", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "KICK", keypos, Color.Yellow * totalAlpha);
 
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.6f);
-      getStudentPosFor.X = x;
-      getStudentPosFor.Y = y;
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.HEALString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.HEALString()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      keypos.X = x;
+      keypos.Y = y;
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.HEALString(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.HEALString()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "HEAL (IF UNLOCKED)", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "HEAL (IF UNLOCKED)", keypos, Color.Yellow * totalAlpha);
 
       y += 45;
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.1f);
-      getStudentPosFor = new Vector2(x, y);
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIAL3String(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIAL3String()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      keypos = new Vector2(x, y);
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIAL3String(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIAL3String()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK 3", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK 3", keypos, Color.Yellow * totalAlpha);
 
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.4f);
-      getStudentPosFor.X = x;
-      getStudentPosFor.Y = y;
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.DEFENDString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.DEFENDString()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      keypos.X = x;
+      keypos.Y = y;
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.DEFENDString(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.DEFENDString()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "DEFEND", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "DEFEND", keypos, Color.Yellow * totalAlpha);
 
       x = (int)(sb.GraphicsDevice.Viewport.Width * 0.6f);
-      getStudentPosFor.X = x;
-      getStudentPosFor.Y = y;
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.IconButtonString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.IconButtonString()) + 10;
-      getStudentPosFor.Y = getStudentPosFor.Y + 5;
+      keypos.X = x;
+      keypos.Y = y;
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.IconButtonString(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.IconButtonString()) + 10;
+      keypos.Y = keypos.Y + 5;
 
-      sb.DrawString(ScreenManager.Font, "SHOW/HIDE ICONS", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SHOW/HIDE ICONS", keypos, Color.Yellow * totalAlpha);
 
       int viewportwidth = sb.GraphicsDevice.Viewport.Width;
       int viewportheight = sb.GraphicsDevice.Viewport.Height;
@@ -530,84 +530,84 @@ namespace TaskForce {
       sb.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle((int)picpos.X, 360, viewportwidth + 400, 1000), new Rectangle(1814, 1318, 234, 70), Color.White * totalAlpha, 0.0f, new Vector2(0, 0), SpriteEffects.None, 1.0f);
 
 
-      getStudentPosFor = new Vector2(670, 420) + picpos;
+      keypos = new Vector2(670, 420) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "JUMP", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(650, 290) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEJUMPString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEJUMPString()) / 2 - (ScreenManager.Font.MeasureString("JUMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "JUMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(520, 250) + picpos;
+      keypos = new Vector2(650, 290) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL ATTACK").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(520, 190) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEGRABString()) / 2 - (ScreenManager.Font.MeasureString("GRAB/STOMP").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "ESCAPE", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "GRAB/STOMP", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(400, 290) + picpos;
+      keypos = new Vector2(520, 250) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLESPECIALString()) / 2 - (ScreenManager.Font.MeasureString("SPECIAL ATTACK").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "PUNCH", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "SPECIAL ATTACK", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(520, 190) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.ROLLString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.ROLLString()) / 2 - (ScreenManager.Font.MeasureString("ESCAPE").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "ESCAPE", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(400, 290) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.SIMPLEPUNCHString()) / 2 - (ScreenManager.Font.MeasureString("PUNCH").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "PUNCH", keypos, Color.Yellow * totalAlpha);
       
-      getStudentPosFor = new Vector2(870, 270) + picpos;
+      keypos = new Vector2(870, 270) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
-
-
-      sb.DrawString(ScreenManager.Font, "LEFT", getStudentPosFor, Color.Yellow * totalAlpha);
-
-      getStudentPosFor = new Vector2(980, 270) + picpos;
-
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveLeftString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveLeftString()) / 2 - (ScreenManager.Font.MeasureString("LEFT").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "DOWN", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "LEFT", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(1100, 270) + picpos;
+      keypos = new Vector2(980, 270) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveDownString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveDownString()) / 2 - (ScreenManager.Font.MeasureString("DOWN").X / 2));
 
 
-      sb.DrawString(ScreenManager.Font, "RIGHT", getStudentPosFor, Color.Yellow * totalAlpha);
+      sb.DrawString(ScreenManager.Font, "DOWN", keypos, Color.Yellow * totalAlpha);
 
-      getStudentPosFor = new Vector2(980, 210) + picpos;
+      keypos = new Vector2(1100, 270) + picpos;
 
-      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, getStudentPosFor, totalAlpha);
-      getStudentPosFor.X = getStudentPosFor.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
-      getStudentPosFor.Y = getStudentPosFor.Y - 20;
-      sb.DrawString(ScreenManager.Font, "UP", getStudentPosFor, Color.Yellow * totalAlpha);
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveRightString(), sb, keypos, totalAlpha);
+      keypos.Y = keypos.Y - 20;
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveRightString()) / 2 - (ScreenManager.Font.MeasureString("RIGHT").X / 2));
+
+
+      sb.DrawString(ScreenManager.Font, "RIGHT", keypos, Color.Yellow * totalAlpha);
+
+      keypos = new Vector2(980, 210) + picpos;
+
+      Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.MoveUpString(), sb, keypos, totalAlpha);
+      keypos.X = keypos.X + (Global.KeyBindings.KeyboardKeyDisplayedLength(Global.KeyBindings.MoveUpString()) / 2 - (ScreenManager.Font.MeasureString("UP").X / 2));
+      keypos.Y = keypos.Y - 20;
+      sb.DrawString(ScreenManager.Font, "UP", keypos, Color.Yellow * totalAlpha);
 
 
 

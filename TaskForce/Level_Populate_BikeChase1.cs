@@ -77,16 +77,16 @@ namespace TaskForce
             #region Boundary for ladders
             
             // Level Boundary for relative stuff and cutscenes
-            Boundary newb = new Boundary(0, (int)(127f * fightscene.Backgroundzoom), (int)(575f * fightscene.Backgroundzoom), 1);
-            fightscene.Boundaries.Add(newb);
+            Boundary lowerbound = new Boundary(0, (int)(127f * fightscene.Backgroundzoom), (int)(575f * fightscene.Backgroundzoom), 1);
+            fightscene.Boundaries.Add(lowerbound);
 
             // Top Ladder Boundary
-            Boundary newbxxx = new Boundary(0, (int)(248f * fightscene.Backgroundzoom), (int)(575f * fightscene.Backgroundzoom), 1);
-            fightscene.Boundaries.Add(newbxxx);
-            Boundary newbxx = new Boundary(0, (int)(117f * fightscene.Backgroundzoom), 1, (int)(190f * fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(newbxx);
-            Boundary newbx = new Boundary(200, (int)(117f * fightscene.Backgroundzoom), 1, (int)(190f * fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(newbx);
+            Boundary backbound = new Boundary(0, (int)(248f * fightscene.Backgroundzoom), (int)(575f * fightscene.Backgroundzoom), 1);
+            fightscene.Boundaries.Add(backbound);
+            Boundary leftbound = new Boundary(0, (int)(117f * fightscene.Backgroundzoom), 1, (int)(190f * fightscene.Backgroundzoom));
+            fightscene.Boundaries.Add(leftbound);
+            Boundary rightbound = new Boundary(200, (int)(117f * fightscene.Backgroundzoom), 1, (int)(190f * fightscene.Backgroundzoom));
+            fightscene.Boundaries.Add(rightbound);
 
             #endregion
 
@@ -104,90 +104,90 @@ namespace TaskForce
             o1.ControlsThisObject = o2;
 
             // barrels 1
-            int part = 1000;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            int barrelx = 1000;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 >= 145 && part2 <= 175) { }
-                else fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
+                if (barrely >= 145 && barrely <= 175) { }
+                else fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
             }
 
             // barrels 2
-            part = 1350;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 1350;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 >= 115 && part2 <= 155) { }
-                else fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
+                if (barrely >= 115 && barrely <= 155) { }
+                else fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
             }
 
             // barrels 3
-            part = 1700;
-            for (int part2 = 105; part2 < 200; part2 += 10)
+            barrelx = 1700;
+            for (int barrely = 105; barrely < 200; barrely += 10)
             {
-                if (part2 >= 155 && part2 <= 175) { }
+                if (barrely >= 155 && barrely <= 175) { }
                 else
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
                 }
             }
 
             // barrels 4
-            part = 2350;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 2350;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 >= 125 && part2 <= 165) { }
+                if (barrely >= 125 && barrely <= 165) { }
                 else
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 20.0f, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 20.0f, barrely), TrapType.barrel);
                 }
             }
 
             // barrels 5
-            part = 2700;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 2700;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 != 165 && part2 != 175 && part2 != 155)
+                if (barrely != 165 && barrely != 175 && barrely != 155)
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 20.0f, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 20.0f, barrely), TrapType.barrel);
                 }
             }
 
             // barrels 6
-            part = 3050;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 3050;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 >= 115 && part2 <= 165) { }
+                if (barrely >= 115 && barrely <= 165) { }
                 else
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 20.0f, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 20.0f, barrely), TrapType.barrel);
                 }
             }
 
             // barrels 7
-            part = 3400;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 3400;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 != 115 && part2 != 125 && part2 != 135)
+                if (barrely != 115 && barrely != 125 && barrely != 135)
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
                 }
             }
 
             // barrels 8
-            part = 3750;
-            for (int part2 = 105; part2 < 205; part2 += 10)
+            barrelx = 3750;
+            for (int barrely = 105; barrely < 205; barrely += 10)
             {
-                if (part2 >= 135 && part2 <= 175) { }
+                if (barrely >= 135 && barrely <= 175) { }
                 else
                 {
-                    fightscene.AddTrap(new Vector2(part - part2 / 10, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 20.0f, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 40.0f, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 60.0f, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 80.0f, part2), TrapType.barrel);
-                    fightscene.AddTrap(new Vector2((part - part2 / 10) + 100.0f, part2), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2(barrelx - barrely / 10, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 20.0f, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 40.0f, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 60.0f, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 80.0f, barrely), TrapType.barrel);
+                    fightscene.AddTrap(new Vector2((barrelx - barrely / 10) + 100.0f, barrely), TrapType.barrel);
                 }
             }
 

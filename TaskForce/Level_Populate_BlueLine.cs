@@ -33,8 +33,8 @@ namespace TaskForce
 			fightscene.Timer1Restart = 1.0f;
 			fightscene.Timer1Time = 1.0f;
 
-			Color orange = Color.LightBlue;
-			Color gray = Color.Blue;
+			Color lightblue = Color.LightBlue;
+			Color blue = Color.Blue;
 
 			float scale = 0.01666667f;
 			Layer layer = new Layer(content, "Graphics/Backgrounds/Subway/subway wall", 0.2f, 0.95f, Color.White, 0, 40, false, 2.8f / scale);
@@ -47,28 +47,28 @@ namespace TaskForce
 			//subway
 			for (float pos = 0; pos < 2000; pos += 268)
 			{
-				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway car 1", new Vector2(pos, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 358, 210), orange, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
+				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway car 1", new Vector2(pos, 0), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 358, 210), lightblue, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.1f);
 				fightscene.BackgroundImages.Add(background);
 
 				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat2", new Vector2(pos, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.2f);
 				fightscene.BackgroundImages.Add(background);
-				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), gray, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.21f);
+				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), blue, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.21f);
 				fightscene.BackgroundImages.Add(background);
 
 
 				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat2", new Vector2(pos + 55, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.3f);
 				fightscene.BackgroundImages.Add(background);
-				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 55, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), gray, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.31f);
+				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 55, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 77, 40), blue, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.31f);
 				fightscene.BackgroundImages.Add(background);
 
 				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat2", new Vector2(pos + 110, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.4f);
 				fightscene.BackgroundImages.Add(background);
-				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 110, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), gray, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.41f);
+				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 110, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), blue, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.41f);
 				fightscene.BackgroundImages.Add(background);
 
 				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat2", new Vector2(pos + 165, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), Color.White, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.5f);
 				fightscene.BackgroundImages.Add(background);
-				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 165, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), gray, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.51f);
+				background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Subway/subway seat black and white", new Vector2(pos + 165, 79), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 80, 40), blue, 0, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9999.51f);
 				fightscene.BackgroundImages.Add(background);
 			}
 
@@ -100,7 +100,7 @@ namespace TaskForce
 			for (float pos = 0; pos < 2200; pos += 75)
 			{
 				Object newobject = new Object(level, fightscene, new Vector2(pos, 160), 48, null, null, 0, 0, false);
-				newobject.Color = (gray);
+				newobject.Color = blue;
 				fightscene.Objects.Add(newobject);
 
 			}

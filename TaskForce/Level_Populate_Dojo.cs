@@ -190,33 +190,33 @@ namespace TaskForce
             // Barrier Code
             // floor
 
-            Boundary floor = new Boundary(
+            Boundary lowerbound = new Boundary(
                 0,
                 (int) ((119.0f + 32) * fightscene.Backgroundzoom),
                 (int) (2000f*fightscene.Backgroundzoom),
                 1);
-            fightscene.Boundaries.Add(floor);
+            fightscene.Boundaries.Add(lowerbound);
 
-            Boundary floor2 = new Boundary(
+            Boundary backbound = new Boundary(
                 0,
                 (int) ((64.0f + 132) * fightscene.Backgroundzoom),
                 (int) (2000f*fightscene.Backgroundzoom),
                 1);
-            fightscene.Boundaries.Add(floor2);
+            fightscene.Boundaries.Add(backbound);
 
-            Boundary floor3 = new Boundary(
+            Boundary leftbound = new Boundary(
                 0,
                 (int) ((43.0f + 132) * fightscene.Backgroundzoom),
                 1,
                 (int) (130*fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(floor3);
+            fightscene.Boundaries.Add(leftbound);
 
-            Boundary floor4 = new Boundary(
+            Boundary rightbound = new Boundary(
                 (int) (2000* fightscene.Backgroundzoom),
                 (int) ((119.0f + 32) * fightscene.Backgroundzoom),
                 1,
                 (int) (180*fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(floor4);
+            fightscene.Boundaries.Add(rightbound);
 
 
 
@@ -567,33 +567,33 @@ namespace TaskForce
             // Barrier Code
             // floor
 
-            Boundary floor = new Boundary(
+            Boundary lowerbound = new Boundary(
                 0,
                 (int) ((119.0f + 32)*fightscene.Backgroundzoom),
                 (int) (2000f*fightscene.Backgroundzoom),
                 1);
-            fightscene.Boundaries.Add(floor);
+            fightscene.Boundaries.Add(lowerbound);
 
-            Boundary floor2 = new Boundary(
+            Boundary backbound = new Boundary(
                 0,
                 (int) ((64.0f + 132)*fightscene.Backgroundzoom),
                 (int) (2000f*fightscene.Backgroundzoom),
                 1);
-            fightscene.Boundaries.Add(floor2);
+            fightscene.Boundaries.Add(backbound);
 
-            Boundary floor3 = new Boundary(
+            Boundary leftbound = new Boundary(
                 0,
                 (int) ((43.0f + 132)*fightscene.Backgroundzoom),
                 1,
                 (int) (130*fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(floor3);
+            fightscene.Boundaries.Add(leftbound);
 
-            Boundary floor4 = new Boundary(
+            Boundary rightbound = new Boundary(
                 (int) (2000*fightscene.Backgroundzoom),
                 (int) ((119.0f + 32)*fightscene.Backgroundzoom),
                 1,
                 (int) (180*fightscene.Backgroundzoom));
-            fightscene.Boundaries.Add(floor4);
+            fightscene.Boundaries.Add(rightbound);
 
 
 

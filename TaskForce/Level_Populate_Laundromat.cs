@@ -136,15 +136,15 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(850f, 90f), 64);
             fightscene.AddObject(new Vector2(900f, 90f), 63);
             posX = 0f;
-            float num2 = 85.5f;
+            float posY = 85.5f;
             while (posX < 2000f)
             {
-                while (num2 < 300f)
+                while (posY < 300f)
                 {
                     backgroundimage = new BackgroundImage(
                       fightscene,
                       "Graphics/Backgrounds/Laundromat/tiles4",
-                      new Vector2(posX, num2),
+                      new Vector2(posX, posY),
                       new Rectangle(0, 0, 0, 0),
                       new Rectangle(0, 0, 80, 40),
                       Color.White,
@@ -154,10 +154,10 @@ namespace TaskForce
                       SpriteEffects.None,
                       9999.1f);
                     fightscene.BackgroundImages.Add(backgroundimage);
-                  num2 += 30f;
+                  posY += 30f;
                 }
                 posX += 60f;
-                num2 = 85.5f;
+                posY = 85.5f;
             }
             posX = 25f;
             while (posX < 2000f)

@@ -224,15 +224,15 @@ namespace TaskForce
 
                     sw.Stop();
 
-                    double containerSaveTime = sw.Elapsed.TotalMilliseconds;
+                    double loadtime = sw.Elapsed.TotalMilliseconds;
 
                     double howLongLoadShouldTake = 4000;
 
                     if (Global.HIZBOLLIAMODE) howLongLoadShouldTake = 7000;
 
 
-                    if (containerSaveTime < howLongLoadShouldTake)
-                        Thread.Sleep((int)(howLongLoadShouldTake - containerSaveTime));
+                    if (loadtime < howLongLoadShouldTake)
+                        Thread.Sleep((int)(howLongLoadShouldTake - loadtime));
 
 
 
@@ -468,14 +468,14 @@ namespace TaskForce
                             pos, Color.Yellow);
 
                 int itemsfound = 0;
-                int IT = 0;
+                int currentitem = 0;
                 for (int i = 0; i < 11; i++)
                 for (int j = 0; j < 10; j++)
                 {
-                    IT = j + i * 10;
+                    currentitem = j + i * 10;
 
                     if (Global.playerglobals[player].Items[(j + i * 10)] > 0
-                        && IT != 30 && IT != 31 && IT != 27 && IT != 88)
+                        && currentitem != 30 && currentitem != 31 && currentitem != 27 && currentitem != 88)
                     {
                         itemsfound++;
                     }

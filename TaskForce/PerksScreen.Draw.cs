@@ -545,14 +545,14 @@ namespace TaskForce
 
 
             Effect ef = null;
-            Color curropacity = characterColors[(int)characternum];
+            Color perkcolor = characterColors[(int)characternum];
             // render the description of the currently selected perk
             if (currHighlightedPerkNumOutOfAllPerks >= 0)
             {
                 if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)CharacterNum, currHighlightedPerkNumOutOfAllPerks] == 0)
                 {
                     ef = ScreenManager.BlackAndWhiteEffect;
-                    curropacity = Color.Gray;
+                    perkcolor = Color.Gray;
                 }
 
                 // Write the header
@@ -561,18 +561,18 @@ namespace TaskForce
                     ScreenManager.Font,
                     GetPerkName(currHighlightedPerkNumOutOfAllPerks),
                     new Vector2(renderstartx + (int)(PerkDescriptionWidth * 0.5) - (int)(ScreenManager.Font.MeasureString(GetPerkName(currHighlightedPerkNumOutOfAllPerks)).X * 0.5), renderstarty),
-                    curropacity * transalpha);
+                    perkcolor * transalpha);
                 renderstarty += 150;
                 spriteBatch.DrawString(
                     ScreenManager.Font,
                     ParseText(GetPerkDescription(currHighlightedPerkNumOutOfAllPerks), new Rectangle(renderstartx + 15, renderstarty +(int)(PerkDescriptionHeight*0.3) -48 + 20, PerkDescriptionWidth - 30, (int)(PerkDescriptionHeight * 0.7) - 96 - 20), ScreenManager.Font,1),
                     new Vector2(renderstartx + 15, renderstarty),
-                    curropacity * transalpha);
+                    perkcolor * transalpha);
             }
             else
             {
                 ef = ScreenManager.BlackAndWhiteEffect;
-                curropacity = Color.Gray;
+                perkcolor = Color.Gray;
 
                 // Write the header
                 renderstarty += 25;
@@ -580,13 +580,13 @@ namespace TaskForce
                     ScreenManager.Font,
                     "?????",
                     new Vector2(renderstartx + (int)(PerkDescriptionWidth * 0.5) - (int)(ScreenManager.Font.MeasureString("?????").X * 0.5), renderstarty),
-                    curropacity * transalpha);
+                    perkcolor * transalpha);
                 renderstarty += 150;
                 spriteBatch.DrawString(
                     ScreenManager.Font,
                     ParseText("You'll need to get a little further in the game to reveal this perk.", new Rectangle(renderstartx + 15, renderstarty +(int)(PerkDescriptionHeight*0.3) -48 + 20, PerkDescriptionWidth -30, (int)(PerkDescriptionHeight * 0.7) - 96 - 20), ScreenManager.Font,1),
                     new Vector2(renderstartx + 15, renderstarty),
-                    curropacity * transalpha);
+                    perkcolor * transalpha);
             }
 
             spriteBatch.End();

@@ -927,14 +927,14 @@ namespace TaskForce
                 fightscene.Kills += 1;
 
             // calculate likelihood of loot drop
-            int loot = 33;
+            int lootchance = 33;
             if (KilledBy != null)
             {
                 if (KilledBy.IsAICharacter)
                     fightscene.AIKills += 1;
 
                 if (Global.playerglobals[KilledBy.logicalGamerIndex].PerksUnlocked[(int)KilledBy.Type, 6] == 1 || Global.DebugMode)
-                    loot = 50;
+                    lootchance = 50;
             }
 
             int random = fightscene.GetRandom();
@@ -944,15 +944,15 @@ namespace TaskForce
                 type == (int)PersonType.CHIHUAHUA || type == (int)PersonType.KNIFEKIDDO || type == (int)PersonType.RATMEN || type == (int)PersonType.ONEARMEDBANDIT ||
                 type == (int)PersonType.CRAZYCATLADY || type == 111 || type == (int)PersonType.STUNTVAN || type == (int)PersonType.ELECTROBUDDY || type == (int)PersonType.FATKNIFETHROWER)
             {
-                loot = 100;
+                lootchance = 100;
             }
 
 
             if (this.FightScene.IsSurvivalLevel())
             {
-                loot = 25;
+                lootchance = 25;
 
-                if (random < loot)
+                if (random < lootchance)
                     fightscene.AddLoot(position, -1, movementx, (int)PersonType.FRUIT);
             }
             else
@@ -974,7 +974,7 @@ namespace TaskForce
             }
             else
             {
-                if (random < loot)
+                if (random < lootchance)
                     fightscene.AddLoot(position, -1, movementx, type);
             }
 
@@ -1030,11 +1030,11 @@ namespace TaskForce
                 KilledBy.AddExperience((int)(givesexperience * fightscene.ExperienceMultiplier), KilledByStrike, type);
 
                 // a card is earned for defeating an enemy in the graveyard with the shovel
-                bool testroyalty = false;
+                bool cardearned = false;
                 if (KilledByStrike == (int)StrikeMethod.playersword && fightscene.Type == (int)FightSceneType.Cemetery)
-                    testroyalty = Global.playerglobals[KilledBy.logicalGamerIndex].DefeatEnemyInGraveyardWithShovel();
+                    cardearned = Global.playerglobals[KilledBy.logicalGamerIndex].DefeatEnemyInGraveyardWithShovel();
 
-                if (testroyalty)
+                if (cardearned)
                 {
                     int numberofplayerslive = 0;
 

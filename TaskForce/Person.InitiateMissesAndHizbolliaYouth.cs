@@ -458,12 +458,12 @@ namespace TaskForce
             }
             Color legColor = legColors[legNum];
 
-            int num = fightscene.GetRandom();
-            while (num > 19)
+            int bodyNum = fightscene.GetRandom();
+            while (bodyNum > 19)
             {
-                num -= 20;
+                bodyNum -= 20;
             }
-            Color bodyColor = protesterbodyColors[num];
+            Color bodyColor = protesterbodyColors[bodyNum];
 
 
             Vector2 body = Global.AnimationManager.GetRandomBody(Type);

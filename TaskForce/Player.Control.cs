@@ -450,18 +450,18 @@ namespace TaskForce
         public float MultiPlayerSoundSuppressionFactor()
         {
             float factor = 1.0f;
-            int playeri = 0;
+            int playersalive = 0;
             foreach (Player player in FightScene.Players)
             {
                 if (player.IsAlive)
                 {
-                    playeri += 1;
+                    playersalive += 1;
                 }
             }
             if (FightScene.Type == 5 || FightScene.Type == 116 || FightScene.Type == 139)
-                factor = 1 - (playeri - 1) * 0.1f;
+                factor = 1 - (playersalive - 1) * 0.1f;
             else
-                factor = 1 - (playeri - 1) * 0.2f;
+                factor = 1 - (playersalive - 1) * 0.2f;
             return factor;
         }
         public float PlayerSoundPan()
@@ -589,11 +589,11 @@ namespace TaskForce
             ReviveButtonProgess += 1;
             if (ReviveButtonProgess > RevivingPlayer.RevivePushesNeeded)
             {
-                int seeSkillForNextLifeHealth = (int)RevivingPlayer.skill;
+                int starthealth = (int)RevivingPlayer.skill;
                 RevivingPlayer.skill = 0;
-                if (seeSkillForNextLifeHealth < 10)
-                    seeSkillForNextLifeHealth = 10;
-                Continue(seeSkillForNextLifeHealth);
+                if (starthealth < 10)
+                    starthealth = 10;
+                Continue(starthealth);
             }
             ChangeReviveButton();
         }

@@ -330,13 +330,13 @@ namespace TaskForce
         {
             if (Global.EXHIBITIONMODE)
                 return;
-            string test = "Are you 100% SURE you want to exit Fist Puncher?";
+            string message = "Are you 100% SURE you want to exit Fist Puncher?";
 
             if (Global.HIZBOLLIAMODE)
-                test = "Quit Escape From Hizbollia?";
+                message = "Quit Escape From Hizbollia?";
 
             MessageBoxScreen confirmExitMessageBox =
-                new MessageBoxScreen(test);
+                new MessageBoxScreen(message);
 
             confirmExitMessageBox.Accepted += ConfirmExitMessageBoxAccepted;
 
@@ -347,12 +347,12 @@ namespace TaskForce
         
         public void  GetGamers()
         {
-            Gamer N = Gamer.SignedInGamers[LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)];
+            Gamer gamer = Gamer.SignedInGamers[LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)];
 
             
-                if (N==null)
+                if (gamer==null)
                     return;
-                Global.playergamertag[0] = N.Gamertag;
+                Global.playergamertag[0] = gamer.Gamertag;
                 Global.playerissignedin[0] = true;
                 Global.playergamertag[1] = "Player 2";
                 Global.playergamertag[2] = "Player 3";

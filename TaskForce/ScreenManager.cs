@@ -1823,11 +1823,11 @@ namespace TaskForce
         /// <summary>
         /// plays one of the exit sounds...
         /// </summary>
-        /// <param name="someint"></param>
-        public void PlayExit(int someint)
+        /// <param name="exitnumber"></param>
+        public void PlayExit(int exitnumber)
         {
-            if (someint == 1) PlaySound(exit1, 0.5f * Global.SoundEffectsVolume, 0f, 0f);
-            if (someint == 2) PlaySound(exit2, 0.5f * Global.SoundEffectsVolume, 0f, 0f);
+            if (exitnumber == 1) PlaySound(exit1, 0.5f * Global.SoundEffectsVolume, 0f, 0f);
+            if (exitnumber == 2) PlaySound(exit2, 0.5f * Global.SoundEffectsVolume, 0f, 0f);
         }
 
         /// <summary>

@@ -291,7 +291,7 @@ namespace TaskForce
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
             Matrix levelTransform = Matrix.CreateScale(new Vector3(1f, 1f, 0f)) *
-                                   Matrix.CreateTranslation(0, (int)(0), 0);
+                                   Matrix.CreateTranslation(0, 0, 0);
 
             spritebatch.Begin(SpriteSortMode.BackToFront,
                       BlendState.AlphaBlend,
@@ -404,7 +404,7 @@ namespace TaskForce
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
             Matrix levelTransform = Matrix.CreateScale(new Vector3(1f, 1f, 0f)) *
-                                   Matrix.CreateTranslation(0, (int)(0), 0);
+                                   Matrix.CreateTranslation(0, 0, 0);
 
             spritebatch.Begin(SpriteSortMode.BackToFront,
                       BlendState.AlphaBlend,
@@ -836,11 +836,11 @@ namespace TaskForce
 
             if (ypos < ymin)
             {
-                extra=1.0f-(((float)ymin - ypos ) * 2f/100f);
+                extra=1.0f-((ymin - ypos) * 2f/100f);
             }
             else if(ypos>ymax)
             {
-                extra = 1.0f - (((float)ypos-ymax) * 2f / 100f);
+                extra = 1.0f - ((ypos-ymax) * 2f / 100f);
             }
             else
             {

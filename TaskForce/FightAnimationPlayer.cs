@@ -13,10 +13,10 @@ namespace TaskForce
         // Constants
         public enum AnimationType
         {
-            Idle = (int)0,
-            Walk = (int)1,
-            RightPunch = (int)2,
-            LeftPunch = (int)3
+            Idle = 0,
+            Walk = 1,
+            RightPunch = 2,
+            LeftPunch = 3
         }
 
         // Instances

@@ -140,7 +140,7 @@ namespace TaskForce
                 xDiff = Global.KeyBindings.KeyboardKeyDisplayedLength("ESC") + 5 + (int)this.ScreenManager.Font.MeasureString("EXIT").X;
 
                 Vector2 pos = new Vector2(0, 0);
-                pos.X = (int)(xPos - xDiff / 2);
+                pos.X = xPos - xDiff / 2;
                 pos.Y = (int)yPos + 10;
 
                 Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, pos, alpha);

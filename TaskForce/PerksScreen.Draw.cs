@@ -87,7 +87,7 @@ namespace TaskForce
                     spriteBatch.DrawString(
                         ScreenManager.Font,
                         mainText1+"!",
-                        new Vector2(renderstartx + 213 - ((float)(ScreenManager.Font.MeasureString(mainText1).X / 2)), renderstarty + 22),
+                        new Vector2(renderstartx + 213 - (ScreenManager.Font.MeasureString(mainText1).X / 2), renderstarty + 22),
                         Color.Yellow *transalpha);
                 }
             }
@@ -95,7 +95,7 @@ namespace TaskForce
                 spriteBatch.DrawString(
                     ScreenManager.Font,
                     mainText1,
-                    new Vector2(renderstartx + 213 - ((float)(ScreenManager.Font.MeasureString(mainText1).X / 2)), renderstarty + 22),
+                    new Vector2(renderstartx + 213 - (ScreenManager.Font.MeasureString(mainText1).X / 2), renderstarty + 22),
                     Color.White *transalpha);
 
             if (newpoints)
@@ -104,30 +104,30 @@ namespace TaskForce
                     spriteBatch.DrawString(
                         ScreenManager.Font,
                         mainText2+"!",
-                        new Vector2(renderstartx + 383 - ((float)(ScreenManager.Font.MeasureString(mainText2).X / 2)), renderstarty + 22),
+                        new Vector2(renderstartx + 383 - (ScreenManager.Font.MeasureString(mainText2).X / 2), renderstarty + 22),
                         Color.Yellow *transalpha);
             }
             else
                 spriteBatch.DrawString(
                         ScreenManager.Font,
                         mainText2,
-                        new Vector2(renderstartx + 383 - ((float)(ScreenManager.Font.MeasureString(mainText2).X / 2)), renderstarty + 22),
+                        new Vector2(renderstartx + 383 - (ScreenManager.Font.MeasureString(mainText2).X / 2), renderstarty + 22),
                         Color.White * transalpha);
 
             spriteBatch.DrawString(
                     ScreenManager.Font,
                     mainText3,
-                    new Vector2(renderstartx + 553 - ((float)(ScreenManager.Font.MeasureString(mainText3).X / 2)), renderstarty + 22),
+                    new Vector2(renderstartx + 553 - (ScreenManager.Font.MeasureString(mainText3).X / 2), renderstarty + 22),
                     Color.White * transalpha);
             spriteBatch.DrawString(
                     ScreenManager.Font,
                     mainText4,
-                    new Vector2(renderstartx + 723 - ((float)(ScreenManager.Font.MeasureString(mainText4).X / 2)), renderstarty + 22),
+                    new Vector2(renderstartx + 723 - (ScreenManager.Font.MeasureString(mainText4).X / 2), renderstarty + 22),
                     Color.White * transalpha);
             spriteBatch.DrawString(
                     ScreenManager.Font,
                     mainText5,
-                    new Vector2(renderstartx + 893 - ((float)(ScreenManager.Font.MeasureString(mainText5).X / 2)), renderstarty + 22),
+                    new Vector2(renderstartx + 893 - (ScreenManager.Font.MeasureString(mainText5).X / 2), renderstarty + 22),
                     Color.White * transalpha);
 
             // Let's render the highlight for the three texts
@@ -277,11 +277,11 @@ namespace TaskForce
             {
                 // xbox controls
                 spriteBatch.Draw(ScreenManager.LBButtonImage,
-                         new Vector2(renderstartx - (int)(50), renderstarty + (int)(10)),
+                         new Vector2(renderstartx - 50, renderstarty + 10),
                          new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                          new Vector2(0, 20), 2.0f, 0, 2000);
                 spriteBatch.Draw(ScreenManager.RBButtonImage,
-                   new Vector2(renderstartx + (int)(20), renderstarty + (int)(10)),
+                   new Vector2(renderstartx + 20, renderstarty + 10),
                    new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                    new Vector2(0, 20), 2.0f, 0, 2000);
                 renderstartx = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + 30;
@@ -291,29 +291,29 @@ namespace TaskForce
                 renderstartx = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5) - 20;
 
                 spriteBatch.Draw(ScreenManager.LTButtonImage,
-                 new Vector2(renderstartx - (int)(100), renderstarty + (int)(10)),
+                 new Vector2(renderstartx - 100, renderstarty + 10),
                  new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                  new Vector2(0, 20), 2.0f, 0, 2000);
                 spriteBatch.DrawString(ScreenManager.Font,
-                    "PREV", new Vector2(renderstartx - (int)(100), renderstarty + 20), Color.Yellow * transalpha);
+                    "PREV", new Vector2(renderstartx - 100, renderstarty + 20), Color.Yellow * transalpha);
                 spriteBatch.Draw(ScreenManager.RTButtonImage,
-                    new Vector2(renderstartx, renderstarty + (int)(10)),
+                    new Vector2(renderstartx, renderstarty + 10),
                     new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                     new Vector2(0, 20), 2.0f, 0, 2000);
                 spriteBatch.DrawString(ScreenManager.Font,
                     "NEXT", new Vector2(renderstartx, renderstarty + 20), Color.Yellow * transalpha);
                 spriteBatch.Draw(ScreenManager.AButtonImage,
-                   new Vector2(renderstartx + (int)(100), renderstarty + (int)(10)),
+                   new Vector2(renderstartx + 100, renderstarty + 10),
                    new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                    new Vector2(0, 20), 2.0f, 0, 2000);
                 spriteBatch.DrawString(ScreenManager.Font,
-                    "PURCHASE", new Vector2(renderstartx + (int)(100), renderstarty + 20), Color.Yellow * transalpha);
+                    "PURCHASE", new Vector2(renderstartx + 100, renderstarty + 20), Color.Yellow * transalpha);
                 spriteBatch.Draw(ScreenManager.BButtonImage,
-                new Vector2(renderstartx + (int)(270), renderstarty + (int)(10)),
+                new Vector2(renderstartx + 270, renderstarty + 10),
                 new Rectangle(0, 0, 20, 20), Color.White * transalpha, 0,
                 new Vector2(0, 20), 2.0f, 0, 2000);
                 spriteBatch.DrawString(ScreenManager.Font,
-                    "EXIT", new Vector2(renderstartx + (int)(270), renderstarty + 20), Color.Yellow * transalpha);
+                    "EXIT", new Vector2(renderstartx + 270, renderstarty + 20), Color.Yellow * transalpha);
             }
 
             // ReRender Character Stats.

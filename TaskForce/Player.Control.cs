@@ -744,7 +744,7 @@ namespace TaskForce
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)drawLoc.X - 1, (int)drawLoc.Y - 1, 50, 8), new Rectangle?(new Rectangle(1, 0, 1, 1)), Color.Yellow, 0f, new Vector2(0, 0), SpriteEffects.None, 9997f);
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)drawLoc.X, (int)drawLoc.Y, 48, 6), new Rectangle?(new Rectangle(1, 0, 1, 1)), Color.LightSlateGray, 0f, new Vector2(0, 0), SpriteEffects.None, 9998f);
 
-                float percentage = 1.0f - (float)DefuseButtonTimer / (float)DefuseButtonTimerMax;
+                float percentage = 1.0f - DefuseButtonTimer / (float)DefuseButtonTimerMax;
                 int greenbarsize = (int)(48f * percentage);
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)drawLoc.X, (int)drawLoc.Y, greenbarsize, 6), new Rectangle?(new Rectangle(1, 0, 1, 1)), Color.Red, 0f, new Vector2(0, 0), SpriteEffects.None, 9999f);
             }
@@ -758,7 +758,7 @@ namespace TaskForce
         {
             VibrationOn = false;
             VibrationTimeInMilliseconds = 0;
-            GamePad.SetVibration((PlayerIndex)LogicalGamer.GetPlayerIndex(logicalgamerindex), 0, 0);
+            GamePad.SetVibration(LogicalGamer.GetPlayerIndex(logicalgamerindex), 0, 0);
         }
         public void StartVibration(int vibrationtime, float leftmotor, float rightmotor)
         {
@@ -766,7 +766,7 @@ namespace TaskForce
             {
                 VibrationOn = true;
                 VibrationTimeInMilliseconds = vibrationtime;
-                GamePad.SetVibration((PlayerIndex)LogicalGamer.GetPlayerIndex(logicalgamerindex), leftmotor, rightmotor);
+                GamePad.SetVibration(LogicalGamer.GetPlayerIndex(logicalgamerindex), leftmotor, rightmotor);
             }
         }
         #endregion

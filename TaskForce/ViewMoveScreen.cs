@@ -281,21 +281,21 @@ namespace TaskForce
             int arrowpos = 50;
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6,
-                                                                            (int)(viewport.Height - (44) - arrowpos),
+                                                                            viewport.Height - 44 - arrowpos,
                                                                             (squarepanelsize * 4)-4,
                                                                             (40)),
                                                              new Rectangle(3, 0, 1, 4),
                                                              Color.White);
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6,
-                                                                            (int)(viewport.Height - (44) - arrowpos) - 4,
+                                                                            viewport.Height - 44 - arrowpos - 4,
                                                                             (squarepanelsize * 4)-4,
                                                                             (4)),
                                                              new Rectangle(1, 0, 1, 1),
                                                              Color.Yellow);
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6,
-                                                                            (int)(viewport.Height - (44) - arrowpos) + 40,
+                                                                            viewport.Height - 44 - arrowpos + 40,
                                                                             (squarepanelsize * 4)-4,
                                                                             (4)),
                                                              new Rectangle(1, 0, 1, 1),

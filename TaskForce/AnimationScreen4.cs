@@ -219,8 +219,6 @@ namespace TaskForce
         /// </summary>
         public override void Draw(GameTime gameTime)
         {
-            float scale;
-
             float screenwidth = ScreenManager.GraphicsDevice.Viewport.Width/2;
             float screenheight = 250.0f;
             Vector2 entrypos = new Vector2(screenwidth, screenheight);
@@ -259,7 +257,7 @@ namespace TaskForce
             spritebatch.Draw(backgroundTexture, new Rectangle(0, spritebatch.GraphicsDevice.Viewport.Height - titlesafeoffset, spritebatch.GraphicsDevice.Viewport.Width, 200), new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.Black, 0.0f, new Vector2(0f, 0f), SpriteEffects.None, 1009.0f);
 
             /// DRAW THE SUBTITLES HERE ///
-            spritebatch.DrawString(spritefont, subtitles[subtitlenumber], (entrypos)+new Vector2(-(spritefont.MeasureString(subtitles[subtitlenumber]).X/2),TitleStartY-300), Color.White * TransitionAlpha, 0f, new Vector2(0, 0), scale = 1, SpriteEffects.None, 2000f);
+            spritebatch.DrawString(spritefont, subtitles[subtitlenumber], (entrypos)+new Vector2(-(spritefont.MeasureString(subtitles[subtitlenumber]).X/2),TitleStartY-300), Color.White * TransitionAlpha, 0f, new Vector2(0, 0), 1f, SpriteEffects.None, 2000f);
             
             if (!KeyBoardOnly)    
             spritebatch.Draw(ScreenManager.AButtonImage, (entrypos)+new Vector2(-70, TitleStartY-230), new Rectangle?(new Rectangle(0, 0, 20, 20)), Color.White * TransitionAlpha, 0.0f, new Vector2(10, 20), 2f, SpriteEffects.None, 2000f);

@@ -267,7 +267,6 @@ namespace TaskForce
 
                 currentLine += currentWord + ' ';
             }
-            string lastLine = completeText + currentLine;
             return (completeText + currentLine);
 
 
@@ -287,9 +286,7 @@ namespace TaskForce
 
             framealpha = TransitionAlpha;
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
             Matrix levelTransform = Matrix.CreateScale(new Vector3(1f, 1f, 0f)) *
                                    Matrix.CreateTranslation(0, 0, 0);
 
@@ -400,9 +397,7 @@ namespace TaskForce
 
             framealpha = TransitionAlpha;
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
             Matrix levelTransform = Matrix.CreateScale(new Vector3(1f, 1f, 0f)) *
                                    Matrix.CreateTranslation(0, 0, 0);
 

@@ -396,8 +396,6 @@ namespace TaskForce
 
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;
             Viewport viewport = this.ScreenManager.GraphicsDevice.Viewport;
-            Rectangle fullscreen = new Rectangle(0, 0, viewport.Width, viewport.Height);
-            Rectangle screen = new Rectangle(50, 100, viewport.Width-100, viewport.Height-200);
             int titlewidth = (int)(viewport.Width * 0.75f * titlezoom);
             int titleheight = (int)(viewport.Height * 0.5f * titlezoom);
             int toppaneldecorwidth = (int)(viewport.Width * 0.65f * titlezoom);

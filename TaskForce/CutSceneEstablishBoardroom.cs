@@ -77,9 +77,6 @@ namespace TaskForce
             if (KeyBoardOnly == true)
                 cancelline = "PRESS " + Global.KeyBindings.AString() + " TO SKIP";
 
-            MenuEntry cancelMenuEntry = new MenuEntry(cancelline);
-            cancelMenuEntry.Selected += OnCancel;
-
             MenuEntry backMenuEntry = new MenuEntry(cancelline);
             backMenuEntry.Selected += OnSkip;
             MenuEntries.Add(backMenuEntry);
@@ -155,7 +152,6 @@ namespace TaskForce
             titleposition.X -= slide * 200;
 
 
-            GraphicsDevice gd = ScreenManager.GraphicsDevice;
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
             SpriteFont spritefont = ScreenManager.Font;
 

@@ -102,7 +102,6 @@ namespace TaskForce
             // Now do the upgrade
             float upgradelevel = 1.0f + (currentsurvivaliteration * 0.1f);
 
-            double maximumenemytoughness = System.Math.Min(2.5,(double)upgradelevel);
             p.AdjustToughnessForSurvivalMode(upgradelevel);
 
             p.DropIntoSurvival();
@@ -307,7 +306,6 @@ namespace TaskForce
             // Edit: going ahead and doing it, adding an extra wet sheen at mid-levels as a background to make the 64x64 rain silhouettes display properly, we'll use the extra as walls/ceilings probably - they're semi-transparent triangles anyway
             ForegroundObject foreroundrain;
             BackgroundObject backroundrain;
-            float gridsize = 64f * level.FreeZoom;
             float realx = -16;
             float realy = -16;
 

@@ -39,9 +39,7 @@ namespace TaskForce {
       // not sure why but if it's just put as "TransitionAlpha * TransitionAlpha" at Draw(.., .., TransitionAlpha * TransitionAlpha) the thing will dissapear
       totalAlpha = TransitionAlpha;
 
-      GraphicsDevice device = ScreenManager.GraphicsDevice;
       SpriteBatch sb = ScreenManager.SpriteBatch;
-      SpriteFont font = ScreenManager.Font;
 
       Matrix ScreenCoords = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
       // adds depth control
@@ -226,9 +224,7 @@ namespace TaskForce {
       // not sure why but if it's just put as "TransitionAlpha * TransitionAlpha" at Draw(.., .., TransitionAlpha * TransitionAlpha) the thing will dissapear
       totalAlpha = TransitionAlpha;
 
-      GraphicsDevice device = ScreenManager.GraphicsDevice;
       SpriteBatch sb = ScreenManager.SpriteBatch;
-      SpriteFont font = ScreenManager.Font;
 
       Matrix ScreenCoords = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
       // adds depth control
@@ -413,7 +409,6 @@ namespace TaskForce {
       // not sure why but if it's just put as "TransitionAlpha * TransitionAlpha" at Draw(.., .., TransitionAlpha * TransitionAlpha) the thing will dissapear
       totalAlpha = TransitionAlpha;
       
-      GraphicsDevice device = ScreenManager.GraphicsDevice;
       SpriteBatch sb = ScreenManager.SpriteBatch;
 
       Matrix ScreenCoords = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);

@@ -36,7 +36,6 @@ namespace TaskForce
             float gtransition = 1.0f;
             gtransition = TransitionAlpha;
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
             var transformation = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);

@@ -34,7 +34,6 @@ namespace TaskForce
             float alpha = 1f;
             alpha = TransitionAlpha;
 
-            GraphicsDevice graphics = this.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;
             Matrix TransformationMatrix = Matrix.CreateScale(new Vector3(1f, 1f, 0)) * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, TransformationMatrix);

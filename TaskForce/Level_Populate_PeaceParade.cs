@@ -239,8 +239,6 @@ namespace TaskForce
                 fightscene.BackgroundImages.Add(bgi);
             }
 
-            Random r = new Random();
-
             fightscene.AddObject(new Vector2(350, 95), 18);
             fightscene.AddObject(new Vector2(527, 95), 18);
             fightscene.AddObject(new Vector2(704, 95), 18);

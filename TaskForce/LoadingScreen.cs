@@ -343,8 +343,6 @@ namespace TaskForce
                 Vector2 textPosition = new Vector2((viewportSize.X - textSize.X) / 2,
                                                         viewportSize.Y / 2 + 300);
 
-                Color color = Color.White * TransitionAlpha;
-
                 Matrix transform = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
                                     Matrix.CreateTranslation(0, 0, 0);
 
@@ -569,8 +567,6 @@ namespace TaskForce
 
                 Vector2 textPosition = new Vector2((viewportSize.X - textSize.X) / 2,
                                                         viewportSize.Y / 2 + 300);
-
-                Color color = Color.White * TransitionAlpha;
 
                 Matrix transform = Matrix.CreateScale(new Vector3(1f, 1f, 0)) *
                                     Matrix.CreateTranslation(0, 0, 0);

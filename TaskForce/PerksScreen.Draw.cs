@@ -19,16 +19,6 @@ namespace TaskForce
             }
 
             // First render the background; black with some transparency.
-            const int configstartx = 50;
-            const int configstarty = 50;
-
-            Vector2 transitionOffset = new Vector2(configstartx, configstarty);
-
-
-            float oddofs = (float)Math.Pow((double)TransitionPosition, (double)2);
-            transitionOffset.X -= (oddofs * (200f));
-
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 
@@ -38,10 +28,6 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.Immediate,
                 BlendState.AlphaBlend,
                 SamplerState.PointClamp, null,null,null,translationmatrix);
-
-            int titleSafeBoundaryX = Global.ForcedTitleSafeAreaY * 2;
-            if (titleSafeBoundaryX == 0)
-                titleSafeBoundaryX = (int)(720 * 0.2);
 
             int renderstartx = 0;
             int renderstarty = 0;

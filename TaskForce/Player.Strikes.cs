@@ -314,8 +314,7 @@ namespace TaskForce
                     ReleaseHeart(1);
                 }
             }
-            bool AllowKodoshinRelease = true;
-            if (kodoshinreleaseallowed && type == TaskForceMember.kodoshin && AllowKodoshinRelease)
+            if (kodoshinreleaseallowed && type == TaskForceMember.kodoshin)
             {
                 if (sprite.Playing == 72 || sprite.Playing == 74 || sprite.Playing == 76 || sprite.Playing == 78)
                 {

@@ -76,13 +76,11 @@ namespace TaskForce
         }
         void PromptMe()
         {
-            int gnumber = 0;
             for (int i = 0; i < 4; i++)
             {
                 if (GamePad.GetState((PlayerIndex)(i)).Buttons.A == ButtonState.Pressed)
                 {
                     LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, (PlayerIndex)(i));
-                    gnumber = i;
                 }
 
 
@@ -96,13 +94,11 @@ namespace TaskForce
         }
         void PromptMeOriginal()
         {
-            int gnumber = 0;
             for (int i = 0; i < 4; i++)
             {
                 if (GamePad.GetState((PlayerIndex)(i)).Buttons.A == ButtonState.Pressed)
                 {
                     LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, (PlayerIndex)(i));
-                    gnumber = i;
                 }
 
 
@@ -131,7 +127,6 @@ namespace TaskForce
                     //   (4) Add an event handler for when the user selects a device
                     ssd.DeviceSelected += (s, e) =>
                     {
-                        FileAction somefunction =null;
                         if (s != null)
                         {
 
@@ -247,7 +242,7 @@ namespace TaskForce
 
 
 
-                                Global.SaveDevice.Load(Global.containerName, Global.fileName_options, somefunction ?? ((Stream stream) =>
+                                Global.SaveDevice.Load(Global.containerName, Global.fileName_options, (Stream stream) =>
                                 {
 
 
@@ -266,7 +261,7 @@ namespace TaskForce
                                         else
                                             vibrationon = Boolean.Parse(input.ReadLine());
                                     }
-                                }));
+                                });
 
                                 
 

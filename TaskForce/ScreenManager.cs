@@ -1587,7 +1587,6 @@ namespace TaskForce
         }
         public void TryExitScreens()
         {
-            int curr = 0;
             foreach (GameScreen screen in screens)
             {
                 try
@@ -1596,7 +1595,6 @@ namespace TaskForce
                 }
                 catch
                 {
-                    curr = 0;
                 }
             }
 
@@ -2304,7 +2302,6 @@ namespace TaskForce
             {
                 MyAudioFadeState = ScreenManager.AudioFadeState.NotFading;
                 int playlisttoplay = -1;
-                bool penguinexception = false;
                 if (isBossFight)
                 {
                     if (LevelNum == 166 || LevelNum == 168 || LevelNum == 163 || LevelNum == 165 || LevelNum == 167 || LevelNum == 164)
@@ -2544,12 +2541,6 @@ namespace TaskForce
                         else
                             PlayFightSceneXactMusic(3); // sight not sound...
                     }
-                }
-                if (!penguinexception)
-                {
-                    playlisttoplay = Global.LevelsBeat;
-                    while (playlisttoplay > 5)
-                        playlisttoplay -= 5;
                 }
             }
             catch (Exception exe) { };

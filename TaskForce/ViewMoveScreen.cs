@@ -171,7 +171,6 @@ namespace TaskForce
 
             // Draw Main Dark BG for the Numbers
             // Draw the background of the middle panels
-            int middlepanelsheight = squarepanelsize * 4;
             int characterheight = 148;
             int numberheight = 180 - characterheight;
 

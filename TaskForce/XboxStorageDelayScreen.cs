@@ -128,18 +128,7 @@ namespace TaskForce
         /// </summary>
         public override void Draw(GameTime gameTime)
         {
-            Rectangle explacationarea = new Rectangle(0,0,720,300);
-            
-            float screenwidth = ScreenManager.GraphicsDevice.Viewport.Width / 2;
-            float screenheight = 250.0f;
-            Vector2 entrypos = new Vector2(screenwidth, screenheight);
-
-            float ease = (float)Math.Pow(TransitionPosition, 2);
-            entrypos.X -= ease * 200;
-
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spritebatch = ScreenManager.SpriteBatch;
-            SpriteFont spritefont = ScreenManager.Font;
 
             Matrix Trans = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * //The zoom
                              Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0); //The translation
@@ -148,13 +137,6 @@ namespace TaskForce
 
             spritebatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, null, null, null, null, Trans);
 
-            int titlesafeoffset = Global.ForcedTitleSafeAreaY*2;
-            if (titlesafeoffset == 0)
-                titlesafeoffset = 144;
-
-            Vector2 headshotorigin = new Vector2(spritebatch.GraphicsDevice.Viewport.Width / 2, spritebatch.GraphicsDevice.Viewport.Height/ 2 - 10);
-            Vector2 explanationheadernourigin = new Vector2(explacationarea.Width/2,explacationarea.Height/2);
-            
             spritebatch.Draw(ScreenManager.PixelSheet, new Rectangle(0, 0, spritebatch.GraphicsDevice.Viewport.Width, spritebatch.GraphicsDevice.Viewport.Height), new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.Black, 0.0f, new Vector2(0f, 0f), SpriteEffects.None, -99f);
 
             /// DRAW THE FADE OUT ///

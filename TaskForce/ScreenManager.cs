@@ -1640,35 +1640,29 @@ namespace TaskForce
             {
                 case 0:
 
-                    AnimationScreen MyAnimationScreen = new AnimationScreen();
-                    AddScreen(MyAnimationScreen, null);
+                    AddScreen(new AnimationScreen(), null);
 
                     break;
                 case 1:
 
-                    AnimationScreen2 MyAnimationScreen2 = new AnimationScreen2();
-                    AddScreen(MyAnimationScreen2, null);
+                    AddScreen(new AnimationScreen2(), null);
 
                     break;
                 case 2:
 
-                    AnimationScreen3 MyAnimationScreen3 = new AnimationScreen3(false);
-                    AddScreen(MyAnimationScreen3, null);
+                    AddScreen(new AnimationScreen3(false), null);
 
                     break;
                 case 3:
 
-                    AnimationScreen4 MyAnimationScreen4 = new AnimationScreen4();
-                    AddScreen(MyAnimationScreen4, null);
+                    AddScreen(new AnimationScreen4(), null);
                     break;
                 case 4:
-                    CutsceneGoToTheCity MyGoToTheCity = new CutsceneGoToTheCity(false);
-                    AddScreen(MyGoToTheCity, null);
+                    AddScreen(new CutsceneGoToTheCity(false), null);
 
                     break;
                 case 5:
-                    CutSceneOGradyJoins MyCutSceneOGradyJoins = new CutSceneOGradyJoins();
-                    AddScreen(MyCutSceneOGradyJoins, null);
+                    AddScreen(new CutSceneOGradyJoins(), null);
 
                     break;
                 case 6:
@@ -1740,12 +1734,10 @@ namespace TaskForce
                     AddScreen(new CutSceneBoardroomIntros("KODOSHIN INTRO"), null);
                     break;
                 case 28:
-                    CutSceneChopChopDefeated MyCutSceneChopChopDefeated = new CutSceneChopChopDefeated(skippable);
-                    AddScreen(MyCutSceneChopChopDefeated, null);
+                    AddScreen(new CutSceneChopChopDefeated(skippable), null);
                     break;
                 case 29:
-                    CutSceneMothershipOverCity MyCutSceneMothershipOverCity = new CutSceneMothershipOverCity(skippable);
-                    AddScreen(MyCutSceneMothershipOverCity, null);
+                    AddScreen(new CutSceneMothershipOverCity(skippable), null);
                     break;
                 case 30:
                     AddScreen(new CutSceneNewspaper4(playerindex, false), null);
@@ -1760,8 +1752,7 @@ namespace TaskForce
                     AddScreen(new CutSceneChopChopHint1(playerindex, 1f), null);
                     break;
                 case 34:
-                    CutSceneMilkmanDies MyCutSceneMilkmanDies = new CutSceneMilkmanDies();
-                    AddScreen(MyCutSceneMilkmanDies, null);
+                    AddScreen(new CutSceneMilkmanDies(), null);
                     break;
             }
         }

@@ -680,7 +680,7 @@ namespace TaskForce
 
             for (i = 0;i < 10;i++)
             {
-                o = new Object(level, this, new Vector2(0, 0), 121, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.kickoutlineredflip, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -689,7 +689,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // right version
-                o = new Object(level, this, new Vector2(0, 0), 120, null, null,0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.kickoutlinered, null, null,0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -698,7 +698,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // right version
-                o = new Object(level, this, new Vector2(0, 0), 141, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.startrailyellow, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -716,7 +716,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // lovedots version
-                o = new Object(level, this, new Vector2(0, 0), 149, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.lovedots, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -742,7 +742,7 @@ namespace TaskForce
 
             for (i = 0;i < maxsize ; i++)
             {
-                o = new Object(level, this, new Vector2(0, 0), 225, null,null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.catoutline, null,null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -765,7 +765,7 @@ namespace TaskForce
 
             for (i = 0; i < maxsize; i++)
             {
-                o = new Object(level, this, new Vector2(0, 0), 153, null, null,0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.bloodsprayleft1, null, null,0, 0, false);
                 o.IsPooled = true;
                 o.depthoffset = 80f; // bloodsplat must appear on top
                 o.Deactivate();
@@ -775,7 +775,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // right flip version
-                o = new Object(level, this, new Vector2(0, 0), 152, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.bloodsprayright1, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.depthoffset = 80f; // bloodsplat must appear on top
                 o.Deactivate();
@@ -793,7 +793,7 @@ namespace TaskForce
 
             for (i = 0; i < maxsize; i++)
             {
-                o = new Object(level, this, new Vector2(0, 0), 146, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.explosion, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -808,7 +808,7 @@ namespace TaskForce
 
             for (i = 0; i < maxsize; i++)
             {
-                o = new Object(level, this, new Vector2(0, 0), 227, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.lasertrail, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -816,7 +816,7 @@ namespace TaskForce
 
                 objects.Add(o);
 
-                o = new Object(level, this, new Vector2(0, 0), 241, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.smoketrail, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 

@@ -292,16 +292,16 @@ namespace TaskForce
 
             int xpos = 1140;
             int ypos = 120;
-            fightscene.AddLoot(new Vector2(xpos, ypos), 30, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(xpos, ypos), (int)LootNames.RageR, 0, 1, 9999);
             xpos += 10;
             ypos += 5;
-            fightscene.AddLoot(new Vector2(xpos, ypos), 31, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(xpos, ypos), (int)LootNames.RageA, 0, 1, 9999);
             xpos += 10;
             ypos += 5;
-            fightscene.AddLoot(new Vector2(xpos, ypos), 27, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(xpos, ypos), (int)LootNames.RageG, 0, 1, 9999);
             xpos += 10;
             ypos += 5;
-            fightscene.AddLoot(new Vector2(xpos, ypos), 88, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(xpos, ypos), (int)LootNames.RageE, 0, 1, 9999);
 
 
 
@@ -644,7 +644,7 @@ namespace TaskForce
             int xpos = 50;
             int ypos = 130;
 
-            fightscene.AddLoot(new Vector2(xpos, ypos), 107, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(xpos, ypos), (int)LootNames.Yellow_Arcade_Ticket, 0, 1, 999);
 
 
 

@@ -172,7 +172,7 @@ namespace TaskForce
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(200, fightscene.Boundaries[0].y + 35), (int)PersonType.FatWifeBeater, 1, false, PersonState.waitforrange));
 
             //the red key that opens the mall's second locked shop (Items[36])
-            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), 36, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), (int)LootNames.RedRoof_Key, 0, 1, 999);
 
             fightscene.ProgressList = new int[] { 256 };
 

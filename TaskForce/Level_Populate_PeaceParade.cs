@@ -172,15 +172,15 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(265.9f, 85.35f), 102);
             fightscene.AddObject(new Vector2(442.9f, 85.35f), 102);
 
-            fightscene.AddDoorToNewLevel(new Vector2(1337.9f, 85.35f), 104, 8, 0, false);
+            fightscene.AddDoorToNewLevel(new Vector2(1337.9f, 85.35f), (int)ObjectType.minimartdoor, 8, 0, false);
             fightscene.AddObject(new Vector2(983.9f, 85.349f), 106);
-            Object openDoor = new Object(level, fightscene, new Vector2(983.9f, 85.35f), 105, null, null, 62, 0, true);
+            Object openDoor = new Object(level, fightscene, new Vector2(983.9f, 85.35f), (int)ObjectType.oldencinodoor, null, null, 62, 0, true);
             fightscene.Objects.Add(openDoor);
 
-            if ((Global.playerisactive[0] && Global.playerglobals[0].Items[37] > 0) ||
-                (Global.playerisactive[1] && Global.playerglobals[1].Items[37] > 0) ||
-                (Global.playerisactive[2] && Global.playerglobals[2].Items[37] > 0) ||
-                (Global.playerisactive[3] && Global.playerglobals[3].Items[37] > 0) 
+            if ((Global.playerisactive[0] && Global.playerglobals[0].Items[(int)LootNames.Green_Leaker_Key] > 0) ||
+                (Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.Green_Leaker_Key] > 0) ||
+                (Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.Green_Leaker_Key] > 0) ||
+                (Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.Green_Leaker_Key] > 0) 
                 || Global.DebugMode)
             {
                 openDoor.UnlockDoor();
@@ -190,7 +190,7 @@ namespace TaskForce
                 openDoor.ShowPlayerLockedDoor();
             }
 
-            fightscene.AddDoorToNewLevel(new Vector2(619.9f, 85.35f), 105, 61, 0, false);
+            fightscene.AddDoorToNewLevel(new Vector2(619.9f, 85.35f), (int)ObjectType.oldencinodoor, 61, 0, false);
 
             // Sidewalk - background
             for (float x = 0; x < 2000; x += 219)

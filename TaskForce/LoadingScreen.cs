@@ -473,7 +473,7 @@ namespace TaskForce
                     currentitem = j + i * 10;
 
                     if (Global.playerglobals[player].Items[(j + i * 10)] > 0
-                        && currentitem != 30 && currentitem != 31 && currentitem != 27 && currentitem != 88)
+                        && currentitem != (int)LootNames.RageR && currentitem != (int)LootNames.RageA && currentitem != (int)LootNames.RageG && currentitem != (int)LootNames.RageE)
                     {
                         itemsfound++;
                     }

@@ -220,7 +220,7 @@ namespace TaskForce
                     if (isHoldingObject && !heldobject.IsBaton && !heldobject.IsMolotov)
                         ReleaseObject();
 
-                    if (health <= 0 && (typeofstrike == 57 || typeofstrike == (int)StrikeMethod.playerstab) && isOnGround && !cantBeFrozenInLucite)
+                    if (health <= 0 && (typeofstrike == (int)StrikeMethod.lucitebullet || typeofstrike == (int)StrikeMethod.playerstab) && isOnGround && !cantBeFrozenInLucite)
                     {
                         KilledInLucite();
                     }
@@ -288,7 +288,7 @@ namespace TaskForce
                 if (typeofstrike == (int)StrikeMethod.playersword)
                     bloodsplat = true;
 
-                if (typeofstrike == 69)
+                if (typeofstrike == (int)StrikeMethod.charge)
                     bloodsplat = true;
 
                 if (fightscene.GetRandom() > 50 || type == (int)PersonType.PRIESTMASK || bloodsplat || bloodlessdeathmethod)

@@ -312,7 +312,7 @@ namespace TaskForce
                 }
                 
                 Global.playercharacter[(int)logicalgamerindex] = (int)type;
-                Global.playerglobals[logicalGamerIndex].GameConditions[34] = (int)type;
+                Global.playerglobals[logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
             }
         }
 
@@ -353,7 +353,7 @@ namespace TaskForce
                 }
 
                 Global.playercharacter[(int)logicalgamerindex] = (int)type;
-                Global.playerglobals[logicalGamerIndex].GameConditions[34] = (int)type;
+                Global.playerglobals[logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
             }
         }
 

@@ -692,7 +692,7 @@ namespace TaskForce
             if (fightscene.grabhelicopters == false) return;
             foreach (Object helicopter in fightscene.Objects)
             {
-                if (helicopter.Type == 176)
+                if (helicopter.Type == (int)ObjectType.Helicopter)
                 {
                     if (HelicopterCollisionRectangle.Intersects(helicopter.HelicopterGrabRectangle))
                     {

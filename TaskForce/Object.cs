@@ -333,20 +333,20 @@ namespace TaskForce
                 case 196:
                     this.ReleaseSmoke();
                     this.timer2 = 0.25f;
-                    float num1 = 0f;
+                    float leadplayerx = 0f;
                     foreach (Player player in fightscene.Players)
                     {
-                        if (player.IsAlive && (double)player.Position.X > (double)num1)
-                            num1 = player.Position.X;
+                        if (player.IsAlive && (double)player.Position.X > (double)leadplayerx)
+                            leadplayerx = player.Position.X;
                     }
-                    if ((double)num1 > (double)this.minx - 80.0 && (double)this.Position.X <= (double)this.minx)
+                    if ((double)leadplayerx > (double)this.minx - 80.0 && (double)this.Position.X <= (double)this.minx)
                     {
                         this.speed = 2f;
                         this.direction = new Vector2(5f, 0f);
                     }
                     else
                     {
-                        if ((double)num1 >= (double)this.minx - 100.0 || (double)this.Position.X < (double)this.maxx)
+                        if ((double)leadplayerx >= (double)this.minx - 100.0 || (double)this.Position.X < (double)this.maxx)
                             break;
                         this.speed = 2f;
                         this.direction = new Vector2(-5f, 0f);
@@ -425,10 +425,10 @@ namespace TaskForce
                 return;
             int index = 0;
             float pitch = 0.0f;
-            float num = this.fightscene.GetRandom();
-            if ((double)num > 66.0)
+            float pitchroll = this.fightscene.GetRandom();
+            if ((double)pitchroll > 66.0)
                 pitch = -0.5f;
-            else if ((double)num > 33.0)
+            else if ((double)pitchroll > 33.0)
                 pitch = -0.25f;
             int rand = this.fightscene.GetRandom();
             if (rand > 50) index = 0; else index = 1;
@@ -439,24 +439,24 @@ namespace TaskForce
             this.isActive = false;
             this.Destroy = true;
             this.solid = false;
-            int num = objectAnimation.ObjectSheetNumber;
+            int spritesheet = objectAnimation.ObjectSheetNumber;
             if (this.isBlunt)
             {
                 if (this.fightscene.TheyLiveVisionOn)
-                    ++num;
+                    ++spritesheet;
                 if (flip == SpriteEffects.None)
-                    this.fightscene.AddProjectile(this.position - new Vector2(20f, 18f), new Vector2(-200f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, num, thisstrikemethod, whichplayer, weight);
+                    this.fightscene.AddProjectile(this.position - new Vector2(20f, 18f), new Vector2(-200f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, thisstrikemethod, whichplayer, weight);
                 else
-                    this.fightscene.AddProjectile(this.position + new Vector2(20f, -18f), new Vector2(200f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, num, thisstrikemethod, whichplayer, weight);
+                    this.fightscene.AddProjectile(this.position + new Vector2(20f, -18f), new Vector2(200f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, thisstrikemethod, whichplayer, weight);
             }
             else if ((this.type != 209))
             {
                 if ((this.fightscene.TheyLiveVisionOn))
-                    ++num;
+                    ++spritesheet;
                 if (flip == SpriteEffects.None)
-                    fightscene.AddProjectile(position - new Vector2(xstartoffset, 0f), new Vector2(-175f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, num, thisstrikemethod, whichplayer, weight);
+                    fightscene.AddProjectile(position - new Vector2(xstartoffset, 0f), new Vector2(-175f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, thisstrikemethod, whichplayer, weight);
                 else
-                    fightscene.AddProjectile(position + new Vector2(xstartoffset, 0f), new Vector2(175f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, num, thisstrikemethod, whichplayer, weight);
+                    fightscene.AddProjectile(position + new Vector2(xstartoffset, 0f), new Vector2(175f, 0f), 1f, ProjectileType.thrownobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, thisstrikemethod, whichplayer, weight);
             }
             else
             {
@@ -473,13 +473,13 @@ namespace TaskForce
             this.solid = false;
             if (this.type != 209)
             {
-                int num = objectAnimation.ObjectSheetNumber;
+                int spritesheet = objectAnimation.ObjectSheetNumber;
                 if (this.fightscene.TheyLiveVisionOn)
-                    ++num;
+                    ++spritesheet;
                 if (flip == SpriteEffects.None)
-                    this.fightscene.AddProjectile(this.position - new Vector2(0f, 0f), new Vector2(-175f, 0f), 1f, ProjectileType.thrownenemyobject, this.graphic, this.bounds, objectAnimation.Source, num, weight);
+                    this.fightscene.AddProjectile(this.position - new Vector2(0f, 0f), new Vector2(-175f, 0f), 1f, ProjectileType.thrownenemyobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, weight);
                 else
-                    this.fightscene.AddProjectile(this.position - new Vector2(0f, 0f), new Vector2(175f, 0f), 1f, ProjectileType.thrownenemyobject, this.graphic, this.bounds, objectAnimation.Source, num, weight);
+                    this.fightscene.AddProjectile(this.position - new Vector2(0f, 0f), new Vector2(175f, 0f), 1f, ProjectileType.thrownenemyobject, this.graphic, this.bounds, objectAnimation.Source, spritesheet, weight);
             }
             else
             {
@@ -506,8 +506,8 @@ namespace TaskForce
             if (this.ReachedTimer2)
                 this.Timer2Event();
             
-            int num1;
-            float num2;
+            int alivepersons;
+            float drawoffsety;
             int rand;
             int rand2;
             if (this.followsperson)
@@ -587,21 +587,21 @@ namespace TaskForce
                     if ((double)this.position.X < -1000.0)
                     {
                         this.position.X = 3000f;
-                        num1 = 0;
+                        alivepersons = 0;
                         foreach (Person person in fightscene.Persons)
                         {
                             if (person.IsAlive)
-                                ++num1;
+                                ++alivepersons;
                         }
-                        if (num1 < 75)
+                        if (alivepersons < 75)
                         {
                             this.fightscene.AddHelicopterRider(this, 67, new Vector2(-55f, -15f));
                             this.fightscene.AddHelicopterRider(this, 67, new Vector2(-35f, -15f));
                             this.fightscene.AddHelicopterRider(this, 67, new Vector2(-15f, -15f));
                         }
                     }
-                    num2 = this.fightscene.GetRandom() / 100;
-                    this.drawoffset = new Vector2(0.0f, num2);
+                    drawoffsety = this.fightscene.GetRandom() / 100;
+                    this.drawoffset = new Vector2(0.0f, drawoffsety);
                 }
                 if (this.type == 177 || this.type == 178)
                 {
@@ -610,8 +610,8 @@ namespace TaskForce
                     {
                         this.position.X = 3000f;
                     }
-                    num2 = this.fightscene.GetRandom() / 100;
-                    this.drawoffset = new Vector2(0.0f, num2);
+                    drawoffsety = this.fightscene.GetRandom() / 100;
+                    this.drawoffset = new Vector2(0.0f, drawoffsety);
                 }
                 if (this.type == 196)
                     this.UpdateKidnapperMotorcycle(gameTime);

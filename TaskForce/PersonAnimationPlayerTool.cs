@@ -223,8 +223,8 @@ namespace TaskForce
 			{
 				throw new NotSupportedException("No animation is currently playing.");
 			}
-			Vector2 vector2 = position + new Vector2(0f, (float)Global.AnimationManager.YDrawOffset[this.playing][this.FrameIndex]);
-			float num = 0.001f;
+			Vector2 drawposition = position + new Vector2(0f, (float)Global.AnimationManager.YDrawOffset[this.playing][this.FrameIndex]);
+			float layertweak = 0.001f;
 			if (color != Color.White)
 			{
 				this.headcolor = color;
@@ -301,16 +301,16 @@ namespace TaskForce
 			}
 			if (rotate > 0f)
 			{
-				vector2 = new Vector2(position.X, position.Y - this.RotateOrigin.Y);
+				drawposition = new Vector2(position.X, position.Y - this.RotateOrigin.Y);
 			}
-			int num2;
+			int f;
 			if (freezeframe > -1)
 			{
-				num2 = freezeframe;
+				f = freezeframe;
 			}
 			else if (Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] < 0)
 			{
-				num2 = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] * -1;
+				f = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] * -1;
 				if (spriteEffects == SpriteEffects.None)
 				{
 					spriteEffects = SpriteEffects.FlipHorizontally;
@@ -322,23 +322,23 @@ namespace TaskForce
 			}
 			else
 			{
-				num2 = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex];
+				f = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex];
 			}
-			int num3 = Global.AnimationManager.FourPanelFrameFramework[num2][3];
-			int num4;
-			if (num3 < 20)
+			int bodycell = Global.AnimationManager.FourPanelFrameFramework[f][3];
+			int row;
+			if (bodycell < 20)
 			{
-				num4 = 0;
+				row = 0;
 			}
-			else if (num3 < 40)
+			else if (bodycell < 40)
 			{
-				num4 = 1;
+				row = 1;
 			}
 			else
 			{
-				num4 = 2;
+				row = 2;
 			}
-			int num5 = Global.AnimationManager.FourPanelFrameFramework[num2][3] - num4 * 20;
+			int frame = Global.AnimationManager.FourPanelFrameFramework[f][3] - row * 20;
 			if (spriteEffects == SpriteEffects.None)
 			{
 				this.direction = 1;
@@ -347,17 +347,17 @@ namespace TaskForce
 			{
 				this.direction = -1;
 			}
-			this.headsource = new Rectangle((int)animation.headtopleft.X + Global.AnimationManager.FourPanelFrameFramework[num2][6] * (int)this.Animation.HeadSize.X, (int)animation.headtopleft.Y, (int)this.Animation.HeadSize.X, (int)this.Animation.HeadSize.Y);
-			this.bodysource = new Rectangle((int)animation.bodytopleft.X + num5 * (int)this.Animation.BodySize.X, (int)animation.bodytopleft.Y + num4 * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
-			this.legsource = new Rectangle((int)animation.legtopleft.X + Global.AnimationManager.FourPanelFrameFramework[num2][0] * (int)this.Animation.LegSize.X, (int)animation.legtopleft.Y, (int)this.Animation.LegSize.X, (int)this.Animation.LegSize.Y);
-			this.fleshsource = new Rectangle((int)animation.fleshtopleft.X + num5 * (int)this.Animation.BodySize.X, (int)animation.fleshtopleft.Y + num4 * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
-			this.headrotateangle = 0.017452778f * (float)Global.AnimationManager.FourPanelFrameFramework[num2][9] * (float)this.direction;
-			this.headdrawposition = vector2 + (new Vector2((float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][14], (float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][15]) + this.Animation.HeadDrawOffset + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[num2][7] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[num2][8] * this.Animation.SizeFactorY));
-			this.bodydrawposition = vector2 + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[num2][4] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[num2][5] * this.Animation.SizeFactorY);
-			spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], vector2 + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[num2][1] * this.direction), 0f), new Rectangle?(this.legsource), this.legcolor, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0003f + num);
-			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, new Rectangle?(this.fleshsource), this.fleshcolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0005f + num);
-			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), this.bodycolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0007f + num);
-			spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumber], this.headdrawposition, new Rectangle?(this.headsource), this.headcolor, this.headrotateangle, this.HeadOrigin, 1f, spriteEffects, layer + 0.0009f + num);
+			this.headsource = new Rectangle((int)animation.headtopleft.X + Global.AnimationManager.FourPanelFrameFramework[f][6] * (int)this.Animation.HeadSize.X, (int)animation.headtopleft.Y, (int)this.Animation.HeadSize.X, (int)this.Animation.HeadSize.Y);
+			this.bodysource = new Rectangle((int)animation.bodytopleft.X + frame * (int)this.Animation.BodySize.X, (int)animation.bodytopleft.Y + row * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
+			this.legsource = new Rectangle((int)animation.legtopleft.X + Global.AnimationManager.FourPanelFrameFramework[f][0] * (int)this.Animation.LegSize.X, (int)animation.legtopleft.Y, (int)this.Animation.LegSize.X, (int)this.Animation.LegSize.Y);
+			this.fleshsource = new Rectangle((int)animation.fleshtopleft.X + frame * (int)this.Animation.BodySize.X, (int)animation.fleshtopleft.Y + row * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
+			this.headrotateangle = 0.017452778f * (float)Global.AnimationManager.FourPanelFrameFramework[f][9] * (float)this.direction;
+			this.headdrawposition = drawposition + (new Vector2((float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][14], (float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][15]) + this.Animation.HeadDrawOffset + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[f][7] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[f][8] * this.Animation.SizeFactorY));
+			this.bodydrawposition = drawposition + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[f][4] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[f][5] * this.Animation.SizeFactorY);
+			spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], drawposition + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[f][1] * this.direction), 0f), new Rectangle?(this.legsource), this.legcolor, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0003f + layertweak);
+			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, new Rectangle?(this.fleshsource), this.fleshcolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0005f + layertweak);
+			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), this.bodycolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0007f + layertweak);
+			spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumber], this.headdrawposition, new Rectangle?(this.headsource), this.headcolor, this.headrotateangle, this.HeadOrigin, 1f, spriteEffects, layer + 0.0009f + layertweak);
 		}
 
 		public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int freezeframe)
@@ -376,8 +376,8 @@ namespace TaskForce
 			{
 				throw new NotSupportedException("No animation is currently playing.");
 			}
-			Vector2 vector2 = position + new Vector2(0f, (float)Global.AnimationManager.YDrawOffset[this.playing][this.FrameIndex]);
-			Vector2 position2 = position;
+			Vector2 drawposition = position + new Vector2(0f, (float)Global.AnimationManager.YDrawOffset[this.playing][this.FrameIndex]);
+			Vector2 shadowposition = position;
 			if (color != Color.White)
 			{
 				this.headcolor = color;
@@ -450,16 +450,16 @@ namespace TaskForce
 			}
 			if (rotate > 0f)
 			{
-				vector2 = new Vector2(position.X, position.Y - this.RotateOrigin.Y);
+				drawposition = new Vector2(position.X, position.Y - this.RotateOrigin.Y);
 			}
-			int num;
+			int f;
 			if (freezeframe > -1)
 			{
-				num = freezeframe;
+				f = freezeframe;
 			}
 			else if (Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] < 0)
 			{
-				num = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] * -1;
+				f = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex] * -1;
 				if (spriteEffects == SpriteEffects.None)
 				{
 					spriteEffects = SpriteEffects.FlipHorizontally;
@@ -471,19 +471,19 @@ namespace TaskForce
 			}
 			else
 			{
-				num = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex];
+				f = Global.AnimationManager.AnimationFrameArray[this.playing][this.FrameIndex];
 			}
-			int num2 = Global.AnimationManager.FourPanelFrameFramework[num][3];
-			int num3;
-			if (num2 < 20)
+			int bodycell = Global.AnimationManager.FourPanelFrameFramework[f][3];
+			int row;
+			if (bodycell < 20)
 			{
-				num3 = 0;
+				row = 0;
 			}
 			else
 			{
-				num3 = 1;
+				row = 1;
 			}
-			int num4 = Global.AnimationManager.FourPanelFrameFramework[num][3] - num3 * 20;
+			int frame = Global.AnimationManager.FourPanelFrameFramework[f][3] - row * 20;
 			if (spriteEffects == SpriteEffects.None)
 			{
 				this.direction = 1;
@@ -492,27 +492,27 @@ namespace TaskForce
 			{
 				this.direction = -1;
 			}
-			this.headsource = new Rectangle(Global.AnimationManager.FourPanelFrameFramework[num][6] * (int)this.Animation.HeadSize.X, 0, (int)this.Animation.HeadSize.X, (int)this.Animation.HeadSize.Y);
-			this.bodysource = new Rectangle(num4 * (int)this.Animation.BodySize.X, num3 * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
-			Rectangle source = new Rectangle(Global.AnimationManager.FourPanelFrameFramework[num][0] * (int)this.Animation.LegSize.X, 0, (int)this.Animation.LegSize.X, (int)this.Animation.LegSize.Y);
-			this.headrotateangle = 0.017452778f * (float)Global.AnimationManager.FourPanelFrameFramework[num][9] * (float)this.direction;
-			this.headdrawposition = vector2 + (new Vector2((float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][14], (float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][15]) + this.Animation.HeadDrawOffset + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[num][7] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[num][8] * this.Animation.SizeFactorY));
-			this.bodydrawposition = vector2 + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[num][4] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[num][5] * this.Animation.SizeFactorY);
-			spriteBatch.Draw(this.Animation.ShadowTexture, position2, new Rectangle?(this.Animation.ShadowSource), Color.White, 0f, this.ShadowOrigin, this.zoom / 2f, SpriteEffects.None, layer + 0.0009f);
-			spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], vector2, new Rectangle?(source), this.Animation.LegColor2, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.009f);
-			Color color2 = new Color((byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha);
+			this.headsource = new Rectangle(Global.AnimationManager.FourPanelFrameFramework[f][6] * (int)this.Animation.HeadSize.X, 0, (int)this.Animation.HeadSize.X, (int)this.Animation.HeadSize.Y);
+			this.bodysource = new Rectangle(frame * (int)this.Animation.BodySize.X, row * (int)this.Animation.BodySize.Y, (int)this.Animation.BodySize.X, (int)this.Animation.BodySize.Y);
+			Rectangle legsource = new Rectangle(Global.AnimationManager.FourPanelFrameFramework[f][0] * (int)this.Animation.LegSize.X, 0, (int)this.Animation.LegSize.X, (int)this.Animation.LegSize.Y);
+			this.headrotateangle = 0.017452778f * (float)Global.AnimationManager.FourPanelFrameFramework[f][9] * (float)this.direction;
+			this.headdrawposition = drawposition + (new Vector2((float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][14], (float)Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][15]) + this.Animation.HeadDrawOffset + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[f][7] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[f][8] * this.Animation.SizeFactorY));
+			this.bodydrawposition = drawposition + new Vector2((float)(Global.AnimationManager.FourPanelFrameFramework[f][4] * this.direction) * this.Animation.SizeFactorX, (float)Global.AnimationManager.FourPanelFrameFramework[f][5] * this.Animation.SizeFactorY);
+			spriteBatch.Draw(this.Animation.ShadowTexture, shadowposition, new Rectangle?(this.Animation.ShadowSource), Color.White, 0f, this.ShadowOrigin, this.zoom / 2f, SpriteEffects.None, layer + 0.0009f);
+			spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], drawposition, new Rectangle?(legsource), this.Animation.LegColor2, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.009f);
+			Color alphacolor = new Color((byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha, (byte)this.Animation.Person.FightScene.TheyLiveAlpha);
 			if (!this.Animation.Person.IsRiotCop)
 			{
 				spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), Color.Black, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0095f);
-				spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((float)(75 - this.Animation.Person.FightScene.GetRandom()) / 50f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.bodysource), color2, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
+				spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((float)(75 - this.Animation.Person.FightScene.GetRandom()) / 50f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.bodysource), alphacolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
 			}
 			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), this.Animation.BodyColor2, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
-			spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumberTheyLive], this.headdrawposition + new Vector2((float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.headsource), color2, this.headrotateangle, this.HeadOrigin, 1.25f, spriteEffects, layer + 0.02f);
+			spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumberTheyLive], this.headdrawposition + new Vector2((float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.headsource), alphacolor, this.headrotateangle, this.HeadOrigin, 1.25f, spriteEffects, layer + 0.02f);
 			if (this.Animation.Person.IsRiotCop)
 			{
 				spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), this.fleshcolor, this.rotateangle, this.BodyOrigin, this.zoom + this.size, spriteEffects, layer + 0.011f);
 			}
-			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.bodysource), color2, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
+			spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f, (float)(50 - this.Animation.Person.FightScene.GetRandom()) / 100f), new Rectangle?(this.bodysource), alphacolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
 		}
 
 		public enum AnimationType

@@ -1280,28 +1280,28 @@ namespace TaskForce
         }
         #endregion
 
-        public Person(Level level, FightScene f, Vector2 position, int t)
-            : this(level, f, position, t, 399, false, PersonState.wait, null, false)
+        public Person(Level level, FightScene f, Vector2 position, int type)
+            : this(level, f, position, type, 399, false, PersonState.wait, null, false)
         {
         }
         //added spawn to person for bosses and minibosses
-        public Person(Level level, FightScene f, Vector2 position, int t, bool spawned)
-            : this(level, f, position, t, 399, false, PersonState.wait, null, spawned)
+        public Person(Level level, FightScene f, Vector2 position, int type, bool spawned)
+            : this(level, f, position, type, 399, false, PersonState.wait, null, spawned)
         {
         }
 
-        public Person(Level level, FightScene f, Vector2 position, int t, float progressline, bool isboss)
-            : this(level, f, position, t, progressline, isboss, PersonState.wait, null, false)
+        public Person(Level level, FightScene f, Vector2 position, int type, float progressline, bool isboss)
+            : this(level, f, position, type, progressline, isboss, PersonState.wait, null, false)
         {
         }
         //Constructor for custom spawned people and cutscenes
-        public Person(Level level, FightScene f, Vector2 position, int t, float progressline, bool isboss, PersonState startstate)
-            : this(level, f, position, t, progressline, isboss, startstate, null, false)
+        public Person(Level level, FightScene f, Vector2 position, int type, float progressline, bool isboss, PersonState startstate)
+            : this(level, f, position, type, progressline, isboss, startstate, null, false)
         {
         }
         //Constructor for custom spawned people IN vehicles
-        public Person(Level level, FightScene f, Vector2 position, int t, float progressline, bool isboss, PersonState startstate, Object vehicle)
-            : this(level, f, position, t, progressline, isboss, startstate, vehicle, false)
+        public Person(Level level, FightScene f, Vector2 position, int type, float progressline, bool isboss, PersonState startstate, Object vehicle)
+            : this(level, f, position, type, progressline, isboss, startstate, vehicle, false)
         {
         }
     }

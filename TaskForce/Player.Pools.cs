@@ -119,13 +119,13 @@ namespace TaskForce
             }
         }
 
-        public Player(Level level, FightScene f, Vector2 position, TaskForceMember t, LogicalGamerIndex logicalgamerindex)
+        public Player(Level level, FightScene f, Vector2 position, TaskForceMember type, LogicalGamerIndex logicalgamerindex)
         {
 
             this.logicalgamerindex = logicalgamerindex;
             playerindex = LogicalGamer.GetPlayerIndex(logicalgamerindex);
 
-            type = t;
+            this.type = type;
 
             this.level = level;
             fightscene = f;
@@ -141,7 +141,7 @@ namespace TaskForce
 
             LoadContent();
 
-            DefineCharacteristics(t);
+            DefineCharacteristics(type);
 
             if (fightscene.Type == 139)
             {

@@ -343,9 +343,9 @@ namespace TaskForce
         }
         public override void Draw(GameTime gameTime)
         {
-            float screenWidth = ScreenManager.GraphicsDevice.Viewport.Width / 2;
-            float titlewidth = 250;
-            Vector2 bottomOfTitleLocation = new Vector2(screenWidth, titlewidth);
+            float centerx = ScreenManager.GraphicsDevice.Viewport.Width / 2;
+            float centery = 250;
+            Vector2 bottomOfTitleLocation = new Vector2(centerx, centery);
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             bottomOfTitleLocation.X -= transitionOffset * 200;
             GraphicsDevice graphics = ScreenManager.GraphicsDevice;

@@ -198,10 +198,10 @@ namespace TaskForce
 
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, m);
             
-            int halfBoxHeight;
-            halfBoxHeight = Global.ForcedTitleSafeAreaY * 2;
-            if (halfBoxHeight == 0)
-                halfBoxHeight = 144;
+            int blackbarheight;
+            blackbarheight = Global.ForcedTitleSafeAreaY * 2;
+            if (blackbarheight == 0)
+                blackbarheight = 144;
 
             //Draw Temple
                 spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, imagePositions[1],new Rectangle(788,460,542,140),Color.White * TransitionAlpha, 0f, new Vector2(0f, 0f), imageZooms[1], SpriteEffects.None, 100);
@@ -228,12 +228,12 @@ namespace TaskForce
             
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, m);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet,
-            new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, halfBoxHeight),
+            new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight),
             new Rectangle(788, 460, 1, 1),
             Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet,
-                    new Rectangle(0, (spriteBatch.GraphicsDevice.Viewport.Height - halfBoxHeight), spriteBatch.GraphicsDevice.Viewport.Width, 200),
+                    new Rectangle(0, (spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight), spriteBatch.GraphicsDevice.Viewport.Width, 200),
                     new Rectangle(788, 460, 1, 1),
                     Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009);
 

@@ -35,9 +35,9 @@ namespace TaskForce
             InitialPlayerType[2] = Global.playercharacter[2];
             InitialPlayerType[3] = Global.playercharacter[3];
 
-            MenuEntry reinsertbackgroundMenuEntry = new MenuEntry("View Moves");
-            reinsertbackgroundMenuEntry.Selected += ReturnToPauseGameMenuEntrySelected;
-            MenuEntries.Add(reinsertbackgroundMenuEntry);
+            MenuEntry viewmovesMenuEntry = new MenuEntry("View Moves");
+            viewmovesMenuEntry.Selected += ReturnToPauseGameMenuEntrySelected;
+            MenuEntries.Add(viewmovesMenuEntry);
 
             Global.signedinplayerchanged[0] = false;
             Global.signedinplayerchanged[1] = false;

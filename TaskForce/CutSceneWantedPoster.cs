@@ -151,9 +151,9 @@ namespace TaskForce
                 if (DelayTime <= 0)
                 {
                     menuAdded = true;
-                    string dertext = "EXIT";
-                    if (KeyBoardOnly == true) dertext = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
-                    back.Text = dertext;
+                    string exittext = "EXIT";
+                    if (KeyBoardOnly == true) exittext = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
+                    back.Text = exittext;
                 }
             }
         }

@@ -16,7 +16,7 @@ namespace TaskForce
             int amounttoadd = 0;
             ProjectileType projectiletype = ProjectileType.laser45;
             float projectilespeed = 25f;
-            Rectangle inflate = new Rectangle(0, 0, 5, 5);
+            Rectangle bounds = new Rectangle(0, 0, 5, 5);
             StrikeMethod strikemethod;
             int endhit = 10;
             if (type == 29 || type == 56)
@@ -30,7 +30,7 @@ namespace TaskForce
             strikemethod = StrikeMethod.projectileany;
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 laser45projectiles.Add(p);
@@ -41,15 +41,15 @@ namespace TaskForce
             projectiletype = ProjectileType.bullet;
             strikemethod = StrikeMethod.bullet;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             if (type == 149 || type == 148)
             {
-                inflate = new Rectangle(0, 0, 5, 5);
+                bounds = new Rectangle(0, 0, 5, 5);
                 projectilespeed = 35f;
             }
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 if (type == 149 || type == 148)
@@ -65,10 +65,10 @@ namespace TaskForce
             projectiletype = ProjectileType.friendkillerbullet;
             strikemethod = StrikeMethod.bullet;
             projectilespeed = 35f;
-            inflate = new Rectangle(0, 0, 5, 5);
+            bounds = new Rectangle(0, 0, 5, 5);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 friendkillerbulletprojectiles.Add(p);
@@ -82,10 +82,10 @@ namespace TaskForce
             projectiletype = ProjectileType.ninjastar;
             strikemethod = StrikeMethod.ninjastar;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 16, 16);
+            bounds = new Rectangle(0, 0, 16, 16);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 ninjastarprojectiles.Add(p);
@@ -99,10 +99,10 @@ namespace TaskForce
             projectiletype = ProjectileType.ninjastar2;
             strikemethod = StrikeMethod.ninjastar;
             projectilespeed = 35f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 ninjastar2projectiles.Add(p);
@@ -116,10 +116,10 @@ namespace TaskForce
             projectiletype = ProjectileType.sawblade;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 10f;
-            inflate = new Rectangle(0, 0, 67, 34);
+            bounds = new Rectangle(0, 0, 67, 34);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 sawbladeprojectiles.Add(p);
@@ -133,10 +133,10 @@ namespace TaskForce
             projectiletype = ProjectileType.enemyslingshotstone;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 25f;
-            inflate = new Rectangle(0, 0, 5, 5);
+            bounds = new Rectangle(0, 0, 5, 5);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 slingshotstoneprojectiles.Add(p);
@@ -150,10 +150,10 @@ namespace TaskForce
             projectiletype = ProjectileType.robothead;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 21, 21);
+            bounds = new Rectangle(0, 0, 21, 21);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 robotheadprojectiles.Add(p);
@@ -167,10 +167,10 @@ namespace TaskForce
             projectiletype = ProjectileType.laserblast;
             strikemethod = StrikeMethod.bullet;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 laserblastprojectiles.Add(p);
@@ -184,10 +184,10 @@ namespace TaskForce
             projectiletype = ProjectileType.cocktail;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 15, 15);
+            bounds = new Rectangle(0, 0, 15, 15);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 cocktailprojectiles.Add(p);
@@ -201,10 +201,10 @@ namespace TaskForce
             projectiletype = ProjectileType.doberman;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 10f;
-            inflate = new Rectangle(0, 0, 80, 56);
+            bounds = new Rectangle(0, 0, 80, 56);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 dobermanprojectiles.Add(p);
@@ -218,10 +218,10 @@ namespace TaskForce
             projectiletype = ProjectileType.enemygrenade;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 5, 5);
+            bounds = new Rectangle(0, 0, 5, 5);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 grenadeprojectiles.Add(p);
@@ -235,10 +235,10 @@ namespace TaskForce
             projectiletype = ProjectileType.rock;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 16, 16);
+            bounds = new Rectangle(0, 0, 16, 16);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 rockprojectiles.Add(p);
@@ -252,10 +252,10 @@ namespace TaskForce
             projectiletype = ProjectileType.enemyaxe;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 16, 16);
+            bounds = new Rectangle(0, 0, 16, 16);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 axeprojectiles.Add(p);
@@ -269,10 +269,10 @@ namespace TaskForce
             projectiletype = ProjectileType.enemyknife;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 16, 16);
+            bounds = new Rectangle(0, 0, 16, 16);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 knifeprojectiles.Add(p);
@@ -286,10 +286,10 @@ namespace TaskForce
             projectiletype = ProjectileType.laserblastangled;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 laserblastangledprojectiles.Add(p);
@@ -303,10 +303,10 @@ namespace TaskForce
             projectiletype = ProjectileType.rocket;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 rocketprojectiles.Add(p);
@@ -320,10 +320,10 @@ namespace TaskForce
             projectiletype = ProjectileType.skyrocket;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 2, 2);
+            bounds = new Rectangle(0, 0, 2, 2);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 skyrocketprojectiles.Add(p);
@@ -337,10 +337,10 @@ namespace TaskForce
             projectiletype = ProjectileType.enemyfireball;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 1f;
-            inflate = new Rectangle(0, 0, 16, 16);
+            bounds = new Rectangle(0, 0, 16, 16);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 fireballprojectiles.Add(p);
@@ -354,10 +354,10 @@ namespace TaskForce
             projectiletype = ProjectileType.baseball;
             strikemethod = StrikeMethod.projectileany;
             projectilespeed = 30f;
-            inflate = new Rectangle(0, 0, 5, 5);
+            bounds = new Rectangle(0, 0, 5, 5);
             for (i = 0; i < amounttoadd; i++)
             {
-                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, inflate, strikemethod, endhit);
+                p = new Projectile(level, this, new Vector2(0f, 0f), new Vector2(0f, 0f), projectilespeed, projectiletype, null, bounds, strikemethod, endhit);
                 p.IsPooled = true;
                 p.Deactivate();
                 baseballprojectiles.Add(p);

@@ -494,19 +494,19 @@ namespace TaskForce
             #region Main Square
             innerrectWidth = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.8);
             innerrectHeight = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.8) - 64;
-            int buttonwidth= (innerrectHeight - 20) / 25;
-            int buttonland = (innerrectWidth - 20) / 25;
+            int gridys= (innerrectHeight - 20) / 25;
+            int gridxs = (innerrectWidth - 20) / 25;
 
-            int buttonremainH = (innerrectHeight - 20) % 25 + 10;
-            int buttonremainW = (innerrectWidth - 20) % 25 + 10;
+            int gridoffsety = (innerrectHeight - 20) % 25 + 10;
+            int gridoffsetx = (innerrectWidth - 20) % 25 + 10;
 
-            for (int i = 0; i < buttonwidth; i++)
+            for (int i = 0; i < gridys; i++)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectX, rectY + buttonremainH + (i * 25), innerrectWidth, 3), new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * draw_alpha_multiplier);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectX, rectY + gridoffsety + (i * 25), innerrectWidth, 3), new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * draw_alpha_multiplier);
               }
-            for (int i = 0; i < buttonland; i++)
+            for (int i = 0; i < gridxs; i++)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectX + buttonremainW + (i * 25), rectY, 3, innerrectHeight), new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * draw_alpha_multiplier);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectX + gridoffsetx + (i * 25), rectY, 3, innerrectHeight), new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * draw_alpha_multiplier);
 
             }
 

@@ -234,7 +234,7 @@ namespace TaskForce
                 Keys[] pressed = keyboardstate.GetPressedKeys();
                 if (pressed.Length > 0)
                 {
-                    bool nokeypressed = true;
+                    bool keypressed = true;
                     currentKey = pressed[0];
                     if (currentKey == Keys.None)
                     {
@@ -243,9 +243,9 @@ namespace TaskForce
                             currentKey = pressed[1];
                         }
                         else
-                            nokeypressed = false;
+                            keypressed = false;
                     }
-                    if (nokeypressed && KeyBindingAllowed())
+                    if (keypressed && KeyBindingAllowed())
                         SetKeyBinding();
                 }
 

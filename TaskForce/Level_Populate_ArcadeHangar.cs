@@ -281,11 +281,11 @@ namespace TaskForce
             Rectangle titleSafeArea = Global.ScreenManager.GraphicsDevice.Viewport.TitleSafeArea;
 
             float textpos = titleSafeArea.Y + 10;
-            float sizex = Global.ScreenManager.SmallFont.MeasureString("TEST").Y;
+            float textheight = Global.ScreenManager.SmallFont.MeasureString("TEST").Y;
             int expheight = 10;
             int powheight = 40;
 
-            textpos += (sizex * 1.2f) + expheight + powheight;
+            textpos += (textheight * 1.2f) + expheight + powheight;
             textpos += Global.ScreenManager.SmallFont.MeasureString("COMBOx").Y;
             return (int)textpos;
         }

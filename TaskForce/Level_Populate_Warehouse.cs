@@ -114,20 +114,20 @@ namespace TaskForce
             Person p, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13;
             CutSceneEvent ce;
 
-            int pirando = (int)PersonType.WarehouseWorker;
+            int persontype = (int)PersonType.WarehouseWorker;
             if (fightscene.EntryPoint == 0)
             {
-                p = new Person(level, fightscene, new Vector2(320, (float)(fightscene.Boundaries[0].y + 25)), pirando);
-                p1 = new Person(level, fightscene, new Vector2(370, (float)(fightscene.Boundaries[0].y + 30)), pirando);
-                p2 = new Person(level, fightscene, new Vector2(350, (float)(fightscene.Boundaries[0].y + 45)), pirando);
+                p = new Person(level, fightscene, new Vector2(320, (float)(fightscene.Boundaries[0].y + 25)), persontype);
+                p1 = new Person(level, fightscene, new Vector2(370, (float)(fightscene.Boundaries[0].y + 30)), persontype);
+                p2 = new Person(level, fightscene, new Vector2(350, (float)(fightscene.Boundaries[0].y + 45)), persontype);
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);
                 p12 = new Person(level, fightscene, new Vector2(560, (float)(fightscene.Boundaries[0].y + 25)), (int)PersonType.Biker, 749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p12);
-                p = new Person(level, fightscene, new Vector2(700, (float)(fightscene.Boundaries[0].y + 15)), pirando, 749, false, PersonState.waitforrange);
-                p1 = new Person(level, fightscene, new Vector2(720, (float)(fightscene.Boundaries[0].y + 30)), pirando, 749, false, PersonState.waitforrange);
-                p2 = new Person(level, fightscene, new Vector2(700, (float)(fightscene.Boundaries[0].y + 45)), pirando, 749, false, PersonState.waitforrange);
+                p = new Person(level, fightscene, new Vector2(700, (float)(fightscene.Boundaries[0].y + 15)), persontype, 749, false, PersonState.waitforrange);
+                p1 = new Person(level, fightscene, new Vector2(720, (float)(fightscene.Boundaries[0].y + 30)), persontype, 749, false, PersonState.waitforrange);
+                p2 = new Person(level, fightscene, new Vector2(700, (float)(fightscene.Boundaries[0].y + 45)), persontype, 749, false, PersonState.waitforrange);
                 fightscene.Persons.Add(p);
                 fightscene.Persons.Add(p1);
                 fightscene.Persons.Add(p2);

@@ -282,7 +282,7 @@ namespace TaskForce
             {
                 float distance = 1000;
                 float minDistance = distance;
-                Person findItem = fightscene.Persons[0];
+                Person closestenemy = fightscene.Persons[0];
                 foreach (Person p in fightscene.Persons)
                 {
                     distance = Vector2.Distance(
@@ -294,11 +294,11 @@ namespace TaskForce
                         && (p.IsAlert)
                         && (p.IsEnemy))
                     {
-                        findItem = p;
+                        closestenemy = p;
                         minDistance = distance;
                     }
                 }
-                currentpersontarget = findItem;
+                currentpersontarget = closestenemy;
                 if (
                     (currentpersontarget == null)
                     || (!(currentpersontarget.IsAlert))
@@ -1172,8 +1172,8 @@ namespace TaskForce
 
         public void BrotherAntlersAttacks(Player p)
         {
-            float item = (float)((float)health / (float)maxhealth) * 100f;
-            if (fightscene.GetRandom() > item)
+            float lifepercent = (float)((float)health / (float)maxhealth) * 100f;
+            if (fightscene.GetRandom() > lifepercent)
             {
                 GroundShakingStomp();
             }
@@ -1189,8 +1189,8 @@ namespace TaskForce
 
         public void FrenchieAttacks(Player p)
         {
-            float item = (float)((float)health / (float)maxhealth) * 100f;
-            if (fightscene.GetRandom() > item)
+            float lifepercent = (float)((float)health / (float)maxhealth) * 100f;
+            if (fightscene.GetRandom() > lifepercent)
             {
                 GroundShakingStomp();
             }

@@ -178,10 +178,10 @@ namespace TaskForce {
         {
             Vector2 body;
             Vector2 flesh;
-            Color clc = new Color(224, 89, 0);
+            Color uniformcolor = new Color(224, 89, 0);
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, clc, 0, Global.AnimationManager.GetRandomLegs(Type), clc, shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, uniformcolor, 0, Global.AnimationManager.GetRandomLegs(Type), uniformcolor, shadow, this);
             loottype = 5;
             CounterAttack = 2;
             StrikeDefense = 2;
@@ -464,10 +464,10 @@ namespace TaskForce {
             int a;
             a = fightscene.GetRandom();
             while (a > 9) a -= 10;
-            Color com = fleshColors[a];
+            Color flcolor = fleshColors[a];
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), com, (int)flesh.X, (int)flesh.Y, com, (int)body.X, (int)body.Y, com, 0, Global.AnimationManager.GetRandomLegs(Type), com, shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), flcolor, (int)flesh.X, (int)flesh.Y, flcolor, (int)body.X, (int)body.Y, flcolor, 0, Global.AnimationManager.GetRandomLegs(Type), flcolor, shadow, this);
             name = "Some Naked Guy";
             isEnemy = false;
             NeverShowLifeBar = true;

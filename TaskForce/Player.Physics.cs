@@ -115,11 +115,11 @@ namespace TaskForce
             )
             {
             	
-            	int campressed = TestStompCollision();
+            	int stomptype = TestStompCollision();
             	
-            	if (campressed != 0)
+            	if (stomptype != 0)
             	{
-            		Stomp(campressed);
+            		Stomp(stomptype);
             		grabbing = false;
             		return;
             	}

@@ -426,31 +426,31 @@ namespace TaskForce
 
 
             Object o;
-            int notype;
+            int stompobjecttype;
 
             if (type == TaskForceMember.steroid && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type,22] == 1 || Global.DebugMode) )
             {
-                notype = 118;
+                stompobjecttype = 118;
             }
             else if ((type == TaskForceMember.redmohamed || type == TaskForceMember.goldmohamed) && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 22] == 1 || Global.DebugMode || Global.HIZBOLLIAMODE))
             {
-                notype = 287;
+                stompobjecttype = 287;
             }
             else if (type == TaskForceMember.steroid && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type,21] == 1 || Global.DebugMode) )
             {
-                notype = 193;
+                stompobjecttype = 193;
             }
             else if ((type == TaskForceMember.redmohamed || type == TaskForceMember.goldmohamed) && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 21] == 1 || Global.DebugMode))
             {
-                notype = 288;
+                stompobjecttype = 288;
             }
             else if (type == TaskForceMember.steroid)
             {
-                notype = 194;
+                stompobjecttype = 194;
             }
             else if (type == TaskForceMember.redmohamed || type == TaskForceMember.goldmohamed)
             {
-                notype = 289;
+                stompobjecttype = 289;
             }
             else
             {
@@ -460,7 +460,7 @@ namespace TaskForce
             for (int i = 0; i < 5; i++)
             {
                 o = new Object(level, fightscene, new Vector2(0f, 0f),
-                    notype, null, null, 0, 0, false);
+                    stompobjecttype, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
                 stompobjects.Add(o);

@@ -532,31 +532,31 @@ namespace TaskForce
                         }
                         else
                         {
-                            Vector2 bob = new Vector2(startx + 100 + 146, starty + 62);
+                            Vector2 buttonpadcenter = new Vector2(startx + 100 + 146, starty + 62);
 
-                            spriteBatch.Draw(Global.ScreenManager.YButtonImage, new Rectangle((int)(bob.X), (int)(bob.Y) - 35,
+                            spriteBatch.Draw(Global.ScreenManager.YButtonImage, new Rectangle((int)(buttonpadcenter.X), (int)(buttonpadcenter.Y) - 35,
                                                         30, 30),
                                                         new Rectangle(0, 0, 20, 20), Color.White * topAlpha);
 
-                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "KICK", new Vector2((int)(bob.X) - 5 - Global.ScreenManager.SmallFont.MeasureString("KICK").X,
-                                                        (int)(bob.Y) - 35), Color.Yellow * topAlpha);
+                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "KICK", new Vector2((int)(buttonpadcenter.X) - 5 - Global.ScreenManager.SmallFont.MeasureString("KICK").X,
+                                                        (int)(buttonpadcenter.Y) - 35), Color.Yellow * topAlpha);
 
-                            spriteBatch.Draw(Global.ScreenManager.AButtonImage, new Rectangle((int)(bob.X), (int)(bob.Y) + 15,
+                            spriteBatch.Draw(Global.ScreenManager.AButtonImage, new Rectangle((int)(buttonpadcenter.X), (int)(buttonpadcenter.Y) + 15,
                                                        30, 30), new Rectangle(0, 0, 20, 20), Color.White * topAlpha);
 
-                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "JUMP", new Vector2((int)(bob.X) + 30 + 5, (int)(bob.Y) + 30),
+                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "JUMP", new Vector2((int)(buttonpadcenter.X) + 30 + 5, (int)(buttonpadcenter.Y) + 30),
                                 Color.Yellow * topAlpha);
 
-                            spriteBatch.Draw(Global.ScreenManager.XButtonImage, new Rectangle((int)(bob.X) - 35, (int)(bob.Y) - 10,
+                            spriteBatch.Draw(Global.ScreenManager.XButtonImage, new Rectangle((int)(buttonpadcenter.X) - 35, (int)(buttonpadcenter.Y) - 10,
                                                        30, 30), new Rectangle(0, 0, 20, 20), Color.White * topAlpha);
 
-                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "PUNCH", new Vector2((int)(bob.X) - 35 - 5
-                                - Global.ScreenManager.SmallFont.MeasureString("PUNCH").X, (int)(bob.Y) - 0), Color.Yellow * topAlpha);
+                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "PUNCH", new Vector2((int)(buttonpadcenter.X) - 35 - 5
+                                - Global.ScreenManager.SmallFont.MeasureString("PUNCH").X, (int)(buttonpadcenter.Y) - 0), Color.Yellow * topAlpha);
 
-                            spriteBatch.Draw(Global.ScreenManager.BButtonImage, new Rectangle((int)(bob.X) + 35, (int)(bob.Y) - 10,
+                            spriteBatch.Draw(Global.ScreenManager.BButtonImage, new Rectangle((int)(buttonpadcenter.X) + 35, (int)(buttonpadcenter.Y) - 10,
                                                        30, 30), new Rectangle(0, 0, 20, 20), Color.White * topAlpha);
-                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "GRAB", new Vector2((int)(bob.X) + 35 + 30 + 5,
-                                                        (int)(bob.Y) - 0),
+                            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "GRAB", new Vector2((int)(buttonpadcenter.X) + 35 + 30 + 5,
+                                                        (int)(buttonpadcenter.Y) - 0),
                                                         Color.Yellow * topAlpha);
                         }
                     }

@@ -137,7 +137,6 @@ namespace TaskForce
 
             GamePadState gamepad = GamePad.GetState(playerindex);
             KeyboardState CurrentKeyBoardState = Keyboard.GetState();
-            const float MoveStickScale = 2.0f;
 
             if (gamepad.IsButtonDown(Buttons.LeftTrigger) || CurrentKeyBoardState.IsKeyDown(Global.KeyBindings.LT))
 		    {
@@ -295,7 +294,6 @@ namespace TaskForce
 
             }
 
-            string val = returnString + line;
 
             return returnString + line;
         }
@@ -421,14 +419,12 @@ namespace TaskForce
 
 
             String text = "RELAX, GRAB A BAG OF CHIPS AND A";
-            text.ToUpper();
 
             y+=40;
 
             spriteBatch.DrawString(this.ScreenManager.Font, text, new Vector2(x - this.ScreenManager.Font.MeasureString(text).X / 2f, y + this.ScreenManager.SmallFont.MeasureString(text).Y), Color.White * alpha);
 
             text = "TUB OF BUTTER, AND HAVE SOME FUN.";
-            text.ToUpper();
             y += 25;
             spriteBatch.DrawString(this.ScreenManager.Font, text, new Vector2(x - this.ScreenManager.Font.MeasureString(text).X / 2f, y + this.ScreenManager.SmallFont.MeasureString(text).Y), Color.White * alpha);
 
@@ -453,21 +449,19 @@ namespace TaskForce
 
 
             text = "NO CONTINUES. YOU WILL DIE. FREQUENTLY.";
-            text.ToUpper();
 
             y += 40;
             
             spriteBatch.DrawString(this.ScreenManager.Font, text, new Vector2(x - this.ScreenManager.Font.MeasureString(text).X / 2f, y + this.ScreenManager.SmallFont.MeasureString(text).Y), Color.White * alpha);
 
             text = "NOT FOR THE FAINT OF HEART.";
-            text.ToUpper();
             y += 25;
             spriteBatch.DrawString(this.ScreenManager.Font, text, new Vector2(x - this.ScreenManager.Font.MeasureString(text).X / 2f, y + this.ScreenManager.SmallFont.MeasureString(text).Y), Color.White * alpha);
 
 
 
             x = (int)(graphics.Viewport.Width * 0.5);
-            y = ((int)(graphics.Viewport.Height *1) - (int)(graphics.Viewport.Height * 0.1)) - 50 ;
+            y = (graphics.Viewport.Height - (int)(graphics.Viewport.Height * 0.1)) - 50 ;
 
             if (KeyBoardOnly)
             {

@@ -321,56 +321,56 @@ namespace TaskForce
 
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2-5 + (int)(overlayycoordinate), 4, dividedlinewidth + 10),
+                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2-5 + overlayycoordinate, 4, dividedlinewidth + 10),
                    new Rectangle(1, 0, 1, 1),
                    Color.Gray * 0.4f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux - 5 + (int)titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux + (charwidthfullaux - 80) / 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 - 5 + (int)(overlayycoordinate), 4, dividedlinewidth + 10),
+                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux + (charwidthfullaux - 80) / 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 - 5 + overlayycoordinate, 4, dividedlinewidth + 10),
                    new Rectangle(1, 0, 1, 1),
                    Color.Gray * 0.4f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux - 5 + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux + 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 - 5 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4 - 4, 4),
+                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux + 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 - 5 + overlayycoordinate, (charwidthfullaux - 80) / 4 - 4, 4),
                    new Rectangle(1, 0, 1, 1),
                    Color.Gray * 0.4f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux - 5 + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux + 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 1 + (int)(overlayycoordinate) + dividedlinewidth, (charwidthfullaux - 80) / 4 - 4, 4),
+                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux + 4, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 1 + overlayycoordinate + dividedlinewidth, (charwidthfullaux - 80) / 4 - 4, 4),
                    new Rectangle(1, 0, 1, 1),
                    Color.Gray * 0.4f);
 
                 if (Global.HIZBOLLIAMODE)
                 {
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
                        new Rectangle(560, 1060, ((charwidthfullaux - 80) / 4 - 20) / 4, 74),
                        Color.White);
 
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
                         new Rectangle(560, 1136, ((charwidthfullaux - 80) / 4 - 20) / 4, 22),
                        Color.White);
                 }
 
                 if (Global.HIZBOLLIAMODE)
                                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
+                                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
                                    new Rectangle(1 * 5, 0 * 1, 1 * 1, 1 * 6),
                                    Color.White);
                 else
                     spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 60),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 60),
                    new Rectangle(1 * 3, 0 * 1, 1 * 1, 1 * 6),
                    Color.Black);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 60 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 60 - 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 6, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
             }
@@ -383,7 +383,7 @@ namespace TaskForce
 
                 characterselecticon.Color = Color.Yellow;
 
-                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux, (int)(Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) - 52 + overlayycoordinate + labeldeviation)), charwidth);
+                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux, Global.ForcedTitleSafeAreaY + cameraPositionY - 52 + overlayycoordinate + labeldeviation), charwidth);
                 i2++;
             }
 
@@ -434,7 +434,7 @@ namespace TaskForce
             int secondtop = 296;
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                               new Rectangle(titlesafearea.Width+(int)(cameraPosition) - (int)(overlayxcoordinate), (int)(cameraPositionY) + overlayycoordinate, viewport.Width, viewport.Height),
+                               new Rectangle(titlesafearea.Width+cameraPosition - overlayxcoordinate, cameraPositionY + overlayycoordinate, viewport.Width, viewport.Height),
                                new Rectangle(1, 2, 1, 1),
                                Color.Yellow);
 
@@ -471,47 +471,47 @@ namespace TaskForce
 
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4, dividedlinewidth),
+                   new Rectangle(xposaux + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + overlayycoordinate, (charwidthfullaux - 80) / 4, dividedlinewidth),
                    new Rectangle(1, 0, 1, 1),
                    Color.Yellow * 0.0f);
 
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux + 5 + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4 - 10, dividedlinewidth - 10),
+                   new Rectangle(xposaux + 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate, (charwidthfullaux - 80) / 4 - 10, dividedlinewidth - 10),
                    new Rectangle(1, 0, 1, 1),
                    Color.Black * 0.1f);
 
                 if (Global.HIZBOLLIAMODE)
                 {
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
                         new Rectangle(560, 1060, ((charwidthfullaux - 80) / 4 - 20) / 4, 74),
                         Color.White);
 
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
                         new Rectangle(560, 1136, ((charwidthfullaux - 80) / 4 - 20) / 4, 22),
                        Color.White);
                 }
 
                 if (Global.HIZBOLLIAMODE)
                     spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
                         new Rectangle(1 * 5, 0 * 1, 1 * 1, 1 * 6),
                        Color.White);
                 else
                     spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
                         new Rectangle(1 * 3, 0 * 1, 1 * 1, 1 * 6),
                        Color.White);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 60 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 60 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
             }
@@ -523,7 +523,7 @@ namespace TaskForce
 
                 characterselecticon.Color = Color.Yellow;
 
-                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux, (int)(Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 8 + overlayycoordinate + labeldeviation)), charwidth);
+                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 8 + overlayycoordinate + labeldeviation), charwidth);
                 i2++;
             }
 
@@ -591,12 +591,12 @@ namespace TaskForce
             int secondtop = 296;
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                               new Rectangle(titlesafearea.Width+(int)(cameraPosition) - (int)(overlayxcoordinate), (int)(cameraPositionY) + overlayycoordinate, viewport.Width, viewport.Height),
+                               new Rectangle(titlesafearea.Width+cameraPosition - overlayxcoordinate, cameraPositionY + overlayycoordinate, viewport.Width, viewport.Height),
                                new Rectangle(1, 2, 1, 1),
                                Color.Yellow);
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                               new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, overlayycoordinate, charwidth * 4, viewport.Height),
+                               new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, overlayycoordinate, charwidth * 4, viewport.Height),
                                new Rectangle(1, 0, 1, 1),
                                Color.Black);
 
@@ -618,68 +618,68 @@ namespace TaskForce
 
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux - 5 + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2-5 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4+10, dividedlinewidth+10),
+                   new Rectangle(xposaux - 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2-5 + overlayycoordinate, (charwidthfullaux - 80) / 4+10, dividedlinewidth+10),
                    new Rectangle(1, 0, 1, 1),
                    Color.Gray * 0.4f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(xposaux + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4, dividedlinewidth),
+                   new Rectangle(xposaux + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + overlayycoordinate, (charwidthfullaux - 80) / 4, dividedlinewidth),
                    new Rectangle(1, 0, 1, 1),
                    Color.Black * 0.6f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                    new Rectangle(xposaux + 5 + titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4 - 10, dividedlinewidth - 10),
+                    new Rectangle(xposaux + 5 + titlesafearea.Width + cameraPosition - overlayxcoordinate + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate, (charwidthfullaux - 80) / 4 - 10, dividedlinewidth - 10),
                    new Rectangle(1, 0, 1, 1),
                    Color.Black * 1f);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                    new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate), (charwidthfullaux - 80) / 4 - 20, secondtop),
+                    new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate, (charwidthfullaux - 80) / 4 - 20, secondtop),
                    new Rectangle(1, 0, 1, 1),
                    Color.Blue);
 
                 if (Global.HIZBOLLIAMODE)
                 {
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
                        new Rectangle(560, 1060, ((charwidthfullaux - 80) / 4 - 20) / 4, 74),
                        Color.White);
 
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
                         new Rectangle(560, 1136, ((charwidthfullaux - 80) / 4 - 20) / 4, 22),
                        Color.White);
                 }
                 else
                 {
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, secondtop),
                         new Rectangle(404, 917, ((charwidthfullaux - 80) / 4 - 20) / 4, 74),
                       Color.White);
 
                     spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
-                        new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + (int)(overlayycoordinate) + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
+                        new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + titleoffsetaux2 + 5 + secondtop + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 88),
                         new Rectangle(404, 993, ((charwidthfullaux - 80) / 4 - 20) / 4, 22),
                        Color.White);
                 }
 
                 if (Global.HIZBOLLIAMODE)
                     spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
                        new Rectangle(1 * 5, 0 * 1, 1 * 1, 1 * 6),
                        Color.White);
                 else
                     spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                       new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
+                       new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 60),
                        new Rectangle(1 * 3, 0 * 1, 1 * 1, 1 * 6),
                        Color.White);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
 
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-                   new Rectangle(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 320 + 60 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
+                   new Rectangle(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux + 10 + titleoffsetaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 320 + 60 + 30 + overlayycoordinate + labeldeviation, (charwidthfullaux - 80) / 4 - 20, 4),
                     new Rectangle(1, 0, 1, 1),
                    playercolor);
             }
@@ -692,7 +692,7 @@ namespace TaskForce
 
                 characterselecticon.Color = Color.Yellow;
 
-                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + (int)(cameraPosition) - (int)(overlayxcoordinate) + xposaux, (int)(Global.ForcedTitleSafeAreaY + (int)(cameraPositionY) + 8 + overlayycoordinate + labeldeviation)), charwidth);
+                characterselecticon.Draw(gameTime, spriteBatch, new Vector2(titlesafearea.Width + cameraPosition - overlayxcoordinate + xposaux, Global.ForcedTitleSafeAreaY + cameraPositionY + 8 + overlayycoordinate + labeldeviation), charwidth);
                 i2++;
             }
 

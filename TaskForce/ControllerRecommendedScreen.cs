@@ -74,7 +74,6 @@ namespace TaskForce
                 Line = Line + word + ' ';
             }
   
-            string returntext = returnString + Line;
             return returnString + Line;
         }
 
@@ -133,15 +132,6 @@ namespace TaskForce
             Rectangle controllersourcerect = new Rectangle(0, 0, 254, 170);
             
 
-            float centerx = ScreenManager.GraphicsDevice.Viewport.Width / 2;
-            float centery = 250;
-
-
-            Vector2 controllerposition = new Vector2(centerx, centery);
-
-            float temp = (float)Math.Pow(TransitionPosition, 2);
-            controllerposition.X -= (float)temp * 200;
-
             GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
@@ -152,9 +142,6 @@ namespace TaskForce
             Matrix cameratransform = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraposition.X, -cameraposition.Y, 0);
 
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, cameratransform);
-            int titlesafeareatranslationfactory = (Global.ForcedTitleSafeAreaY * 2);
-            if (titlesafeareatranslationfactory == 0)
-                titlesafeareatranslationfactory = 256 / 2 + 16;
 
             Vector2 centerScreenWithOffset = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2 - 10);
 

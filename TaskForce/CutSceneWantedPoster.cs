@@ -114,7 +114,6 @@ namespace TaskForce
 
                 Line = Line + word + ' ';
             }
-            string trueret = returnString + Line;
             return returnString + Line;
         }
 
@@ -206,7 +205,7 @@ namespace TaskForce
             if (TempSafeAreaY == 0) TempSafeAreaY = 144;
 
             Vector2 NewsPaperCenter = new Vector2(this.ScreenManager.GraphicsDevice.Viewport.Width / 2, this.ScreenManager.GraphicsDevice.Viewport.Height/2 - 10);
-            Vector2 NewsPaperOrigin = new Vector2((int)(NewsPaperRect.Width/2),(int)(NewsPaperRect.Height/2));
+            Vector2 NewsPaperOrigin = new Vector2(NewsPaperRect.Width/2,NewsPaperRect.Height/2);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, NewsPaperCenter, NewsPaperRect, Color.White * TransitionAlpha,
                  
                 rotatenewspaper, NewsPaperOrigin, scalenewspaper, SpriteEffects.None, 9999.5f);
@@ -233,7 +232,7 @@ namespace TaskForce
                 this.ScreenManager.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 602, 1, 1), Color.Black, 0f, new Vector2(0, 0),
                 SpriteEffects.None, 1009f);           
 
-            spriteBatch.DrawString(font, subtitles[subtitlenumber], basePosition + new Vector2((float)(-font.MeasureString(subtitles[subtitlenumber]).X / 2), TitleStartY - 300),
+            spriteBatch.DrawString(font, subtitles[subtitlenumber], basePosition + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300),
                 Color.White * this.TransitionAlpha, 0, new Vector2(0, 0), 1, SpriteEffects.None, 2000);
 
             {

@@ -136,8 +136,6 @@ namespace TaskForce
 
              TextY += 40f;
 
-             text = "..........";
-             size = (int)ScreenManager.SmallFont.MeasureString(text).X / 2;
 
 
              // draw some text
@@ -165,7 +163,7 @@ namespace TaskForce
                 tmp.X = centerX - size2 / 2;
                 tmp.Y = TextY + 10;
                 Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, tmp, transitionAlpha);
-                tmp.X = tmp.X + 5 + (int)Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
+                tmp.X = tmp.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
                 spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(tmp.X, TextY + 20), Color.Yellow * transitionAlpha);
             }
             else

@@ -387,7 +387,6 @@ namespace TaskForce
                 line = line + word + ' ';
             }
 
-            string stringreturn = returnString + line;
             return (returnString + line);
         }
         #endregion
@@ -403,14 +402,6 @@ namespace TaskForce
             float draw_alpha_multiplier = 1.0f;
             if (ShowTransition)
                 draw_alpha_multiplier = TransitionAlpha;
-
-            int startingX = 50;
-            int startingY = 50;
-
-            Vector2 drawpos = new Vector2(startingX, startingY);
-
-            float sinoffset = (float)Math.Pow(TransitionPosition, 2);
-            drawpos.X -= sinoffset * 200;
 
             GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;

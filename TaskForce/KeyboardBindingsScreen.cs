@@ -354,7 +354,6 @@ namespace TaskForce
 
                 temp = temp + item + ' ';
             }
-            string lol = final + temp;
             return final + temp;
         }
 

@@ -44,13 +44,13 @@ namespace TaskForce
             //lower bumper
             Boundary myBoundary = new Boundary(
                  0, (int)(127 * fightscene.Backgroundzoom)
-                 , (int)(575 * fightscene.Backgroundzoom), (int)1);
+                 , (int)(575 * fightscene.Backgroundzoom), 1);
             fightscene.Boundaries.Add(myBoundary);
 
             //upper bumper
             myBoundary = new Boundary(
                 0, (int)(248 * fightscene.Backgroundzoom),
-                (int)(575 * fightscene.Backgroundzoom), (int)1);
+                (int)(575 * fightscene.Backgroundzoom), 1);
             fightscene.Boundaries.Add(myBoundary);
 
             myBoundary = new Boundary(

@@ -185,7 +185,6 @@ namespace TaskForce
                 }
                 line = line + word + ' ';
             }
-            string t = returnString + line;
 
             return returnString + line;
         }
@@ -193,12 +192,7 @@ namespace TaskForce
         public override void Draw(GameTime gameTime)
         {
             int x = 50;
-            int y = 50;
 
-            Vector2 res2 = new Vector2(x, y);
-            float offset3 = (float)Math.Pow(TransitionPosition, 2);
-            res2.X = res2.X - (offset3 * 200);
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 
@@ -212,8 +206,6 @@ namespace TaskForce
     null,
     null,
     screenScaleMatrix);
-            int bground = Global.ForcedTitleSafeAreaY * 2;
-            if (bground == 0) bground = 144;
 
             spriteBatch.Draw(backgroundTexture,
                 new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),

@@ -605,7 +605,7 @@ namespace TaskForce
                 }
                 if (this.type == 177 || this.type == 178)
                 {
-                    this.position.X -= (float)this.speed;
+                    this.position.X -= this.speed;
                     if ((double)this.position.X < -100.0)
                     {
                         this.position.X = 3000f;
@@ -630,7 +630,7 @@ namespace TaskForce
                         rand2 = this.fightscene.GetRandom();
                                                 
                         rand2 %= 3;
-                        this.timeUntilNextSound = (float)(2000 + (int)(rand2 * 1000));
+                        this.timeUntilNextSound = (float)(2000 + rand2 * 1000);
                     }
                 }
                 this.depth = this.Position.Y;
@@ -644,7 +644,7 @@ namespace TaskForce
         }
         public void UpdateScrollingCrimsonShiv(GameTime gameTime)
         {
-            this.position.X = (float)this.fightscene.Layers[7].DrawX;
+            this.position.X = this.fightscene.Layers[7].DrawX;
             this.controlsthisobject.Position = this.Position + new Vector2(110f, 20f);
             if (this.fightscene.PermanentlyCompleted && (double)this.position.X > 130.0 && ((double)this.position.X < 141.0 && !this.stoppedscroll))
             {
@@ -657,8 +657,8 @@ namespace TaskForce
         public void UpdateKidnapperMotorcycle(GameTime gameTime)
         {
             float totalSeconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
-            this.position.X += (float)this.speed * direction.X * totalSeconds;
-            this.position.Y += (float)this.speed * this.direction.Y * totalSeconds;
+            this.position.X += this.speed * direction.X * totalSeconds;
+            this.position.Y += this.speed * this.direction.Y * totalSeconds;
             if ((double)this.speed == 0.0 || ((double)this.position.X >= (double)this.minx && ((double)this.position.X <= (double)this.maxx || (double)this.direction.X <= 0.0) && ((double)this.position.Y >= (double)this.miny && (double)this.position.Y <= (double)this.maxy)))
                 return;
             this.speed = 0.0f;

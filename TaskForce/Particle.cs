@@ -283,7 +283,7 @@ namespace TaskForce
             if (position.X - 10f > (spriteBatch.GraphicsDevice.Viewport.Width + fightscene.CameraPosition) / fightscene.FreeZoom) return;
 
             Color tcolor = color;
-            if (fadeout > 0) tcolor *= (float)lifespanTimer / lifespan;
+            if (fadeout > 0) tcolor *= lifespanTimer / lifespan;
             sprite.Draw(gameTime, spriteBatch, position, flip, tcolor, rotate, position.Y + depthoffset);
         }
     }

@@ -1172,7 +1172,7 @@ namespace TaskForce
 
         public void BrotherAntlersAttacks(Player p)
         {
-            float lifepercent = (float)((float)health / (float)maxhealth) * 100f;
+            float lifepercent = ((float)health / (float)maxhealth) * 100f;
             if (fightscene.GetRandom() > lifepercent)
             {
                 GroundShakingStomp();
@@ -1189,7 +1189,7 @@ namespace TaskForce
 
         public void FrenchieAttacks(Player p)
         {
-            float lifepercent = (float)((float)health / (float)maxhealth) * 100f;
+            float lifepercent = ((float)health / (float)maxhealth) * 100f;
             if (fightscene.GetRandom() > lifepercent)
             {
                 GroundShakingStomp();

@@ -29,7 +29,6 @@ namespace TaskForce {
             int a;
             a = fightscene.GetRandom();
             while (a > 8) a -= 8;
-            Color secolor = SkinheadLegColors[a];
             Vector2 body;
             Vector2 flesh;
             body = Global.AnimationManager.GetRandomBody(Type);

@@ -441,7 +441,7 @@ namespace TaskForce
             CounterAttack = 2;
 
             likesguns = 100;
-            fightscene.AddObject(position, (int)4 * 10 + 2, null, this);
+            fightscene.AddObject(position, 4 * 10 + 2, null, this);
             isHoldingObject = true;
 
             idleanimation = 57; //57
@@ -795,7 +795,7 @@ namespace TaskForce
             CounterAttack = 5;
             attack_jumpkick = 10;
             likesguns = 100;
-            fightscene.AddObject(position, (int)4 * 10 + 2, null, this);
+            fightscene.AddObject(position, 4 * 10 + 2, null, this);
             isHoldingObject = true;
             idleanimation = 57; //57
             walkanimation = 58; //58

@@ -933,7 +933,7 @@ namespace TaskForce
             get
             {
                 int left = (int)Math.Round(Position.X - 5);
-                float extraOffset = (float)(sprite.Origin.Y + lifebaryextraoffset);
+                float extraOffset = sprite.Origin.Y + lifebaryextraoffset;
                 if (IsDown && sprite.Playing != runanimation || sprite.Playing == stompedAnimation)
                 {
                     extraOffset /= 3;
@@ -954,7 +954,7 @@ namespace TaskForce
             get
             {
                 int left = (int)Math.Round(Position.X - 5);
-                float extraOffset = (float)(sprite.Origin.Y + lifebaryextraoffset);
+                float extraOffset = sprite.Origin.Y + lifebaryextraoffset;
                 if (IsDown && sprite.Playing != runanimation || sprite.Playing == stompedAnimation)
                 {
                     extraOffset /= 3;
@@ -967,7 +967,7 @@ namespace TaskForce
 
                 int top = (int)Math.Round(Position.Y - extraOffset + lifebary + PositionZ);
                 int lifewidth = health * 100 / maxhealth / 10;
-                return new Rectangle(left, top, (int)lifewidth, 2);
+                return new Rectangle(left, top, lifewidth, 2);
             }
         }
 

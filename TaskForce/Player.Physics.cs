@@ -747,7 +747,6 @@ namespace TaskForce
 			startedLevitate = false;
 			justlanded = true;
 			int stand = 84;
-			if (sprite.Playing == 9) justlanded = justlanded;
 			
 			if (isJumpKicking)
 			{

@@ -202,7 +202,7 @@ namespace TaskForce
 
             if (Global.HIZBOLLIAMODE)
                 spritesheetYpos = 42;
-            else if (Global.Difficulty == 3)
+            else if (Global.Difficulty == (int)ScreenManager.Difficulty.THEY_LIVE)
                 spritesheetYpos = 84;
 
             LoadContent();

@@ -107,10 +107,10 @@ namespace TaskForce
                     if (Global.playerglobals[(int)logicalGamerIndex].Items[i + (k * 10)] > 0)
                     {
                         j = i + (k * 10);
-                        if (j == 30) continue;
-                        if (j == 31) continue;
-                        if (j == 27) continue;
-                        if (j == 88) continue;
+                        if (j == (int)LootNames.RageR) continue;
+                        if (j == (int)LootNames.RageA) continue;
+                        if (j == (int)LootNames.RageG) continue;
+                        if (j == (int)LootNames.RageE) continue;
 
                         totalItems++;
                     }
@@ -446,7 +446,7 @@ namespace TaskForce
                 HasPerkPoints = true;
 
             bool HasLevelUp = false;
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)taskforcemember, 2] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)taskforcemember, (int)PlayerAttributeType.Points] > 0)
                 HasLevelUp = true;
 
             if (HasLevelUp)
@@ -608,10 +608,10 @@ namespace TaskForce
                         else
                             HasItem = false;
 
-                        if (itemnum == 30) HasItem = false;
-                        if (itemnum == 31) HasItem = false;
-                        if (itemnum == 27) HasItem = false;
-                        if (itemnum == 88) HasItem = false;
+                        if (itemnum == (int)LootNames.RageR) HasItem = false;
+                        if (itemnum == (int)LootNames.RageA) HasItem = false;
+                        if (itemnum == (int)LootNames.RageG) HasItem = false;
+                        if (itemnum == (int)LootNames.RageE) HasItem = false;
 
 
                     if (HasItem == false) continue;

@@ -66,10 +66,10 @@ Object lockeddoor = new Object(level, fightscene, new Vector2(796.9f, 85.35f), 1
 fightscene.Objects.Add(lockeddoor);
 
 if (
-(Global.playerisactive[0] && Global.playerglobals[0].Items[107] > 0x0) ||
-(Global.playerisactive[1] && Global.playerglobals[1].Items[107] > 0x0) ||
-(Global.playerisactive[2] && Global.playerglobals[2].Items[107] > 0x0) ||
-(Global.playerisactive[3] && Global.playerglobals[3].Items[107] > 0x0)
+(Global.playerisactive[0] && Global.playerglobals[0].Items[(int)LootNames.Yellow_Arcade_Ticket] > 0x0) ||
+(Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.Yellow_Arcade_Ticket] > 0x0) ||
+(Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.Yellow_Arcade_Ticket] > 0x0) ||
+(Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.Yellow_Arcade_Ticket] > 0x0)
 )
 { lockeddoor.UnlockDoor(); }
 else

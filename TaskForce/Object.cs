@@ -575,7 +575,7 @@ namespace TaskForce
                             break;
                     }
                 }
-                if (this.type == 176)
+                if (this.type == (int)ObjectType.Helicopter)
                 {
                     if(!HelicopterStopped)
                         this.position.X -= 2.5f;

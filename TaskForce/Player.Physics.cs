@@ -1078,7 +1078,7 @@ namespace TaskForce
                         	else
                           { if (person.IsEnemy == true) {  
 							if (sprite.Playing == 19 && (type == TaskForceMember.robotunicorn || type == TaskForceMember.ogrady))
-								person.Hit( this, null, null, GetCharacterStrikeDamage(StrikeMethod.charge, 0), 0.2f, 3, true, 69);
+								person.Hit( this, null, null, GetCharacterStrikeDamage(StrikeMethod.charge, 0), 0.2f, 3, true, (int)StrikeMethod.charge);
 								}
                         }
                             return true;

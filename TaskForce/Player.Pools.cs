@@ -258,7 +258,7 @@ namespace TaskForce
             Rectangle hitRectangle = new Rectangle(0, 0, 5, 5);
             s = StrikeMethod.bullet;
 
-            if ((int)type == 0 || type == TaskForceMember.greenmohamed)
+            if (type == TaskForceMember.drkarate || type == TaskForceMember.greenmohamed)
             {
                 pt = ProjectileType.playerfireball;
                 s = StrikeMethod.playerfireball;

@@ -62,8 +62,8 @@ namespace TaskForce
         #region Perk texts
 
         /// <summary>
-        /// A perk text for every character and perk number (PerkNames, PerkDescriptions): no
-        /// perk texts exist, so each perk is named by its number after the given words.
+        /// A perk text for every character and perk number (PerkNames, PerkDescriptions): each
+        /// perk is named by its number after the given words.
         /// </summary>
         static string[,] PerkTexts(string words)
         {
@@ -82,7 +82,7 @@ namespace TaskForce
 
         /// <summary>
         /// A text for every loot type (LootNamesAsStrings): its LootNames name, spaces for the underscores.
-        /// No loot descriptions exist, so a description is left empty.
+        /// A description is empty.
         /// </summary>
         static string[] LootTexts(bool descriptions)
         {

@@ -8,8 +8,8 @@ namespace TaskForce
     partial class Level_Populate
     {
         #region Cemetery
-        // The Watsonville Cemetery (map point 10), laid out like the playground's sand and the crypts'
-        // cemetery props: the gunned down boss's gang at his funeral. Entry point 0 starts at the cemetery
+        // The Watsonville Cemetery (map point 10): graves on the grass, and the gunned down boss's gang at
+        // his funeral. Entry point 0 starts at the cemetery
         // gate, any other (a continue once the save line is crossed) before the grave. Killing the boss opens
         // the door of the crypts (the crypt corridor, 99, whose rooms lead back to it): the Cemetery is beaten
         // when the four crypt hostages are freed (FightScene.CheckIfCemeteryIsBeaten).

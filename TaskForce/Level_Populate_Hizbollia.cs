@@ -7,8 +7,8 @@ namespace TaskForce
 {
     partial class Level_Populate
     {
-        // Escape From Hizbollia: the six chapters the Hizbollia load screen (Level.DrawLoadScreenHizbollia) tells of,
-        // laid out like the arcade rooms (ArcadeWarehouse): 163 WATER (the desert), 164 STORM (the sand storm,
+        // Escape From Hizbollia: the six chapters the Hizbollia load screen (Level.DrawLoadScreenHizbollia) tells of:
+        // 163 WATER (the desert), 164 STORM (the sand storm,
         // up to the abandoned ship), 166 CAVES (the smuggling caves under it), 165 GHOSTS (the moonlit graveyard
         // where Hassan would raise Mullah Doom), 167 RUINS and 168 CONFRONTATION (the city, Mullah Doom).
         // Killing a chapter's boss completes it; in Hizbollia mode the fade NextArcadeLevel shows the

@@ -34,7 +34,7 @@ namespace TaskForce
         lasertrail = 227,
         smoketrail = 241,
 
-        // Names used by code that no object type of this game was found to match: numbered past the last type.
+        // Names the code uses for which the game has no object type: numbered past the last type, so no object has them.
         FrequencyModulator = 300,
         blanket,
         door,

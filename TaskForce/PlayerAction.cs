@@ -1,8 +1,8 @@
 namespace TaskForce
 {
     /// <summary>
-    /// Numbers of person animations used by the dodge: the duck slot (18); no win animation was found,
-    /// so Win matches none.
+    /// Numbers of person animations used by the dodge: the duck slot (18); Win (-1) matches no
+    /// animation.
     /// </summary>
     public enum PlayerAction
     {

@@ -92,8 +92,8 @@ namespace TaskForce
             float y = 250f;
 
             Vector2 position = new Vector2(x, y);
-            float powerOfTwo = (float)Math.Pow(TransitionPosition, 2);
-            position.X = position.X - powerOfTwo * 200f;
+            float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
+            position.X = position.X - transitionOffset * 200f;
             
             GraphicsDevice graphics = this.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;

@@ -110,9 +110,9 @@ namespace TaskForce
                 if (DelayTime <= 0)
                 {
                     menuAdded = true;
-                    string a = "EXIT";
-                    if (KeyBoardOnly) a = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
-                    back.Text = a;
+                    string exittext = "EXIT";
+                    if (KeyBoardOnly) exittext = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
+                    back.Text = exittext;
                 }
             }
         }
@@ -131,12 +131,12 @@ namespace TaskForce
 
         public override void Draw(GameTime gameTime)
         {
-            Rectangle r1 = new Rectangle(0,273, 200,200);
-            float offset = (ScreenManager.GraphicsDevice.Viewport.Width) / 2;
-            float offset2 = 250;
-            Vector2 res2 = new Vector2(offset, offset2);
-            float offset3 = (float)Math.Pow(TransitionPosition, 2);
-            res2.X = res2.X - (offset3 * 200);
+            Rectangle source = new Rectangle(0,273, 200,200);
+            float x = (ScreenManager.GraphicsDevice.Viewport.Width) / 2;
+            float y = 250;
+            Vector2 position = new Vector2(x, y);
+            float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
+            position.X = position.X - (transitionOffset * 200);
             GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
@@ -151,11 +151,11 @@ namespace TaskForce
                 null,
                 null,
                 screenScaleMatrix);
-            int bground = Global.ForcedTitleSafeAreaY * 2;
-            if (bground == 0) bground = 144;
+            int blackbarheight = Global.ForcedTitleSafeAreaY * 2;
+            if (blackbarheight == 0) blackbarheight = 144;
             Vector2 origin = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height/2-10);
-            Vector2 origin2 = new Vector2(r1.Width/2,r1.Height/2);
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[4],origin, r1, Color.White * TransitionAlpha, rotatenewspaper, origin2, scalenewspaper, SpriteEffects.None, 9999.5f);
+            Vector2 origin2 = new Vector2(source.Width/2,source.Height/2);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[4],origin, source, Color.White * TransitionAlpha, rotatenewspaper, origin2, scalenewspaper, SpriteEffects.None, 9999.5f);
             spriteBatch.End();
 
             //Draw Subtitles
@@ -170,13 +170,13 @@ namespace TaskForce
                 null,
                 screenScaleMatrix);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, bground), new Rectangle(788, 602, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - bground, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 602, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight), new Rectangle(788, 602, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(788, 602, 1, 1), Color.Black, 0f, new Vector2(0, 0), SpriteEffects.None, 1009);
 
-            spriteBatch.DrawString(font, subtitles[subtitlenumber], res2 + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300), Color.White * TransitionAlpha, 0, new Vector2(0, 0), 1, SpriteEffects.None, 2000);
+            spriteBatch.DrawString(font, subtitles[subtitlenumber], position + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300), Color.White * TransitionAlpha, 0, new Vector2(0, 0), 1, SpriteEffects.None, 2000);
             if (!KeyBoardOnly && menuAdded)
             {
-                spriteBatch.Draw(ScreenManager.AButtonImage, res2 + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, 20, 20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2, SpriteEffects.None, 2000);
+                spriteBatch.Draw(ScreenManager.AButtonImage, position + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, 20, 20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2, SpriteEffects.None, 2000);
             }
             spriteBatch.End();
 

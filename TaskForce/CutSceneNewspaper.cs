@@ -119,8 +119,8 @@ namespace TaskForce
 
         public void RenderNewspaper()
         { 
-            RenderTarget2D test = new RenderTarget2D(this.ScreenManager.GraphicsDevice, 500, 335);
-            ScreenManager.GraphicsDevice.SetRenderTarget(test);
+            RenderTarget2D rendertarget = new RenderTarget2D(this.ScreenManager.GraphicsDevice, 500, 335);
+            ScreenManager.GraphicsDevice.SetRenderTarget(rendertarget);
             this.ScreenManager.GraphicsDevice.Clear(Microsoft.Xna.Framework.Color.AntiqueWhite);
 
             textBox1 = new Rectangle(5, 155, 140, 190);
@@ -153,7 +153,7 @@ namespace TaskForce
 
             Global.ScreenManager.SpriteBatchRenderer.End();
 
-            newspaper = test;
+            newspaper = rendertarget;
             ScreenManager.GraphicsDevice.SetRenderTarget(null);
         }
 
@@ -252,8 +252,8 @@ namespace TaskForce
 
             Vector2 messageboxpos = new Vector2(width, height);
 
-            float transitionOffsetcc = (float)Math.Pow(TransitionPosition, 2);
-            messageboxpos.X -= transitionOffsetcc * 200;
+            float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
+            messageboxpos.X -= transitionOffset * 200;
 
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;

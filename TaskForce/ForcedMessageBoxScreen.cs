@@ -194,8 +194,8 @@ namespace TaskForce
 
             
 
-            Color temp = Color.White * TransitionAlpha;
-            Color temp2 = Color.Yellow * TransitionAlpha;
+            Color buttoncolor = Color.White * TransitionAlpha;
+            Color textcolor = Color.Yellow * TransitionAlpha;
 
             if (KeyBoardOnly)
             {
@@ -218,7 +218,7 @@ namespace TaskForce
                     position.X = position.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("SPACE");
 
 
-                    spriteBatch.DrawString(ScreenManager.Font, "TO " + Button1Text, new Vector2(position.X, position.Y + 10), temp2);
+                    spriteBatch.DrawString(ScreenManager.Font, "TO " + Button1Text, new Vector2(position.X, position.Y + 10), textcolor);
 
                     position.X = position.X + (int)ScreenManager.Font.MeasureString("TO " + Button1Text).X + 10;
 
@@ -226,7 +226,7 @@ namespace TaskForce
 
                     position.X = position.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
 
-                    spriteBatch.DrawString(ScreenManager.Font, "TO EXIT", new Vector2(position.X, position.Y + 10), temp2);
+                    spriteBatch.DrawString(ScreenManager.Font, "TO EXIT", new Vector2(position.X, position.Y + 10), textcolor);
                 }
 
                 else if (NumButtonsToShow == 1)
@@ -245,7 +245,7 @@ namespace TaskForce
 
                     position.X = position.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("SPACE");
 
-                    spriteBatch.DrawString(ScreenManager.Font, "TO ACCEPT", new Vector2(position.X, position.Y + 10), temp2);
+                    spriteBatch.DrawString(ScreenManager.Font, "TO ACCEPT", new Vector2(position.X, position.Y + 10), textcolor);
                 }
 
             }
@@ -253,17 +253,17 @@ namespace TaskForce
             {
                 if (NumButtonsToShow == 2)
                 {
-                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, temp);
-                    spriteBatch.Draw(ScreenManager.BButtonImage, Bbutton, temp);
+                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, buttoncolor);
+                    spriteBatch.Draw(ScreenManager.BButtonImage, Bbutton, buttoncolor);
 
-                    spriteBatch.DrawString(font, Button1Text, new Vector2(Abutton.Left + 50, Abutton.Top + 10), temp2);
-                    spriteBatch.DrawString(font, Button2Text, new Vector2(Bbutton.Left + 50, Bbutton.Top + 10), temp2);
+                    spriteBatch.DrawString(font, Button1Text, new Vector2(Abutton.Left + 50, Abutton.Top + 10), textcolor);
+                    spriteBatch.DrawString(font, Button2Text, new Vector2(Bbutton.Left + 50, Bbutton.Top + 10), textcolor);
                 }
                 else if (NumButtonsToShow == 1)
                 {
                     Abutton.X = Abutton.X + 100;
-                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, temp);
-                    spriteBatch.DrawString(font, "OK", new Vector2(Abutton.Left + 50, Abutton.Top + 10), temp2);
+                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, buttoncolor);
+                    spriteBatch.DrawString(font, "OK", new Vector2(Abutton.Left + 50, Abutton.Top + 10), textcolor);
                 }
                 //BUTTON B IS NOT DRAWN
             }

@@ -25,8 +25,8 @@ namespace TaskForce
             GamePadState gamepadstate4 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
             if (gamepadstate1.IsConnected == false && gamepadstate2.IsConnected == false && gamepadstate3.IsConnected == false && gamepadstate4.IsConnected == false) KeyBoardOnly = true;
 
-            MenuEntry causeofdeath1 = new MenuEntry("");
-            MenuEntries.Add(causeofdeath1);
+            MenuEntry back = new MenuEntry("");
+            MenuEntries.Add(back);
         }
 
 

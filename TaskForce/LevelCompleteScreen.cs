@@ -291,7 +291,7 @@ namespace TaskForce
         #region Draw
         private string ParseText(string text, Rectangle textBox, SpriteFont font, int scale)
         {
-            string BlankLine = string.Empty;   // Text of the lines already completed
+            string CompletedLines = string.Empty;   // Text of the lines already completed
             string CurrentLine = string.Empty; // Current line we are making word by word
 
             // Get all of our words delimited by white space
@@ -303,7 +303,7 @@ namespace TaskForce
                 if (font.MeasureString(CurrentLine + Word).Length() * scale > textBox.Width)
                 {
                     // Add the current line to the completed lines
-                    BlankLine += CurrentLine + '\n';
+                    CompletedLines += CurrentLine + '\n';
 
                     // Restart the line we are constructing
                     CurrentLine = string.Empty;
@@ -314,8 +314,8 @@ namespace TaskForce
             }
 
             // Finally return the completed lines with our current line added
-            string returntext = BlankLine + CurrentLine;
-            return BlankLine + CurrentLine;
+            string returntext = CompletedLines + CurrentLine;
+            return CompletedLines + CurrentLine;
         }
 
         /// <summary>

@@ -172,8 +172,8 @@ namespace TaskForce
             Rectangle Abutton = new Rectangle((int)computedxgo, (int)computedy, 40, 40);
             Rectangle Bbutton = new Rectangle((int)computedxnogo, (int)computedy, 40, 40);
 
-            Color temp = Color.White * TransitionAlpha;
-            Color temp2 = Color.Yellow * TransitionAlpha;
+            Color buttoncolor = Color.White * TransitionAlpha;
+            Color textcolor = Color.Yellow * TransitionAlpha;
 
             if (KeyBoardOnly)
             {
@@ -194,7 +194,7 @@ namespace TaskForce
                 {
                     Global.KeyBindings.DisplayAsKeyboardKey(acceptkey, spriteBatch, position, TransitionAlpha);
                     position.X += 5 + Global.KeyBindings.KeyboardKeyDisplayedLength(acceptkey);
-                    spriteBatch.DrawString(font, button1, new Vector2(position.X, position.Y + 10), temp2);
+                    spriteBatch.DrawString(font, button1, new Vector2(position.X, position.Y + 10), textcolor);
                     position.X += (int)font.MeasureString(button1).X + 10;
                 }
 
@@ -202,24 +202,24 @@ namespace TaskForce
                 {
                     Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, position, TransitionAlpha);
                     position.X += 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
-                    spriteBatch.DrawString(font, button2, new Vector2(position.X, position.Y + 10), temp2);
+                    spriteBatch.DrawString(font, button2, new Vector2(position.X, position.Y + 10), textcolor);
                 }
             }
             else
             {
                 if (NumButtonsToShow == 2)
                 {
-                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, temp);
-                    spriteBatch.Draw(ScreenManager.BButtonImage, Bbutton, temp);
+                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, buttoncolor);
+                    spriteBatch.Draw(ScreenManager.BButtonImage, Bbutton, buttoncolor);
 
-                    spriteBatch.DrawString(font, Button1Text, new Vector2(Abutton.Left + 50, Abutton.Top + 10), temp2);
-                    spriteBatch.DrawString(font, Button2Text, new Vector2(Bbutton.Left + 50, Bbutton.Top + 10), temp2);
+                    spriteBatch.DrawString(font, Button1Text, new Vector2(Abutton.Left + 50, Abutton.Top + 10), textcolor);
+                    spriteBatch.DrawString(font, Button2Text, new Vector2(Bbutton.Left + 50, Bbutton.Top + 10), textcolor);
                 }
                 else if (NumButtonsToShow == 1)
                 {
                     Abutton.X = Abutton.X + 100;
-                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, temp);
-                    spriteBatch.DrawString(font, "OK", new Vector2(Abutton.Left + 50, Abutton.Top + 10), temp2);
+                    spriteBatch.Draw(ScreenManager.AButtonImage, Abutton, buttoncolor);
+                    spriteBatch.DrawString(font, "OK", new Vector2(Abutton.Left + 50, Abutton.Top + 10), textcolor);
                 }
             }
 

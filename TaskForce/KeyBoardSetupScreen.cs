@@ -83,7 +83,7 @@ namespace TaskForce
 
         static private bool friendlyfire = false;
 
-        private int levelfailedoption;
+        private int keyboardoption;
 
         Microsoft.Xna.Framework.Content.ContentManager content;
 
@@ -209,11 +209,11 @@ namespace TaskForce
 
             if (Global.SIMPLEKEYBOARD)
             {
-                levelfailedoption = 0;
+                keyboardoption = 0;
             }
             else
             {
-                levelfailedoption = 1;
+                keyboardoption = 1;
             }
 
             TitleStartY += 250;
@@ -254,7 +254,7 @@ namespace TaskForce
             float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
             bitstreamposition += bitstreamspeed * elapsed;
             GetInput(gameTime);
-            if (levelfailedoption == 0)
+            if (keyboardoption == 0)
                 Global.SIMPLEKEYBOARD = true;
             else
                 Global.SIMPLEKEYBOARD = false;
@@ -264,16 +264,16 @@ namespace TaskForce
           private void HandleScreenExit(object sender, PlayerIndexEventArgs e)
         {
 
-            if (levelfailedoption == 0)
+            if (keyboardoption == 0)
                 Global.SIMPLEKEYBOARD = true;
             else
                 Global.SIMPLEKEYBOARD = false;
 
             ScreenManager.PlayBlip1();
             ScreenManager.RemoveScreen(this);
-            Global.ContinueScreenSelection = levelfailedoption;
+            Global.ContinueScreenSelection = keyboardoption;
             Global.ContinueScreenFinished = true;
-            if (levelfailedoption == 1)
+            if (keyboardoption == 1)
             {
                 Global.StartFightScene = false;
             }
@@ -491,9 +491,9 @@ namespace TaskForce
             if (movement.Y < 0 && IsActive)
             {
 
-                if (levelfailedoption == 1)
+                if (keyboardoption == 1)
                 {
-                    levelfailedoption = 0;
+                    keyboardoption = 0;
                     this.ScreenManager.PlayBlip1();
 
                 }
@@ -502,9 +502,9 @@ namespace TaskForce
             }
             else if (movement.Y > 0 && IsActive)
             {
-                if (levelfailedoption == 0)
+                if (keyboardoption == 0)
                 {
-                    levelfailedoption = 1;
+                    keyboardoption = 1;
                     this.ScreenManager.PlayBlip1();
 
                 }
@@ -629,36 +629,36 @@ namespace TaskForce
             int totalwidth = 540;
             int totalheight = 180;
 
-            int maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[levelfailedoption * 3]).X / 2;
+            int maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[keyboardoption * 3]).X / 2;
 
-            if (Global.ScreenManager.SmallFont.MeasureString(texts[1 + levelfailedoption * 3]).X / 2 > maxlinewidth)
+            if (Global.ScreenManager.SmallFont.MeasureString(texts[1 + keyboardoption * 3]).X / 2 > maxlinewidth)
             {
-                maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[1 + levelfailedoption * 3]).X / 2;
+                maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[1 + keyboardoption * 3]).X / 2;
             }
 
-            if (Global.ScreenManager.SmallFont.MeasureString(texts[2 + levelfailedoption * 3]).X / 2 > maxlinewidth)
+            if (Global.ScreenManager.SmallFont.MeasureString(texts[2 + keyboardoption * 3]).X / 2 > maxlinewidth)
             {
-                maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[2 + levelfailedoption * 3]).X / 2;
+                maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[2 + keyboardoption * 3]).X / 2;
             }
 
-            int screencentreofmap = startx + 340 + (totalwidth - 140) / 2;
+            int xcenter = startx + 340 + (totalwidth - 140) / 2;
 
-            spriteBatch.Draw(Global.ScreenManager.HUDHeadIcons, new Rectangle(screencentreofmap - maxlinewidth - 150,
+            spriteBatch.Draw(Global.ScreenManager.HUDHeadIcons, new Rectangle(xcenter - maxlinewidth - 150,
                 starty + 65 - 50, 138, 132), new Rectangle(7 * 12, 146, 46, 44), Color.White);
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[levelfailedoption * 3],
-                new Vector2(screencentreofmap - Global.ScreenManager.SmallFont.MeasureString(texts[levelfailedoption * 3]).X / 2,
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[keyboardoption * 3],
+                new Vector2(xcenter - Global.ScreenManager.SmallFont.MeasureString(texts[keyboardoption * 3]).X / 2,
                  40+starty), Color.Yellow);
 
 
 
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[1 + levelfailedoption * 3],
-                new Vector2(screencentreofmap - Global.ScreenManager.SmallFont.MeasureString(texts[1 + levelfailedoption * 3]).X / 2,
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[1 + keyboardoption * 3],
+                new Vector2(xcenter - Global.ScreenManager.SmallFont.MeasureString(texts[1 + keyboardoption * 3]).X / 2,
                     starty + 75), Color.Yellow);
 
 
 
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[2 + levelfailedoption * 3],
-                new Vector2(screencentreofmap - Global.ScreenManager.SmallFont.MeasureString(texts[2 + levelfailedoption * 3]).X / 2,
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[2 + keyboardoption * 3],
+                new Vector2(xcenter - Global.ScreenManager.SmallFont.MeasureString(texts[2 + keyboardoption * 3]).X / 2,
                     starty + 110), Color.Yellow);
             startx = (int)(spriteBatch.GraphicsDevice.Viewport.Width*0.5);
             starty += 190;
@@ -668,17 +668,17 @@ namespace TaskForce
             if (offsetx == 0)
                 offsetx = 144;
 
-            Color SEDBackColor = new Color(255, 204, 0) * 0;
+            Color boxcolor = new Color(255, 204, 0) * 0;
 
-            if (levelfailedoption == 0)
+            if (keyboardoption == 0)
             {   int boxTop = starty;
                 int boxLeft = startx - 300;
                 int boxWidth = 600;
                 int boxHeight = 75;
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, boxWidth, 5), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop + boxHeight, boxWidth, 5), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft+boxWidth-5, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, boxWidth, 5), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop + boxHeight, boxWidth, 5), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft+boxWidth-5, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), boxcolor * fade);
                 foreach (Fire fire in fires)
                 {
                     fire.Draw(gameTime, spriteBatch);
@@ -690,10 +690,10 @@ namespace TaskForce
                 int boxLeft = startx - 300;
                 int boxWidth = 600;
                 int boxHeight = 75;
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, boxWidth, 5), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop + boxHeight, boxWidth, 5), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft + boxWidth - 5, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), SEDBackColor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, boxWidth, 5), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop + boxHeight, boxWidth, 5), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), boxcolor * fade);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxLeft + boxWidth - 5, boxTop, 5, boxHeight), new Rectangle(1, 0, 1, 1), boxcolor * fade);
                 
                 foreach (Fire fire in fires2)
                 {
@@ -825,7 +825,7 @@ namespace TaskForce
             startx = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5);
             starty = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 50;
 
-            if (levelfailedoption == 0)
+            if (keyboardoption == 0)
             {
                 int boxTop = starty;
                 int boxLeft = startx - 350;

@@ -455,19 +455,19 @@ namespace TaskForce
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 drawposition, int iconspacing)
         {
             Vector2 iconposition = drawposition + new Vector2(iconspacing / 2, 0);
-            string createmultilinelabel1 = "";
-            string createmultilinelabel2 = "";
+            string labelline1 = "";
+            string labelline2 = "";
             if (labelString.Length > 18)
             {
-                createmultilinelabel1 = labelString.Substring(0, 17);
-                createmultilinelabel2 = labelString.Substring(17);
-                if(createmultilinelabel2.Length > 15)
+                labelline1 = labelString.Substring(0, 17);
+                labelline2 = labelString.Substring(17);
+                if(labelline2.Length > 15)
                 {
-                    createmultilinelabel2 = createmultilinelabel2.Substring(0, 15);
-                    createmultilinelabel2 += "..";
+                    labelline2 = labelline2.Substring(0, 15);
+                    labelline2 += "..";
                 }
-                DrawShadowedString(spriteBatch, smallhudFont, createmultilinelabel1, drawposition + new Vector2(20, -5), Color);
-                DrawShadowedString(spriteBatch, smallhudFont, createmultilinelabel2, drawposition + new Vector2(20, 10), Color);
+                DrawShadowedString(spriteBatch, smallhudFont, labelline1, drawposition + new Vector2(20, -5), Color);
+                DrawShadowedString(spriteBatch, smallhudFont, labelline2, drawposition + new Vector2(20, 10), Color);
             }
             else
                 DrawShadowedString(spriteBatch, smallhudFont, labelString, drawposition + new Vector2(15, 50), Color);
@@ -501,36 +501,36 @@ namespace TaskForce
 
                 if (KeyBoardOnly == true)
                 {
-                    string screenshotinputkeyboardonly = "PRESS ";
-                    string createemptymoveprogram = "";
-                    string test = "";
-                    test = GetMoveText(Global.movelist[(int)type, showmoveset, 2]);
-                    if(test != "")
+                    string keyboardmovetext = "PRESS ";
+                    string shortkeyboardmovetext = "";
+                    string keytext = "";
+                    keytext = GetMoveText(Global.movelist[(int)type, showmoveset, 2]);
+                    if(keytext != "")
                     {
-                        screenshotinputkeyboardonly += test;
-                        createemptymoveprogram += test;
+                        keyboardmovetext += keytext;
+                        shortkeyboardmovetext += keytext;
                     }
-                    test = GetMoveText(Global.movelist[(int)type, showmoveset, 3]);
-                    if (test != "")
+                    keytext = GetMoveText(Global.movelist[(int)type, showmoveset, 3]);
+                    if (keytext != "")
                     {
-                        if (test != ",")
+                        if (keytext != ",")
                         {
-                            screenshotinputkeyboardonly += " ";
-                            createemptymoveprogram += " ";
+                            keyboardmovetext += " ";
+                            shortkeyboardmovetext += " ";
                         }
-                        screenshotinputkeyboardonly += test + " ";
-                        createemptymoveprogram += test + " ";
+                        keyboardmovetext += keytext + " ";
+                        shortkeyboardmovetext += keytext + " ";
                     }
-                    test = GetMoveText(Global.movelist[(int)type, showmoveset, 4]);
-                    if (test != "")
+                    keytext = GetMoveText(Global.movelist[(int)type, showmoveset, 4]);
+                    if (keytext != "")
                     {
-                        screenshotinputkeyboardonly += (test);
-                        createemptymoveprogram += (test);
+                        keyboardmovetext += (keytext);
+                        shortkeyboardmovetext += (keytext);
                     }
 
-                    if (screenshotinputkeyboardonly.Length > 16)
-                        screenshotinputkeyboardonly = createemptymoveprogram;
-                    spriteBatch.DrawString(hudFont, screenshotinputkeyboardonly, new Vector2(iconposition.X - hudFont.MeasureString(screenshotinputkeyboardonly).X / 2,
+                    if (keyboardmovetext.Length > 16)
+                        keyboardmovetext = shortkeyboardmovetext;
+                    spriteBatch.DrawString(hudFont, keyboardmovetext, new Vector2(iconposition.X - hudFont.MeasureString(keyboardmovetext).X / 2,
                             iconposition.Y + 430), new Color(255, 255, 0));
                 }
                 else
@@ -548,21 +548,21 @@ namespace TaskForce
                 animation.Draw(gameTime, spriteBatch, iconPosition);
 
                 // Draw name of character
-                string createmultilinecharacter1 = Global.characternames[(int)type * 2].ToUpper();
-                string createmultilinecharacter2 = Global.characternames[(int)type * 2 + 1].ToUpper();
+                string charactername1 = Global.characternames[(int)type * 2].ToUpper();
+                string charactername2 = Global.characternames[(int)type * 2 + 1].ToUpper();
 
-                moveinputlength1 = hudFont.MeasureString(createmultilinecharacter1).X / 2;
-                moveinputlength2 = hudFont.MeasureString(createmultilinecharacter2).X / 2;
-                DrawShadowedString(spriteBatch, hudFont, createmultilinecharacter1, iconposition + new Vector2(-moveinputlength1, 326), Color.Yellow);
-                DrawShadowedString(spriteBatch, hudFont, createmultilinecharacter2, iconposition + new Vector2(-moveinputlength2, 346), Color.Yellow);
+                moveinputlength1 = hudFont.MeasureString(charactername1).X / 2;
+                moveinputlength2 = hudFont.MeasureString(charactername2).X / 2;
+                DrawShadowedString(spriteBatch, hudFont, charactername1, iconposition + new Vector2(-moveinputlength1, 326), Color.Yellow);
+                DrawShadowedString(spriteBatch, hudFont, charactername2, iconposition + new Vector2(-moveinputlength2, 346), Color.Yellow);
             }
             else
             {
-                string createmultilinpressstart1 = "Press Start";
-                createmultilinpressstart1 = createmultilinpressstart1.ToUpper();
+                string pressstarttext = "Press Start";
+                pressstarttext = pressstarttext.ToUpper();
 
-                float textlength = hudFont.MeasureString(createmultilinpressstart1).X / 2;
-                DrawShadowedString(spriteBatch, hudFont, createmultilinpressstart1, new Vector2(iconposition.X - (textlength + 10), iconposition.Y + 100), Color.Yellow);
+                float textlength = hudFont.MeasureString(pressstarttext).X / 2;
+                DrawShadowedString(spriteBatch, hudFont, pressstarttext, new Vector2(iconposition.X - (textlength + 10), iconposition.Y + 100), Color.Yellow);
             }
         }
 
@@ -630,31 +630,31 @@ namespace TaskForce
 
         public string GetMoveText(string icon)
         {
-            string test = "";
+            string keytext = "";
             if (icon == "A")
-                test = Global.KeyBindings.SIMPLEJUMPString();
+                keytext = Global.KeyBindings.SIMPLEJUMPString();
             else if (icon == "B")
-                test = Global.KeyBindings.SIMPLEGRABString();
+                keytext = Global.KeyBindings.SIMPLEGRABString();
             else if (icon == "X")
-                test = Global.KeyBindings.SIMPLEPUNCHString();
+                keytext = Global.KeyBindings.SIMPLEPUNCHString();
             else if (icon == "Y")
-                test = Global.KeyBindings.SIMPLEKICKString();
+                keytext = Global.KeyBindings.SIMPLEKICKString();
             else if (icon == "SSP1")
-                test = Global.KeyBindings.SIMPLESPECIALString();
+                keytext = Global.KeyBindings.SIMPLESPECIALString();
             else if (icon == "SSP2")
-                test = Global.KeyBindings.SIMPLESPECIAL2String();
+                keytext = Global.KeyBindings.SIMPLESPECIAL2String();
             else if (icon == "SSP3")
-                test = Global.KeyBindings.SIMPLESPECIAL3String();
+                keytext = Global.KeyBindings.SIMPLESPECIAL3String();
             else if (icon == "HEAL")
-                test = Global.KeyBindings.HEALString();
+                keytext = Global.KeyBindings.HEALString();
             else if (icon == "GRAB")
-                test = Global.KeyBindings.SIMPLEGRABString();
+                keytext = Global.KeyBindings.SIMPLEGRABString();
             else if (icon == "+")
-                test += "+";
+                keytext += "+";
             else if (icon == ",")
-                test += ",";
+                keytext += ",";
 
-            return test;
+            return keytext;
         }
 
         public void DrawMoveIcons(SpriteBatch spriteBatch, string icon, Vector2 position)

@@ -221,9 +221,9 @@ namespace TaskForce
             image0 = new BackgroundImage(fightscene, "interiors1", new Vector2(93, 40), new Rectangle(0, 0, 0, 0),
             new Rectangle(1604, 253, 70, 43), Color.White, 0f, new Vector2(35, 43), .75f, SpriteEffects.None, 9999.2f);
             fightscene.BackgroundImages.Add(image0);
-            Object temperson1 = new Object(level, fightscene, new Vector2(30, 110), 110, null, null, 63, 1, true);
-            fightscene.Objects.Add(temperson1);
-            temperson1.UnlockDoor();
+            Object tempdoor1 = new Object(level, fightscene, new Vector2(30, 110), 110, null, null, 63, 1, true);
+            fightscene.Objects.Add(tempdoor1);
+            tempdoor1.UnlockDoor();
 
 
 

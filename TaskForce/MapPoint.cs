@@ -79,11 +79,11 @@ namespace TaskForce
         }
 
 
-        public MapPoint(Level level, int fightscene,Vector2 position, string labelstring, int left, int right, int up,int down)
+        public MapPoint(Level level, int fightindex,Vector2 position, string labelstring, int left, int right, int up,int down)
         {
             this.level = level;
             this.position = position;
-            this.fightindex = fightscene;
+            this.fightindex = fightindex;
             this.fightindexleft = left;
             this.fightindexright = right;
             this.fightindexup = up;

@@ -269,40 +269,40 @@ namespace TaskForce
             Boundary wall2 = new Boundary((int)(0 * fightscene.Backgroundzoom), (int)(0 * fightscene.Backgroundzoom), (int)(1 * fightscene.Backgroundzoom), (int)(300 * fightscene.Backgroundzoom), BoundarySlopeType.none, true);
             fightscene.Boundaries.Add(wall2);
 
-            PersonChildMilkBot milkman = new PersonChildMilkBot(level, fightscene, new Vector2(280, 130), 180, 1f, true, PersonState.attack);
+            PersonChildMilkBot milkbot = new PersonChildMilkBot(level, fightscene, new Vector2(280, 130), 180, 1f, true, PersonState.attack);
   
-            fightscene.Persons.Add(milkman);
+            fightscene.Persons.Add(milkbot);
             fightscene.BossName = "MilkBot";
 
-            AICharacter colonel = new AICharacter(level, fightscene, new Vector2(1330, fightscene.Boundaries[0].y + 35), TaskForceMember.milkman, LogicalGamerIndex.One);
-            fightscene.AICharacters.Add(colonel);
+            AICharacter milkman = new AICharacter(level, fightscene, new Vector2(1330, fightscene.Boundaries[0].y + 35), TaskForceMember.milkman, LogicalGamerIndex.One);
+            fightscene.AICharacters.Add(milkman);
             // cutscene setup
             fightscene.ProgressList = new int[] { 420, 420, 2400, 3000 };
             fightscene.CutSceneTriggerList = new int[] { 0, 2160, 9999, 9999 };
 
             CutSceneEvent cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(90, fightscene.Boundaries[0].y + 30), false);
             fightscene.CutSceneEvents.Add(cse);
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.fadeoutmusic, milkman, PersonState.attack, 10);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.fadeoutmusic, milkbot, PersonState.attack, 10);
           
             if(fightscene.EntryPoint!=-1) fightscene.CutSceneEvents.Add(cse);
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 506, milkman);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 506, milkbot);
             fightscene.CutSceneEvents.Add(cse);
 
             cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(105, fightscene.Boundaries[0].y + 30), false);
             fightscene.CutSceneEvents.Add(cse);
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 507, milkman);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 507, milkbot);
             fightscene.CutSceneEvents.Add(cse);
 
             cse = new CutSceneEvent(fightscene, CutSceneEventType.movetoposition, new Vector2(130, fightscene.Boundaries[0].y + 30), false);
             fightscene.CutSceneEvents.Add(cse);
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 508, milkman);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.conversation, 508, milkbot);
             fightscene.CutSceneEvents.Add(cse);
 
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.wakeup, milkman, PersonState.attack, 1);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.wakeup, milkbot, PersonState.attack, 1);
             fightscene.CutSceneEvents.Add(cse);
 
              // start boss music
-            cse = new CutSceneEvent(fightscene, CutSceneEventType.startbossmusic, milkman, PersonState.attack, 10);
+            cse = new CutSceneEvent(fightscene, CutSceneEventType.startbossmusic, milkbot, PersonState.attack, 10);
             if (fightscene.EntryPoint != -1) fightscene.CutSceneEvents.Add(cse);
             // now start fight:
             cse = new CutSceneEvent(fightscene, CutSceneEventType.endcutscene, new Vector2(1000, 105), true);

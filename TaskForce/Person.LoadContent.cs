@@ -819,8 +819,8 @@ namespace TaskForce
         public void InitiateGeneric()
         {
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)headsrc.X, (int)headsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             bodysize = 1;
             collisionsize = 1;
             idleanimation = 0;
@@ -898,8 +898,8 @@ namespace TaskForce
             while (choice > 19) choice -= 20;
             Color colorb = bodyColors[choice];
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)headsrc.X, (int)headsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)fleshsrc.X, (int)fleshsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5) loottype -= 5;
             weight = 1;
@@ -941,8 +941,8 @@ namespace TaskForce
             while (ra > 10) ra -= 10;
             Color colorb = RedBandanaBodyColors[ra];
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)headsrc.X, (int)headsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)fleshsrc.X, (int)fleshsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5) loottype -= 5;
 			attack_jumpkick = 0;
@@ -979,8 +979,8 @@ namespace TaskForce
             while (choice > 10) choice -= 10;
             Color colorb = RedBandanaBodyColors[choice];
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)headsrc.X, (int)headsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)fleshsrc.X, (int)fleshsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5) loottype -= 5;
         }
@@ -1026,8 +1026,8 @@ namespace TaskForce
             while (ra > 10) ra -= 10;
             Color colorb = RedBandanaBodyColors[ra];
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)headsrc.X, (int)headsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), colorf, (int)fleshsrc.X, (int)fleshsrc.Y, colorf, (int)bodysrc.X, (int)bodysrc.Y, colorb, 0, Global.AnimationManager.GetRandomLegs(Type), colorl, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5) loottype -= 5;
             attack_jumpkick = 50;
@@ -1036,8 +1036,8 @@ namespace TaskForce
         public void InitiateEvilDoctor()
         {
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)headsrc.X, (int)headsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.Teal, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.Teal, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
 			talkanimation = 64;
             attack_jumpkick = 10;
         }
@@ -1046,9 +1046,9 @@ namespace TaskForce
         {
             bodysize = 1;
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
             Color sharkblack = new Color(33, 33, 33);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)headsrc.X, (int)headsrc.Y, Color.DarkGray, (int)bodysrc.X, (int)bodysrc.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.DarkGray, (int)bodysrc.X, (int)bodysrc.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
             talkanimation = 64;
             attack_jumpkick = 10;
             maxhealth = 40;
@@ -1060,8 +1060,8 @@ namespace TaskForce
         public void InitiateRatMan()
         {
             Vector2 bodysrc = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 headsrc = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)headsrc.X, (int)headsrc.Y, Color.Gray, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Gray, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             talkanimation = 64;
             attack_jumpkick = 60;
             maxhealth = 40;

@@ -8,9 +8,9 @@ namespace TaskForce
     {
         public void InitiateRatWithGun()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.Gray, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Gray, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.WalkSpeed = 40;
@@ -35,9 +35,9 @@ namespace TaskForce
 
         public void InitiateSharkWithGun()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.Gray, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Gray, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.WalkSpeed = 40;
@@ -62,9 +62,9 @@ namespace TaskForce
 
         public void InitiatePigMan()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.Gray, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Gray, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.talkanimation = 64;
             this.attack_jumpkick = 10;
@@ -77,9 +77,9 @@ namespace TaskForce
 
         public void InitiateBrownCultist()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.name = "Cultist";
             this.loottype = 5;
@@ -96,9 +96,9 @@ namespace TaskForce
 
         public void InitiateGreenCultist()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
 
             this.loottype = 4;
             this.fightAnimation.BodyColor2 = Color.Black;
@@ -111,9 +111,9 @@ namespace TaskForce
 
         public void InitiateHornedCultist()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 4;
             this.fightAnimation.BodyColor2 = Color.Black;
@@ -126,9 +126,9 @@ namespace TaskForce
 
         public void InitiateBrownCultElder()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 5;
             this.fightAnimation.BodyColor2 = Color.Black;
@@ -147,9 +147,9 @@ namespace TaskForce
         public void InitiateCultHighPriest()
         {
             this.bodysize = 1;
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.Strength = 30;
@@ -171,9 +171,9 @@ namespace TaskForce
 
         public void InitiateRiotCop()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.idleanimation = 22;
             this.loottype = 3;
@@ -203,39 +203,39 @@ namespace TaskForce
 
         public void InitiateGiant()
         {
-            int tempry = this.fightscene.GetRandom();
+            int bodyRoll = this.fightscene.GetRandom();
             int colorRoll = this.fightscene.GetRandom();
-            Color killColor;
+            Color bodyColor;
             Color torsoColor;
             if (colorRoll < 33)
             {
-                killColor = Color.White;
+                bodyColor = Color.White;
                 torsoColor = Color.White;
             }
             else
             {
                 if (colorRoll < 66)
                 {
-                    killColor = Color.Gray;
+                    bodyColor = Color.Gray;
                     torsoColor = Color.Tan;
                 }
                 else
                 {
-                    killColor = Color.White;
+                    bodyColor = Color.White;
                     torsoColor = Color.SaddleBrown;
                 }
             }
 
-            if (tempry < 33)
+            if (bodyRoll < 33)
             {
                 this.bod = "Graphics/FourPanel/Bodies/shoulderpads2";
                 this.bod2 = "Graphics/FourPanel/Bodies/shoulderpads";
-                killColor = torsoColor;
+                bodyColor = torsoColor;
                 this.altbodyblack = true;
             }
             else
             {
-                if (tempry < 66)
+                if (bodyRoll < 66)
                 {
                     this.bod = "Graphics/FourPanel/Bodies/body40.wifebeater2";
                     this.bod2 = "Graphics/FourPanel/Bodies/flesh401";
@@ -244,7 +244,7 @@ namespace TaskForce
                 {
                     this.bod = "Graphics/FourPanel/Bodies/flesh401";
                     this.bod2 = "Graphics/FourPanel/Bodies/flesh401";
-                    killColor = torsoColor;
+                    bodyColor = torsoColor;
                     this.altbodyblack = true;
                 }
             }
@@ -252,9 +252,9 @@ namespace TaskForce
             this.bodysize = 1;
 
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)tempflesh.X, (int)tempflesh.Y, torsoColor, (int)temppos.X, (int)temppos.Y, torsoColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)fleshsrc.X, (int)fleshsrc.Y, torsoColor, (int)bodysrc.X, (int)bodysrc.Y, torsoColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.Strength = 8;
@@ -271,13 +271,13 @@ namespace TaskForce
         public void InitiateGiantAnarchist()
         {
             Color torsoColor = Color.White;
-            Color killColor = Color.White;
+            Color bodyColor = Color.White;
 
             this.bodysize = 1;
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)tempflesh.X, (int)tempflesh.Y, torsoColor, (int)temppos.X, (int)temppos.Y, killColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)fleshsrc.X, (int)fleshsrc.Y, torsoColor, (int)bodysrc.X, (int)bodysrc.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.Strength = 16;
@@ -298,13 +298,13 @@ namespace TaskForce
         public void InitiateBillBoss()
         {
             Color torsoColor = Color.White;
-            Color killColor = Color.White;
+            Color bodyColor = Color.White;
 
             this.bodysize = 1;
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)tempflesh.X, (int)tempflesh.Y, torsoColor, (int)temppos.X, (int)temppos.Y, killColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), torsoColor, (int)fleshsrc.X, (int)fleshsrc.Y, torsoColor, (int)bodysrc.X, (int)bodysrc.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.Strength = 30;
@@ -324,9 +324,9 @@ namespace TaskForce
 
         public void InitiateExecutioner()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 5;
             this.CounterAttack = 10;
@@ -337,9 +337,9 @@ namespace TaskForce
 
         public void InitiateSuit()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 4;
             this.CounterAttack = 5;
@@ -348,9 +348,9 @@ namespace TaskForce
 
         public void InitiateSuingLawyer()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.talkanimation = 64;
             this.isEnemy = false;
@@ -360,9 +360,9 @@ namespace TaskForce
 
         public void InitiateBlueJacket()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
 
             this.loottype = 4;
             this.weight = 1;
@@ -375,9 +375,9 @@ namespace TaskForce
             this.bodysize = 1;
             this.name = "Executioner";
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.CounterAttack = 10;
@@ -397,9 +397,9 @@ namespace TaskForce
             this.bodysize = 1;
             this.name = this.bigheadPaths[ry, 1];
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 4;
             this.CounterAttack = 5;
@@ -411,9 +411,9 @@ namespace TaskForce
         {
             this.throwscocktails = true;
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 4;
             this.fightscene.AddObject(this.position, 29, null, this);
@@ -429,9 +429,9 @@ namespace TaskForce
             int ry = rand.Next(14);
             this.name = this.bigheadPaths[ry, 1];
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.LightBlue, (int)tempflesh.X, (int)tempflesh.Y, Color.DarkGray, (int)temppos.X, (int)temppos.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.LightBlue, (int)fleshsrc.X, (int)fleshsrc.Y, Color.DarkGray, (int)bodysrc.X, (int)bodysrc.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
 
             this.loottype = 3;
             this.CounterAttack = 30;
@@ -448,9 +448,9 @@ namespace TaskForce
             int ry = rand.Next(14);
             this.name = this.bigheadPaths[ry, 1];
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.Yellow, (int)tempflesh.X, (int)tempflesh.Y, Color.Black, (int)temppos.X, (int)temppos.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Yellow, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.Yellow, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Black, (int)bodysrc.X, (int)bodysrc.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Yellow, this.shadow, this);
 
             this.loottype = 3;
             this.spinkicks = true;
@@ -481,9 +481,9 @@ namespace TaskForce
             this.bodysize = 1;
             this.name = this.bigheadPaths[ry, 1];
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Gray, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Gray, this.shadow, this);
 
             this.loottype = 4;
             this.Strength = 8;
@@ -498,9 +498,9 @@ namespace TaskForce
 
         public void InitiateSunsetSuit()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.DarkRed, (int)tempflesh.X, (int)tempflesh.Y, Color.DarkRed, (int)temppos.X, (int)temppos.Y, Color.DarkRed, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.DarkRed, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.DarkRed, (int)fleshsrc.X, (int)fleshsrc.Y, Color.DarkRed, (int)bodysrc.X, (int)bodysrc.Y, Color.DarkRed, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.DarkRed, this.shadow, this);
 
             this.loottype = 4;
             this.CounterAttack = 3;
@@ -524,12 +524,12 @@ namespace TaskForce
                     this.StrikeDefense = 60;
                     break;
                 case 3:
-                    int temping = this.fightscene.GetRandom();
-                    if (temping < 33)
+                    int weaponRoll = this.fightscene.GetRandom();
+                    if (weaponRoll < 33)
                         this.fightscene.AddObject(this.position, 9, null, this);
                     else
                     {
-                        if (temping < 66)
+                        if (weaponRoll < 66)
                             this.fightscene.AddObject(this.position, 10, null, this);
                         else
                             this.fightscene.AddObject(this.position, 11, null, this);
@@ -570,9 +570,9 @@ namespace TaskForce
                 temprandom -= 18;
 
             Color bodyColor = this.luchadorlegcolors[temprandom];
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), fleshColor, (int)tempflesh.X, (int)tempflesh.Y, fleshColor, (int)temppos.X, (int)temppos.Y, fleshColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), bodyColor, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), fleshColor, (int)fleshsrc.X, (int)fleshsrc.Y, fleshColor, (int)bodysrc.X, (int)bodysrc.Y, fleshColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), bodyColor, this.shadow, this);
 
             this.loottype = this.fightscene.GetRandom();
 
@@ -592,9 +592,9 @@ namespace TaskForce
                 temprandom -= 18;
 
             Color bodyColor = this.luchadorlegcolors[temprandom];
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.Tan, (int)temppos.X, (int)temppos.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(this.Type), bodyColor, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Tan, (int)bodysrc.X, (int)bodysrc.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(this.Type), bodyColor, this.shadow, this);
 
             this.loottype = 4;
             this.CounterAttack = 5;
@@ -641,9 +641,9 @@ namespace TaskForce
 
             Color bodyColor = this.bodyColors[temprandom];
 
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.Turquoise, (int)tempflesh.X, (int)tempflesh.Y, Color.Turquoise, (int)temppos.X, (int)temppos.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), legColor, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.Turquoise, (int)fleshsrc.X, (int)fleshsrc.Y, Color.Turquoise, (int)bodysrc.X, (int)bodysrc.Y, bodyColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), legColor, this.shadow, this);
 
             this.loottype = this.fightscene.GetRandom();
             while (this.loottype > 5)
@@ -652,9 +652,9 @@ namespace TaskForce
 
         public void InitiatePrisoner()
         {
-            Vector2 temppos = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 tempflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)tempflesh.X, (int)tempflesh.Y, Color.White, (int)temppos.X, (int)temppos.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 bodysrc = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 fleshsrc = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 3;
             this.WalkSpeed = 50;

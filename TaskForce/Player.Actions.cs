@@ -811,125 +811,125 @@ namespace TaskForce
 
         public void PlayHitSound()
         {
-            int windex = this.fightscene.GetRandom();
+            int soundindex = this.fightscene.GetRandom();
 
-            while (windex > 11)
+            while (soundindex > 11)
             {
-                windex -= 12;
+                soundindex -= 12;
             }
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[windex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), 0.0f, PlayerSoundPan(), false, false, true, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[soundindex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), 0.0f, PlayerSoundPan(), false, false, true, false);
         }
 
         public void PlayJumpSound()
         {
-            int windex = 0;
-            float windex2 = 0.0f;
+            int soundindex = 0;
+            float pitch = 0.0f;
 
             if (this.fightscene.Type == (int)FightSceneType.BikeChasePolice || this.fightscene.Type == (int)FightSceneType.BikeChaseOutLaw)
             {
-                windex2 = (float)this.fightscene.GetRandom();
+                pitch = (float)this.fightscene.GetRandom();
 
-                if (windex2 > 66.0f)
+                if (pitch > 66.0f)
                 {
-                    windex2 = 0.5f;
+                    pitch = 0.5f;
                 }
-                else if (windex2 > 33.0f)
+                else if (pitch > 33.0f)
                 {
-                    windex2 = RollTime;
+                    pitch = RollTime;
                 }
                 else
                 {
-                    windex2 = 0.0f;
+                    pitch = 0.0f;
                 }
 
-                Global.ScreenManager.PlaySound(Global.ScreenManager.bikeswooshsounds[0], 0.5f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), windex2, this.PlayerSoundPan(), false, false, false, false);
+                Global.ScreenManager.PlaySound(Global.ScreenManager.bikeswooshsounds[0], 0.5f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), pitch, this.PlayerSoundPan(), false, false, false, false);
             }
             else
             {
-                windex = this.fightscene.GetRandom();
+                soundindex = this.fightscene.GetRandom();
 
-                while (windex > 5)
+                while (soundindex > 5)
                 {
-                    windex -= 5;
+                    soundindex -= 5;
                 }
 
-                Global.ScreenManager.PlaySound(Global.ScreenManager.jumpsounds[windex], 0.1f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), this.jumppitchbend, this.PlayerSoundPan(), false, false, false, true);
+                Global.ScreenManager.PlaySound(Global.ScreenManager.jumpsounds[soundindex], 0.1f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), this.jumppitchbend, this.PlayerSoundPan(), false, false, false, true);
             }
         }
 
         public void PlaySwooshSound()
         {
-            int windex = 0;
-            int windex2 = 0;
+            int soundindex = 0;
+            int pitch = 0;
 
-            windex = this.fightscene.GetRandom();
+            soundindex = this.fightscene.GetRandom();
 
-            if ( windex < 14)
+            if ( soundindex < 14)
             {
-                windex = 0;
+                soundindex = 0;
             }
-            else if (windex < 28)
+            else if (soundindex < 28)
             {
-                windex = 1;
+                soundindex = 1;
             }
-            else if (windex < 42)
+            else if (soundindex < 42)
             {
-                windex = 2;
+                soundindex = 2;
             }
-            else if (windex < 56)
+            else if (soundindex < 56)
             {
-                windex = 3;
+                soundindex = 3;
             }
-            else if (windex < 70)
+            else if (soundindex < 70)
             {
-                windex = 4;
+                soundindex = 4;
             }
-            else if (windex < 84)
+            else if (soundindex < 84)
             {
-                windex = 5;
+                soundindex = 5;
             }
             else
             {
-                windex = 6;
+                soundindex = 6;
             }
 
-            windex2 = 0;
+            pitch = 0;
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.swooshsounds[windex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex2, PlayerSoundPan(), false, false, false, true);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.swooshsounds[soundindex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, PlayerSoundPan(), false, false, false, true);
         }
 
         public void PlaySwordSwooshSound()
         {
-            int windex = 0;
-            int windex2 = 0;
+            int soundindex = 0;
+            int pitch = 0;
 
-            windex = this.fightscene.GetRandom();
+            soundindex = this.fightscene.GetRandom();
 
-            if (windex < 20)
+            if (soundindex < 20)
             {
-                windex = 0;
+                soundindex = 0;
             }
-            else if (windex < 40)
+            else if (soundindex < 40)
             {
-                windex = 1;
+                soundindex = 1;
             }
-            else if (windex < 60)
+            else if (soundindex < 60)
             {
-                windex = 2;
+                soundindex = 2;
             }
-            else if (windex < 80)
+            else if (soundindex < 80)
             {
-                windex = 3;
+                soundindex = 3;
             }
             else
             {
-                windex = 4;
+                soundindex = 4;
             }
 
-            windex2 = 0;
+            pitch = 0;
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.swordswooshsounds[windex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex2, PlayerSoundPan(), false, false, false, true);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.swordswooshsounds[soundindex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, PlayerSoundPan(), false, false, false, true);
         }
 
         public void PlayFlashSwooshSound()
@@ -961,103 +961,103 @@ namespace TaskForce
 
         public void PlayBeeSwarmSound()
         {
-            float windex = 0.0f;
+            float pitch = 0.0f;
 
-            windex = this.fightscene.GetRandom();
+            pitch = this.fightscene.GetRandom();
 
-            if (windex > 66.0f)
+            if (pitch > 66.0f)
             {
-                windex = -0.5f;
+                pitch = -0.5f;
             }
-            else if (windex > 33.0f)
+            else if (pitch > 33.0f)
             {
-                windex = -0.25f;
+                pitch = -0.25f;
             }
             else
             {
-                windex = 0.0f;
+                pitch = 0.0f;
             }
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.beeswarmsound, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex, PlayerSoundPan(), false, false, false, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.beeswarmsound, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, PlayerSoundPan(), false, false, false, false);
         }
 
         public void PlayPixieKickSound()
         {
-            float windex = 0.0f;
+            float pitch = 0.0f;
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.RUApixiespinkick, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex, this.PlayerSoundPan(), false, false, false, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.RUApixiespinkick, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, this.PlayerSoundPan(), false, false, false, false);
         }
 
         public void PlayPixieThrowSound()
         {
-            float windex = 0.0f;
+            float pitch = 0.0f;
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.RUApixie, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex, this.PlayerSoundPan(), false, false, false, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.RUApixie, 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, this.PlayerSoundPan(), false, false, false, false);
         }
 
         public void PlayBeeThrowSound()
         {
-            int windex = 0;
-            float windex2 = 0.0f;
+            int soundindex = 0;
+            float pitch = 0.0f;
 
-            windex = this.fightscene.GetRandom();
+            soundindex = this.fightscene.GetRandom();
 
-            if (windex > 75)
+            if (soundindex > 75)
             {
-                windex = 0;
+                soundindex = 0;
             }
-            else if (windex > 50)
+            else if (soundindex > 50)
             {
-                windex = 1;
+                soundindex = 1;
             }
-            else if (windex > 25)
+            else if (soundindex > 25)
             {
-                windex = 2;
+                soundindex = 2;
             }
             else
             {
-                windex = 3;
+                soundindex = 3;
             }
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.beesounds[windex], 0.5f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), windex2, this.PlayerSoundPan(), true, false, false, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.beesounds[soundindex], 0.5f * Global.SoundEffectsVolume * this.MultiPlayerSoundSuppressionFactor(), pitch, this.PlayerSoundPan(), true, false, false, false);
         }
 
         public void PlayBaseballSound()
         {
-            int windex = 0;
-            float windex2 = 0.0f;
+            int soundindex = 0;
+            float pitch = 0.0f;
 
-            windex2 = this.fightscene.GetRandom();
+            pitch = this.fightscene.GetRandom();
 
-            if (windex2 > 66.0f)
+            if (pitch > 66.0f)
             {
-                windex2 = -0.5f;
+                pitch = -0.5f;
             }
-            else if (windex2 > 33.0f)
+            else if (pitch > 33.0f)
             {
-                windex2 = -0.25f;
+                pitch = -0.25f;
             }
             else
             {
-                windex2 = 0.0f;
+                pitch = 0.0f;
             }
 
-            windex = this.fightscene.GetRandom();
+            soundindex = this.fightscene.GetRandom();
 
-            if (windex > 66)
+            if (soundindex > 66)
             {
-                windex = 0;
+                soundindex = 0;
             }
-            else if (windex > 33)
+            else if (soundindex > 33)
             {
-                windex = 1;
+                soundindex = 1;
             }
             else
             {
-                windex = 2;
+                soundindex = 2;
             }
 
-            Global.ScreenManager.PlaySound(Global.ScreenManager.baseballsounds[windex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), windex2, this.PlayerSoundPan(), false, false, false, false);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.baseballsounds[soundindex], 0.5f * Global.SoundEffectsVolume * MultiPlayerSoundSuppressionFactor(), pitch, this.PlayerSoundPan(), false, false, false, false);
         }
 
         public void BlockPhoenix()

@@ -290,7 +290,7 @@ namespace TaskForce
 							// If dashing - TYPE 1 SKILL = MOVE TO REGULAR MECHANICS
 							if (fightAnimation.AnimationIsDash[sprite.Playing] > 0)
 							{
-								float crouchedmultiplier = dashspeed;
+								float dashmultiplier = dashspeed;
 
                                 if (sprite.Playing == 131)
                                 {
@@ -299,12 +299,12 @@ namespace TaskForce
                                 }
                                 else
                                 {
-                                    if (ragemodeon || Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 7] == 1) crouchedmultiplier++;
-                                    if (ragemodeon || Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 8] == 1) crouchedmultiplier++;
+                                    if (ragemodeon || Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 7] == 1) dashmultiplier++;
+                                    if (ragemodeon || Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)type, 8] == 1) dashmultiplier++;
                                 }
 								
 
-								RunSpeed *= crouchedmultiplier;
+								RunSpeed *= dashmultiplier;
 								if (RunSpeed > 400) RunSpeed = 400;
 								GroundDragFactorPlus = 0.9f + powerUpRunPower;
 							}
@@ -525,8 +525,8 @@ namespace TaskForce
 
                 if (sprite.Playing == 148)
                 {
-                    int defuseexperience = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
-                    if (defuseexperience < 2) AddExperience(1);
+                    int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
+                    if (currentlvl < 2) AddExperience(1);
                 }
 
 			}

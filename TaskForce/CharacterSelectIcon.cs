@@ -193,7 +193,7 @@ namespace TaskForce
             if (allReady)
                 return;
 
-            GamePadState padState = GamePad.GetState(LogicalGamer.GetPlayerIndex((LogicalGamerIndex)logicalGamerIndex));
+            GamePadState padState = GamePad.GetState(LogicalGamer.GetPlayerIndex(logicalGamerIndex));
             KeyboardState keyboardState = Keyboard.GetState();
 
             if (padState.IsButtonDown(Buttons.LeftShoulder) || (keyboardState.IsKeyDown(Global.KeyBindings.LB) && logicalGamerIndex == LogicalGamerIndex.One))

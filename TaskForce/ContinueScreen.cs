@@ -1771,9 +1771,7 @@ namespace TaskForce
 
             float alpha = 1.0f;
             if (ShowTransition) alpha = TransitionAlpha;
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
             Matrix matrix = Matrix.CreateScale(new Vector3(1.0f, 1.0f, 0.0f))
                                  * Matrix.CreateTranslation(0, 0, 0);
 
@@ -1848,7 +1846,6 @@ namespace TaskForce
                        
 
             int textboxwidth = 540;
-            int textboxheight = 180;
 
             int measure = (int)Global.ScreenManager.SmallFont.MeasureString(dm1).X / 2;
             if (Global.ScreenManager.SmallFont.MeasureString(dm2).X / 2 > measure) measure = (int)Global.ScreenManager.SmallFont.MeasureString(dm2).X / 2;
@@ -1875,7 +1872,6 @@ namespace TaskForce
 
             xoffset = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5);
             toffset = toffset + 190;
-            int titlesafey = Global.ForcedTitleSafeAreaY*2; if (titlesafey == 0) titlesafey = 144;
 
             Color boxcolor = new Color(255, 204, 00)*0.0f;
             if (levelfailedoption == 0)

@@ -95,7 +95,6 @@ namespace TaskForce
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             position.X = position.X - transitionOffset * 200f;
             
-            GraphicsDevice graphics = this.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;
             SpriteFont font = this.ScreenManager.Font;
             

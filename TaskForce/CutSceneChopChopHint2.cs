@@ -84,7 +84,6 @@ namespace TaskForce
                 }
                 line = line + word + ' ';
             }
-            string t = returnString + line;
 
             return returnString + line;
         }
@@ -137,7 +136,6 @@ namespace TaskForce
             Vector2 position = new Vector2(x, y);
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             position.X = position.X - (transitionOffset * 200);
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 

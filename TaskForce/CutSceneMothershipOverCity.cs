@@ -296,17 +296,12 @@ namespace TaskForce
             float LeftRightTransition = (float)Math.Pow(TransitionPosition, 2);
 
             leftrightposition.X -= LeftRightTransition * 200;
-            GraphicsDevice graphicsDevice = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
             
             Matrix worldmatrix;
             worldmatrix = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, worldmatrix);
      
-
-            int TABS = Global.ForcedTitleSafeAreaY * 2;
-            if (TABS == 0) TABS = 144;
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(1952, 0, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, -1009);
 

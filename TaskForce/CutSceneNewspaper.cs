@@ -267,10 +267,10 @@ namespace TaskForce
             if (blackbarheight == 0)
                 blackbarheight = 144;
 
-            Vector2 vCenterPoint = new Vector2(((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Width / 2, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Height / 2);
+            Vector2 vCenterPoint = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2);
             Vector2 vOrigin = new Vector2(source.Width / 2, source.Height / 2);
 
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Width, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 99);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(838, 706, 50, 40), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 99);
             spriteBatch.Draw(newspaper, vCenterPoint, source, Color.White, rotatenewspaper, vOrigin, scalenewspaper, SpriteEffects.None, 9999.5f);
 
             spriteBatch.End();
@@ -279,11 +279,11 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, View);
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, 
-                new Rectangle(0, 0, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Width, blackbarheight), 
+                new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight), 
                 new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009);
             
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, 
-                new Rectangle(0, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Height-blackbarheight, (int)((SpriteBatch)spriteBatch).GraphicsDevice.Viewport.Width, 200),
+                new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height-blackbarheight, spriteBatch.GraphicsDevice.Viewport.Width, 200),
                 new Rectangle(788, 602, 1, 1), Color.Black, 0, new Vector2(0, 0), SpriteEffects.None, 1009);
 
 

@@ -179,7 +179,6 @@ namespace TaskForce
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             ScreenPosition.X -= transitionOffset * 200;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             Matrix viewMatrix = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0.0f);
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, viewMatrix);

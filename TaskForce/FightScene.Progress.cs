@@ -681,11 +681,6 @@ namespace TaskForce
             foreach (Person p in persons)
                 if (p.IsAlive)
                     p.StartFlee(true);
-            TaskForceMember[] oldtaskforce = new TaskForceMember[]{players[0].Type,players[1].Type,players[2].Type,players[3].Type};
-            for (int i = 0; i < 4; i++)
-            {
-                if (!players[i].IsAlive) oldtaskforce[i] = TaskForceMember.none;
-            }
             foreach (Player p in players)
             {
                 if (p.IsAlive)

@@ -94,12 +94,10 @@ namespace TaskForce
 
 
         /// <summary>
-        /// Gets the shared ContentManager provided by the Game class.
+        /// Loads nothing: the box draws only with the ScreenManager's shared textures and fonts.
         /// </summary>
         public override void LoadContent()
         {
-            ContentManager content = ScreenManager.Game.Content;
-
         }
 
 
@@ -170,7 +168,6 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null);
 
 
-            float translucence = .75F;
             //DRAW Background Here
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
                                   new Rectangle(X - 5, Y - 5, textstacktotalwidth , textstacktotalheight), new Rectangle(1, 0, 1, 1),

@@ -153,15 +153,6 @@ namespace TaskForce
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             Viewport viewport = ScreenManager.GraphicsDevice.Viewport;
             Rectangle titlesafearea = new Rectangle(0, 0, viewport.Width, viewport.Height);
-            Rectangle gamesafearea = new Rectangle(50, 100, viewport.Width-100, viewport.Height-200);
-
-            //Titles Section
-            int titleswidth = (int)(viewport.Width * .75f * titlezoom);
-            int titlesheight = (int)(viewport.Height * .40f * titlezoom);
-            int titlesrectangle_width = (int)(384 * titlezoom);
-            int titlesrectangle_height = (int)(312 * titlezoom);
-            Rectangle TitlesRectangle = new Rectangle((int)(viewport.Width * .5f - (titleswidth * .5f)), 50, titleswidth, titlesheight);
-            Rectangle TitlesRectangle384 = new Rectangle((int)(viewport.Width * .5f - (titlesrectangle_width * .5f)), 50, titlesrectangle_width, titlesrectangle_height);
 
             Matrix globalTransformation = Matrix.CreateScale(new Vector3(1f,1f, 1f)) * Matrix.CreateTranslation(0,0,0);
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, globalTransformation);

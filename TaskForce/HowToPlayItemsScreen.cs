@@ -31,8 +31,6 @@ namespace TaskForce
             float transitionAlpha = 1;     // time alpha for the menu
             transitionAlpha = TransitionAlpha; // get the transition alpha
 
-            GraphicsDevice device = this.ScreenManager.GraphicsDevice;  // for the viewport size
-
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;   // pointer for the spritebatch
 
             Matrix scale = Matrix.CreateScale(new Vector3(1f, 1f, 0f)) *
@@ -170,7 +168,7 @@ namespace TaskForce
                 tmp.X = centerX - size2 / 2;
                 tmp.Y = TextY + 10;
                 Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, tmp, transitionAlpha);
-                tmp.X = tmp.X + 5 + (int)Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
+                tmp.X = tmp.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
                 spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(tmp.X, TextY + 20), Color.Yellow * transitionAlpha);
             }
             else

@@ -120,7 +120,7 @@ namespace TaskForce
                 KeyBoardOnly = true;
             }
 
-            Global.ScreenManager.SetMasterSoundVolume((float)1F);
+            Global.ScreenManager.SetMasterSoundVolume(1F);
 
             if (!Global.NoStorageDeviceSelected && Global.SaveDevice.FileExists(Global.containerName, Global.fileName_options))
             {
@@ -563,9 +563,7 @@ namespace TaskForce
             if (ShowTransition)
                 fade = TransitionAlpha;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
 
             Matrix menuTransformMatrix = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, menuTransformMatrix);
@@ -627,7 +625,6 @@ namespace TaskForce
 
             startx = 80;
             int totalwidth = 540;
-            int totalheight = 180;
 
             int maxlinewidth = (int)Global.ScreenManager.SmallFont.MeasureString(texts[keyboardoption * 3]).X / 2;
 
@@ -663,10 +660,6 @@ namespace TaskForce
             startx = (int)(spriteBatch.GraphicsDevice.Viewport.Width*0.5);
             starty += 190;
            
-
-            int offsetx=Global.ForcedTitleSafeAreaY*2;
-            if (offsetx == 0)
-                offsetx = 144;
 
             Color boxcolor = new Color(255, 204, 0) * 0;
 
@@ -804,17 +797,10 @@ namespace TaskForce
             if (ShowTransition)
                 fade = TransitionAlpha;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
 
             Matrix menuTransformMatrix = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, menuTransformMatrix);
-
-
-            int offsetx = Global.ForcedTitleSafeAreaY * 2;
-            if (offsetx == 0)
-                offsetx = 144;
 
 
             int startx = 0;

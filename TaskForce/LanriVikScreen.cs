@@ -81,7 +81,6 @@ namespace TaskForce
             string line = string.Empty;
             string returnString = string.Empty;
             string[] wordArray = text.Split(' ');
-            string finalreturnstring;
 
             foreach (string word in wordArray)
             {
@@ -93,8 +92,6 @@ namespace TaskForce
 
                 line = line + word + ' ';
             }
-
-            finalreturnstring = returnString + line;
 
             return returnString + line;
         }
@@ -173,26 +170,11 @@ namespace TaskForce
         {
             Rectangle locationInAtlas = new Rectangle(0, 0, 720, 300);
 
-            // Center Text Position
-            float textxpos = ScreenManager.GraphicsDevice.Viewport.Width / 2;
-            float textypos = 180 + 70;
-            Vector2 textPosition = new Vector2(textxpos, textypos);
-            float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
-            textPosition.X -= transitionOffset * 200;
-
-
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
-
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
 		      // Try to batch all the background sprites together.  There shouldnt be any sorting issues in the background.
-            SpriteFont spriteFont = ScreenManager.Font;
-
 		     Matrix CameraMatrix = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
 		     spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, null, null, null, null, CameraMatrix);
-
-            int heightview = 288 * 2; // = 576  --  768
-            if (Global.ForcedTitleSafeAreaY * 2 != 0) heightview = Global.ForcedTitleSafeAreaY * 2;  // The forced title safe area for widescreen.
 
             Vector2 origin = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2 - 10);
             Vector2 origin2 = new Vector2(locationInAtlas.Width / 2, locationInAtlas.Height / 2);

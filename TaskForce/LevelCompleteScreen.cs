@@ -314,7 +314,6 @@ namespace TaskForce
             }
 
             // Finally return the completed lines with our current line added
-            string returntext = CompletedLines + CurrentLine;
             return CompletedLines + CurrentLine;
         }
 
@@ -329,7 +328,6 @@ namespace TaskForce
             if (ShowTransition)
                 alpha = TransitionAlpha;
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 

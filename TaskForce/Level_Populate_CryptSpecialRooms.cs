@@ -192,21 +192,21 @@ namespace TaskForce
                 true);   // front wall
             fightscene.Boundaries.Add(boundary);
 
-            Person person = new Person(level, fightscene, new Vector2(100, 75), (int)119,
+            Person person = new Person(level, fightscene, new Vector2(100, 75), 119,
                 (float)1, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WhichDoor = fightscene.Objects[3];
             person.WaitForWhatRange = 10;
             fightscene.Persons.Add(person);
 
-            person = new Person(level, fightscene, new Vector2(170, 75), (int)119,
+            person = new Person(level, fightscene, new Vector2(170, 75), 119,
             (float)1, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WhichDoor = fightscene.Objects[5];
             person.WaitForWhatRange = 10;
             fightscene.Persons.Add(person);
 
-            person = new Person(level, fightscene, new Vector2(240, 75), (int)119,
+            person = new Person(level, fightscene, new Vector2(240, 75), 119,
             (float)1, false, PersonState.waitforrange);
             person.StartsBehindDoor = true;
             person.WhichDoor = fightscene.Objects[7];
@@ -308,8 +308,8 @@ namespace TaskForce
 
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2((float)x, (float)(200)), 28);
-                fightscene.AddObject(new Vector2((float)x, (float)(210)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(200)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(210)), 28);
             }
 
             // Birth Sidekicks
@@ -418,8 +418,8 @@ namespace TaskForce
 
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2((float)x, (float)(200)), 28);
-                fightscene.AddObject(new Vector2((float)x, (float)(210)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(200)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(210)), 28);
             }
 
             // Birth Sidekicks
@@ -525,8 +525,8 @@ namespace TaskForce
 
             for (float x = 0; x < 400; x += 20)
             {
-                fightscene.AddObject(new Vector2((float)x, (float)(200)), 28);
-                fightscene.AddObject(new Vector2((float)x, (float)(210)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(200)), 28);
+                fightscene.AddObject(new Vector2(x, (float)(210)), 28);
             }
 
             // Characters: Hella, the Dark Karate Master, the Steroid, Beekeeper

@@ -96,7 +96,7 @@ namespace TaskForce
                                                           (int)textPosition.Y - vPad + 60,
                      40,
                      40);
-            Rectangle cancelButtonRectangle = new Rectangle((int)viewport.Width / 2 - 45,
+            Rectangle cancelButtonRectangle = new Rectangle(viewport.Width / 2 - 45,
                                                           (int)textPosition.Y - vPad + 60,
                      40,
                      40);

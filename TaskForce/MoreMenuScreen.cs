@@ -56,8 +56,7 @@ namespace TaskForce
 
             // Create our menu entries.
             vigilanteDiaryMenuEntry = new MenuEntry("VIGILANTE DIARY");
-            string cardalbumtext = "ACHIEVEMENT CARD ALBUM";
-            cardalbumMenuEntry = new MenuEntry(cardalbumtext);
+            cardalbumMenuEntry = new MenuEntry("ACHIEVEMENT CARD ALBUM");
             howtoplayGameMenuEntry = new MenuEntry("HOW TO PLAY");
             keybindingsGameMenuEntry = new MenuEntry("KEYBOARD SETUP");
             progressMenuEntry = new MenuEntry("RESET GAME PROGRESS");

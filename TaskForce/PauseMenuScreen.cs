@@ -51,9 +51,7 @@ namespace TaskForce
 			MenuEntry optionsMenuEntry = new MenuEntry("OPTIONS");
 			MenuEntry LevelupMenuEntry = new MenuEntry("PLAYER INFORMATION");
 
-            String cardalbumtext = "ACHIEVEMENT CARD ALBUM";
-
-			MenuEntry CardAlbumMenuEntry = new MenuEntry(cardalbumtext);
+			MenuEntry CardAlbumMenuEntry = new MenuEntry("ACHIEVEMENT CARD ALBUM");
 			MenuEntry VigilanteDiaryMenuEntry = new MenuEntry("VIGILANTE DIARY");
 			MenuEntry quitGameMenuEntry = new MenuEntry("QUIT TO TITLE SCREEN");
 

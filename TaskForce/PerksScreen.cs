@@ -783,8 +783,6 @@ namespace TaskForce
                 line = line + word + ' ';
             }
 
-            string lastLineToReturn = returnString + line;
-
             return (returnString + line);
         }
 

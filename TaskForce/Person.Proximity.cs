@@ -257,7 +257,6 @@ namespace TaskForce
         public void PlaySwooshSound()
         {
             int num = 0;
-            int loop = 0;
             num = fightscene.GetRandom();
             if (num < 14) num = 0;
             else if (num < 28) num = 1;
@@ -266,8 +265,7 @@ namespace TaskForce
             else if (num < 70) num = 4;
             else if (num < 84) num = 5;
             else num = 6;
-            loop = 0;
-            Global.ScreenManager.PlaySound(Global.ScreenManager.swooshsounds[num], 0.5f * Global.SoundEffectsVolume, loop, 0, false, false, false, true);
+            Global.ScreenManager.PlaySound(Global.ScreenManager.swooshsounds[num], 0.5f * Global.SoundEffectsVolume, 0, 0, false, false, false, true);
         }
 
         void HurtDialog()
@@ -281,7 +279,6 @@ namespace TaskForce
 
         void MercyDialog()
         {
-            int up;
         }
 
 
@@ -336,9 +333,6 @@ namespace TaskForce
 
             if (number == 8)
             {
-                int dir = 1;
-                if (FacingLeft) dir = -1;
-
                 if (!FacingLeft)
                 {
                     fightscene.reuseObjectFromPool(ObjectType.bloodsprayleft1, position - new Vector2(0f, 30f), false);

@@ -1356,7 +1356,7 @@ namespace TaskForce
 
         public virtual void FireSlingShotOneAnimation()
         {
-            int specval = 5 - (int)((5 * specialattributevalue * 2) / 100);
+            int specval = 5 - ((5 * specialattributevalue * 2) / 100);
 
             if (skill >= specval)
             {
@@ -1373,7 +1373,7 @@ namespace TaskForce
 
         public virtual void FireSlingShotGrenadeOneAnimation()
         {
-            int specval = 50 - (int)((50 * specialattributevalue * 2) / 100);
+            int specval = 50 - ((50 * specialattributevalue * 2) / 100);
 
             if (skill >= specval)
             {
@@ -1390,7 +1390,7 @@ namespace TaskForce
 
         public virtual void FireGunOneAnimation()
         {
-            int specval = 5 - (int)((5 * specialattributevalue * 2) / 100);
+            int specval = 5 - ((5 * specialattributevalue * 2) / 100);
 
             if (skill >= specval)
             {

@@ -821,7 +821,7 @@ namespace TaskForce
             q2 = quantity;
             if ((int)type == 0 || type == TaskForceMember.greenmohamed
                 || type == TaskForceMember.alhazardous || type == TaskForceMember.evilclown)
-                q2 = quantity + (int)((int)(20d * uniqueattributevalue / 20d + ((double)(0.5d))));
+                q2 = quantity + (int)(20d * uniqueattributevalue / 20d + 0.5d);
 
             if (bFairy || bEmbrace)
             {

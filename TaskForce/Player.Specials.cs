@@ -456,9 +456,7 @@ namespace TaskForce
 
                     int r = fightscene.GetRandom();
 
-                    float jt = MaxJumpTime;
-                        
-                    p.Hit(this, null, null, damage, jt, 1, false, 61);
+                    p.Hit(this, null, null, damage, MaxJumpTime, 1, false, 61);
                 }
             }
 

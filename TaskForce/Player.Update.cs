@@ -39,8 +39,7 @@ namespace TaskForce
 				sprite.PlayAnimation(level, fightAnimation, 7);
                 if (CanBeRevived) UpdateRevive(gameTime);
 
-                bool hizbolliamode = Global.HIZBOLLIAMODE;
-                if (!((Global.CurrentGameMode != GameMode.CAMPAIGN || Global.playerglobals[(int)logicalgamerindex].CampaignMode != CampaignMode.NORMAL) && (usedonlylife || !hizbolliamode)))
+                if (!((Global.CurrentGameMode != GameMode.CAMPAIGN || Global.playerglobals[(int)logicalgamerindex].CampaignMode != CampaignMode.NORMAL) && (usedonlylife || !Global.HIZBOLLIAMODE)))
                 {
                     waittocontinueTime += (float)gameTime.ElapsedGameTime.TotalSeconds;
                     if (jumping && waittocontinueTime > 3) Continue(-1);
@@ -461,7 +460,7 @@ namespace TaskForce
 					int bombscount = 0;
 					foreach (Object o in fightscene.Objects)
 					{
-						Object ob = (Object)o;
+						Object ob = o;
 						if (ob.Type == 284)
 						{
 							bombscount++;
@@ -469,7 +468,7 @@ namespace TaskForce
 					}
 					foreach (Object o in fightscene.Objects)
 					{
-						Object ob = (Object)o;
+						Object ob = o;
 						if (ob.Type == 284)
 						{
 							if (CollisionRectangle.Intersects(ob.LiftRectangle))

@@ -16,10 +16,6 @@ namespace TaskForce
     {
         public bool TestReviveCollisions()
         {
-            bool playoutsidesounda = false;
-            bool playoutsidesoundb = false;
-            bool playoutsidesoundx = false;
-
             foreach (Player foundplayer in fightscene.Players)
             {
                 if (foundplayer != this)
@@ -46,7 +42,6 @@ namespace TaskForce
                                         case revivebuttons.b:
                                             if (foundplayer.grabbing)
                                             {
-                                                playoutsidesoundb = true;
                                                 if (ReviveButtonTimer < MaxDownTime)
                                                 {
                                                     if (!foundplayer.kicking &&
@@ -71,8 +66,6 @@ namespace TaskForce
                                         case revivebuttons.x:
                                             if (foundplayer.punching)
                                             {
-                                                playoutsidesoundx = true;
-
                                                 if (ReviveButtonTimer < MaxDownTime)
                                                 {
                                                     if (!foundplayer.kicking &&
@@ -97,7 +90,6 @@ namespace TaskForce
                                         case revivebuttons.y:
                                             if (foundplayer.kicking)
                                             {
-                                                playoutsidesounda = true;
                                                 if (ReviveButtonTimer < MaxDownTime)
                                                 {
                                                     if (!foundplayer.punching &&
@@ -120,10 +112,6 @@ namespace TaskForce
                                             break;
                                     }
 
-                                    playoutsidesoundb = holdbrevive;
-                                    playoutsidesoundx = holdxrevive;
-                                    playoutsidesounda = holdyrevive;
-
                                     return true;
                                 }
                             }
@@ -131,9 +119,6 @@ namespace TaskForce
                     }
                 }
             }
-            playoutsidesoundb = holdbrevive;
-            playoutsidesoundx = holdxrevive;
-            playoutsidesounda = holdyrevive;
 
             return false;
         }

@@ -31,7 +31,6 @@ namespace TaskForce
 
             Color c = Color.Yellow;
             fightscene.PlayerTint = Color.White;
-            float negativeOffset = -100;
             int brickOffset = 0;
 
             BackgroundImage bi = new BackgroundImage(fightscene, "interiors1", new Vector2(0), new Rectangle(0, 0, 0, 0), new Rectangle(640 + brickOffset, 200, 320, 200), c, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998);
@@ -203,7 +202,6 @@ namespace TaskForce
 
             Color c = Color.HotPink;
             fightscene.PlayerTint = Color.White;
-            float negativeOffset = -100;
             int brickOffset = 0;
 
             BackgroundImage bi = new BackgroundImage(fightscene, "interiors1", new Vector2(0), new Rectangle(0, 0, 0, 0), new Rectangle(640 + brickOffset, 200, 320, 200), c, 0f, new Vector2(0, 0), 0.75f, SpriteEffects.None, 9998);

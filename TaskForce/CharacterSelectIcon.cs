@@ -118,7 +118,7 @@ namespace TaskForce
             frame = (int)type;
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
             showmoveset = 0;
         }
 
@@ -158,7 +158,7 @@ namespace TaskForce
             frame = (int)type;
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
             showmoveset = 0;
         }
 

@@ -333,9 +333,9 @@ namespace TaskForce
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
                 {
                     if (Global.SIMPLEKEYBOARD)
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                     else
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                 }
                 P1holdingx = true;
             }
@@ -349,9 +349,9 @@ namespace TaskForce
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
                 {
                     if (Global.SIMPLEKEYBOARD)
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                     else
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                 }
                 P2holdingx = true;
             }
@@ -362,9 +362,9 @@ namespace TaskForce
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
                 {
                     if (Global.SIMPLEKEYBOARD)
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                     else
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                 }
                 P3holdingx = true;
             }
@@ -375,9 +375,9 @@ namespace TaskForce
                 if (!P1holdingx && !P2holdingx && !P3holdingx && !P4holdingx)
                 {
                     if (Global.SIMPLEKEYBOARD)
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreenSimple(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                     else
-                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen((PlayerIndex)0), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
+                        Global.ScreenManager.AddScreen(new KeyboardBindingsScreen(PlayerIndex.One), (LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)));
                 }
                 P4holdingx = true;
             }

@@ -231,8 +231,8 @@ namespace TaskForce
             else
                 holdinga = false;
 
-            movement.X = gamepadstate1.ThumbSticks.Left.X * 2.0f;
-            movement.Y = gamepadstate1.ThumbSticks.Left.Y * -2.0f;
+            movement.X = gamepadstate1.ThumbSticks.Left.X * MoveStickScale;
+            movement.Y = gamepadstate1.ThumbSticks.Left.Y * MoveStickScaleY;
 
             if (gamepadstate1.IsButtonDown(Buttons.LeftThumbstickLeft) || (currentkeyboardstate.IsKeyDown(Global.KeyBindings.MoveLeft)))
             {

@@ -343,12 +343,12 @@ namespace TaskForce
 
             for (int i = 0; i < 12; i++)
             {
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 2] = RPGPointsToAssign[i];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 3] = RPGAdjustedLevels[i, 0];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 4] = RPGAdjustedLevels[i, 1];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 5] = RPGAdjustedLevels[i, 2];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 6] = RPGAdjustedLevels[i, 3];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 7] = RPGAdjustedLevels[i, 4];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Points] = RPGPointsToAssign[i];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Strength] = RPGAdjustedLevels[i, 0];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Speed] = RPGAdjustedLevels[i, 1];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Defense] = RPGAdjustedLevels[i, 2];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Special] = RPGAdjustedLevels[i, 3];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Unique] = RPGAdjustedLevels[i, 4];
                 
             }
 
@@ -402,17 +402,17 @@ namespace TaskForce
 
             for (int i = 0; i < 12; i++)
             {
-                RPGPointsToAssign[i] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 2];
-                RPGAdjustedLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,3];
-                RPGStartLevels[i, 0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 3];
-                RPGAdjustedLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,4];
-                RPGStartLevels[i, 1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 4];
-                RPGAdjustedLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,5];
-                RPGStartLevels[i, 2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 5];
-                RPGAdjustedLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,6];
-                RPGStartLevels[i, 3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 6];
-                RPGAdjustedLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,7];
-                RPGStartLevels[i, 4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 7];
+                RPGPointsToAssign[i] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Points];
+                RPGAdjustedLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,(int)PlayerAttributeType.Strength];
+                RPGStartLevels[i, 0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Strength];
+                RPGAdjustedLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,(int)PlayerAttributeType.Speed];
+                RPGStartLevels[i, 1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Speed];
+                RPGAdjustedLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,(int)PlayerAttributeType.Defense];
+                RPGStartLevels[i, 2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Defense];
+                RPGAdjustedLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,(int)PlayerAttributeType.Special];
+                RPGStartLevels[i, 3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Special];
+                RPGAdjustedLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i,(int)PlayerAttributeType.Unique];
+                RPGStartLevels[i, 4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)PlayerAttributeType.Unique];
                
             }
             // offset frame from type ordinal, ok since they share the same texture frame

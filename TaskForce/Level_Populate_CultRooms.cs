@@ -233,10 +233,10 @@ namespace TaskForce
             fightscene.Objects.Add(tempdoor2);
             bool TipedOff = false;
 
-            if ((Global.playerisactive[0] && Global.playerglobals[0].Items[35] > 0) ||
-            (Global.playerisactive[1] && Global.playerglobals[1].Items[35] > 0) ||
-            (Global.playerisactive[2] && Global.playerglobals[2].Items[35] > 0) ||
-            (Global.playerisactive[3] && Global.playerglobals[3].Items[35] > 0) || Global.DebugMode)
+            if ((Global.playerisactive[0] && Global.playerglobals[0].Items[(int)LootNames.Key] > 0) ||
+            (Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.Key] > 0) ||
+            (Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.Key] > 0) ||
+            (Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.Key] > 0) || Global.DebugMode)
             {
                 tempdoor2.UnlockDoor();
                 TipedOff = true;

@@ -73,8 +73,8 @@ namespace TaskForce
             Object o = new Object(level, fightscene, new Vector2(773.75F, 071.25F), 105, null, null, 26);
             fightscene.Objects.Add(o);
 
-            bool hasitem104 = Global.playerglobals[0].Items[104] > 0 || (Global.playerisactive[1] && Global.playerglobals[1].Items[104] > 0) || (Global.playerisactive[2] && Global.playerglobals[2].Items[104] > 0) || (Global.playerisactive[3] && Global.playerglobals[3].Items[104] > 0);
-            bool hasitem105 = Global.playerglobals[0].Items[105] > 0 || (Global.playerisactive[1] && Global.playerglobals[1].Items[105] > 0) || (Global.playerisactive[2] && Global.playerglobals[2].Items[105] > 0) || (Global.playerisactive[3] && Global.playerglobals[3].Items[105] > 0);
+            bool hasitem104 = Global.playerglobals[0].Items[(int)LootNames.SkyBlue_Hospital_Key] > 0 || (Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.SkyBlue_Hospital_Key] > 0) || (Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.SkyBlue_Hospital_Key] > 0) || (Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.SkyBlue_Hospital_Key] > 0);
+            bool hasitem105 = Global.playerglobals[0].Items[(int)LootNames.White_Hospital_Key] > 0 || (Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.White_Hospital_Key] > 0) || (Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.White_Hospital_Key] > 0) || (Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.White_Hospital_Key] > 0);
 
             if ((hasitem104 && hasitem105) || Global.DebugMode)
             {

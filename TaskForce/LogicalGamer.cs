@@ -50,17 +50,17 @@ namespace TaskForce
                 {
                     if (playerIndex == PlayerIndex.Two)
                     {
-                        playerIndices[1] = PlayerIndex.One; playerIndices[2] = PlayerIndex.Three; playerIndices[3] = PlayerIndex.Four; 
+                        playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.One; playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.Three; playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.Four; 
                     }
                     else
                         if (playerIndex == PlayerIndex.Three)
                     {
-                        playerIndices[1] = PlayerIndex.Two; playerIndices[2] = PlayerIndex.One; playerIndices[3] = PlayerIndex.Four; 
+                        playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.Two; playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.One; playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.Four; 
                     }
                     else
                         if (playerIndex == PlayerIndex.Four)
                     {
-                        playerIndices[1] = PlayerIndex.Two; playerIndices[2] = PlayerIndex.Three; playerIndices[3] = PlayerIndex.One; 
+                        playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.Two; playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.Three; playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.One; 
                     }
                 }
             playerIndices[(int)gamerIndex] = playerIndex;
@@ -68,10 +68,10 @@ namespace TaskForce
 
         public static void ArrangePlayerIndicesForKeyboardAndControllerPlay()
         {
-            playerIndices[0] = PlayerIndex.Four;
-            playerIndices[1] = PlayerIndex.One;
-            playerIndices[2] = PlayerIndex.Two;
-            playerIndices[3] = PlayerIndex.Three;
+            playerIndices[(int)LogicalGamerIndex.One] = PlayerIndex.Four;
+            playerIndices[(int)LogicalGamerIndex.Two] = PlayerIndex.One;
+            playerIndices[(int)LogicalGamerIndex.Three] = PlayerIndex.Two;
+            playerIndices[(int)LogicalGamerIndex.Four] = PlayerIndex.Three;
         }
     }
 }

@@ -335,10 +335,10 @@ namespace TaskForce
         /// </summary>
         private void hizbolliaGameMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
-            Global.playercharacter[0] = 16;
-            Global.playercharacter[1] = 17;
-            Global.playercharacter[2] = 18;
-            Global.playercharacter[3] = 19;
+            Global.playercharacter[0] = (int)TaskForceMember.greenmohamed;
+            Global.playercharacter[1] = (int)TaskForceMember.redmohamed;
+            Global.playercharacter[2] = (int)TaskForceMember.goldmohamed;
+            Global.playercharacter[3] = (int)TaskForceMember.alhazardous;
             // Set the campaign difficulty mode.
             Global.playerglobals[0].CampaignMode = CampaignMode.CASUAL;
             Global.playerglobals[1].CampaignMode = CampaignMode.CASUAL;

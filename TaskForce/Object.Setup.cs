@@ -188,11 +188,11 @@ namespace TaskForce
                     color1 = Color.White;
                     color2 = Color.White * 0.66f;
                     color3 = Color.White * 0.33f;
-                    if (type == 120 || type == 121 || type == 227)
+                    if (type == (int)ObjectType.kickoutlinered || type == (int)ObjectType.kickoutlineredflip || type == (int)ObjectType.lasertrail)
                         color1 = Color.Red;
-                    if (type == 141 || type == 142)
+                    if (type == (int)ObjectType.startrailyellow || type == (int)ObjectType.startrailyellowflip)
                         color1 = Color.Yellow;
-                    if (type == 241)
+                    if (type == (int)ObjectType.smoketrail)
                         color1 = Color.Gray;
                     color = color1;
                     timer1 = 0.07f;
@@ -316,7 +316,7 @@ namespace TaskForce
                     isKnife = true;
                     thisstrikemethod = StrikeMethod.projectileknife;
                     break;
-                case 29:
+                case (int)ObjectType.Cocktail:
                     SetUpWeapon();
                     isMolotov = true;
                     break;

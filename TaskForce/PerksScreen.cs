@@ -148,7 +148,7 @@ namespace TaskForce
                         Global.playerglobals[(int)logicalGamerIndex].PerksHidden[j, k] = 0;
                 }
 
-                int currLevelForCharacter = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[j, 0];
+                int currLevelForCharacter = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[j, (int)PlayerAttributeType.Level];
                 if (currLevelForCharacter >= 3)
                 {
                     i = Global.PerkOrder[j, 3];
@@ -454,10 +454,10 @@ namespace TaskForce
                 Global.playerglobals[(int)logicalGamerIndex].CharacterMaxSpecial[(int)characternum] += 20;
 
             if (currHighlightedPerkNumOutOfAllPerks == 13)
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] += 2;
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Points] += 2;
 
             if (currHighlightedPerkNumOutOfAllPerks == 12)
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 8] = 1;
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.CharacterRingType] = (int)TFRingName.RingOfPower;
 
             Global.SaveProgress();
             Global.ScreenManager.PlaySound(Global.ScreenManager.savecomplete, .33f * Global.SoundEffectsVolume,
@@ -521,7 +521,7 @@ namespace TaskForce
                     RecalculatePerkInfo();                    
                     animation.CharacterNumber = (int)CharacterNum;
                     Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;                                
+                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)CharacterNum;                                
                 }
                 holdingleftbumper = true;
             }
@@ -542,7 +542,7 @@ namespace TaskForce
                     RecalculatePerkInfo();                    
                     animation.CharacterNumber = (int)CharacterNum;
                     Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;                                
+                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)CharacterNum;                                
                 }
                 holdingrightbumper = true;
             }

@@ -297,7 +297,7 @@ namespace TaskForce
             tauntanimation1 = 72;
             tauntanimation2 = 72;
             throwscocktails = true;
-            fightscene.AddObject(position, 29, null, this);
+            fightscene.AddObject(position, (int)ObjectType.Cocktail, null, this);
             HeldObject.IsActive = false;
             snipetendancy = 100;
             StrikeDefense = 45;

@@ -958,7 +958,7 @@ namespace TaskForce
             maxsenseTime = 0.55f;
 				kodamagelimit = 11;
 				maxhealth = 33;
-            fightscene.AddObject(position, 29, null, this);
+            fightscene.AddObject(position, (int)ObjectType.Cocktail, null, this);
 				HeldObject.IsActive = false;
             snipetendancy = 100;
             StrikeDefense = 45;

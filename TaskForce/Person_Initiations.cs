@@ -178,7 +178,7 @@ namespace TaskForce
             this.idleanimation = 22;
             this.loottype = 3;
             this.WalkSpeed = 40;
-            this.fightscene.AddObject(this.position, 27, null, this);
+            this.fightscene.AddObject(this.position, (int)ObjectType.RoundShield, null, this);
             this.isHoldingObject = true;
 
             this.idleanimation = 22;
@@ -416,7 +416,7 @@ namespace TaskForce
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)fleshsrc.X, (int)fleshsrc.Y, Color.White, (int)bodysrc.X, (int)bodysrc.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
 
             this.loottype = 4;
-            this.fightscene.AddObject(this.position, 29, null, this);
+            this.fightscene.AddObject(this.position, (int)ObjectType.Cocktail, null, this);
             this.HeldObject.IsActive = false;
             this.snipetendancy = 100;
             this.StrikeDefense = 40;

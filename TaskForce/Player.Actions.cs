@@ -18,7 +18,7 @@ namespace TaskForce
                 return;
             }
 
-            int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, 0];
+            int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Level];
             
 
             if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.CAMPAIGN || this.fightscene.Type == (int)FightSceneType.TowerLevel)
@@ -117,7 +117,7 @@ namespace TaskForce
                 return;
             }
 
-            int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, 0];
+            int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)this.type, (int)PlayerAttributeType.Level];
 
 
             if (isEnemy == true || IsAICharacter == true || Global.CurrentGameMode != GameMode.CAMPAIGN || this.fightscene.Type == (int)FightSceneType.TowerLevel)

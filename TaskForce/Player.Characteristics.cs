@@ -713,10 +713,10 @@ namespace TaskForce
             bool bRage = false;
             switch (type)
             {
-                case 30:
-                case 31:
-                case 27:
-                case 88:
+                case (int)LootNames.RageR:
+                case (int)LootNames.RageA:
+                case (int)LootNames.RageG:
+                case (int)LootNames.RageE:
                     bRage = true;
                     break;
                 default:
@@ -809,17 +809,17 @@ namespace TaskForce
             if (Global.HIZBOLLIAMODE) bFirstaid = true;
 
             bool bFairy = false;
-            if ((int)type == 0 && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)this.type, (int)XmlPerkStateType.ParamedicVs2Fairy1] == 1 ||
+            if (type == TaskForceMember.drkarate && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)this.type, (int)XmlPerkStateType.ParamedicVs2Fairy1] == 1 ||
                                     Global.DebugMode)) bFairy = true;
             bool bEmbrace = false;
-            if ((int)type == 0 && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)this.type, (int)XmlPerkStateType.ParamedicVs2Embrace] == 1 ||
+            if (type == TaskForceMember.drkarate && (Global.playerglobals[(int)logicalgamerindex].PerksUnlocked[(int)this.type, (int)XmlPerkStateType.ParamedicVs2Embrace] == 1 ||
                                     Global.DebugMode)) bEmbrace = true;
             if (!bFirstaid && !bFairy && !bEmbrace) return;
 
             int cost = 30;
             int q2;
             q2 = quantity;
-            if ((int)type == 0 || type == TaskForceMember.greenmohamed
+            if (type == TaskForceMember.drkarate || type == TaskForceMember.greenmohamed
                 || type == TaskForceMember.alhazardous || type == TaskForceMember.evilclown)
                 q2 = quantity + (int)(20d * uniqueattributevalue / 20d + 0.5d);
 

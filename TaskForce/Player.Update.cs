@@ -524,7 +524,7 @@ namespace TaskForce
 
                 if (sprite.Playing == 148)
                 {
-                    int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
+                    int currentlvl = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)PlayerAttributeType.Level];
                     if (currentlvl < 2) AddExperience(1);
                 }
 

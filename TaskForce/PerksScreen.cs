@@ -753,8 +753,7 @@ namespace TaskForce
         }
 
         /// <summary>
-        /// Draws the icon of a perk above its description. No perk icon art exists:
-        /// a blank square in the character's colour stands in for it.
+        /// Draws the icon of a perk above its description: a blank square in the character's colour.
         /// </summary>
         private void DrawPerkIcon(int perkNum, SpriteBatch spriteBatch, int x, int width, int y, int height, float alpha)
         {

@@ -76,14 +76,14 @@ namespace TaskForce
             GetInput();
             mapcharacter.CharacterNumber = Global.playercharacter[0];
             float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
-            int newi;
+            int newFightIndex;
             if (!isMoving)
             {
 
-                newi = TestNewGoal();
+                newFightIndex = TestNewGoal();
 
-                if (newi != 0)
-                    SetNewDirection(newi);
+                if (newFightIndex != 0)
+                    SetNewDirection(newFightIndex);
             }
             else
             {
@@ -132,10 +132,10 @@ namespace TaskForce
             if (Global.DebugMode)
                 return i;
 
-            int ff = level.MapPoints[CurrentMapPoint].FightIndex;
-            if (ff == 50)
-                ff = 149;
-            if (Global.playerglobals[0].LevelsBeaten[ff] == 0 && Global.playerglobals[0].LevelsBeaten[i] == 0)
+            int currentFightIndex = level.MapPoints[CurrentMapPoint].FightIndex;
+            if (currentFightIndex == 50)
+                currentFightIndex = 149;
+            if (Global.playerglobals[0].LevelsBeaten[currentFightIndex] == 0 && Global.playerglobals[0].LevelsBeaten[i] == 0)
                 return 0;
 
             return i;

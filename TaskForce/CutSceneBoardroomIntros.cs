@@ -797,10 +797,10 @@ namespace TaskForce
             if (storyimagenum != null)
             {
                 int storyidnum = Convert.ToInt32(storyimagenum);
-                int substoryimagenum = storyidnum / 16;
-                int substoryheightnum = storyidnum % 16;
-                storyimageSpriteSheetLocation.X = substoryheightnum* 122;
-                storyimageSpriteSheetLocation.Y = substoryimagenum * 92;
+                int storyimagerow = storyidnum / 16;
+                int storyimagecolumn = storyidnum % 16;
+                storyimageSpriteSheetLocation.X = storyimagecolumn* 122;
+                storyimageSpriteSheetLocation.Y = storyimagerow * 92;
     
                 Vector2 screenCenter = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, Global.ForcedTitleSafeAreaY);
                 storyimagecolor = new Color((byte)myAlpha, (byte)myAlpha, (byte)myAlpha, (byte)myAlpha);

@@ -125,8 +125,8 @@ namespace TaskForce
                                     new Rectangle(1, 2, 1, 1),
                                     Color.White);
 
-            int barxcoord = 0;
-            int barycoord = 0;
+            int keyoverlaytextcoordinatex = 0;
+            int keyoverlaytextcoordinatey = 0;
             int width = spriteBatch.GraphicsDevice.Viewport.Width;
             int height = spriteBatch.GraphicsDevice.Viewport.Height;
             if (KeyBoardOnly == true)
@@ -137,53 +137,53 @@ namespace TaskForce
                 new Rectangle(2, 1823, 416, 222),
                 Color.White, 0, new Vector2(208, 111), 2.0f, SpriteEffects.None, 1);
 
-                barxcoord = titlesafearea.Width + (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .05) - overlayxcoordinate;
-                barycoord = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .1);
-                barycoord += 15;
+                keyoverlaytextcoordinatex = titlesafearea.Width + (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .05) - overlayxcoordinate;
+                keyoverlaytextcoordinatey = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .1);
+                keyoverlaytextcoordinatey += 15;
                 Color writingcolor = Color.White;
 
                 string text = "WE RECOMMEND USING ONE OF THESE HANDSOME CONTROLLERS";
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(titlesafearea.Width + width / 2 - ScreenManager.SmallFont.MeasureString(text).X / 2 - overlayxcoordinate, barycoord), Color.Yellow);
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(titlesafearea.Width + width / 2 - ScreenManager.SmallFont.MeasureString(text).X / 2 - overlayxcoordinate, keyoverlaytextcoordinatey), Color.Yellow);
 
                 text = "MOVE UP: " + Global.KeyBindings.MoveUpString();
-                barycoord += 40;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 40;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "MOVE DOWN: " + Global.KeyBindings.MoveDownString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "MOVE LEFT: " + Global.KeyBindings.MoveLeftString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "MOVE RIGHT: " + Global.KeyBindings.MoveRightString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "ESCAPE LEFT: " + Global.KeyBindings.EscapeLeftString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "ESCAPE RIGHT: " + Global.KeyBindings.EscapeRightString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "PUNCH: " + Global.KeyBindings.XString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "KICK: " + Global.KeyBindings.YString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "JUMP: " + Global.KeyBindings.AString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "GRAB: " + Global.KeyBindings.BString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "DEFEND: " + Global.KeyBindings.LTString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "USE SPECIAL: " + Global.KeyBindings.RTString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
                 text = "SHOW/HIDE ICON: " + Global.KeyBindings.IconButtonString();
-                barycoord += 30;
-                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(barxcoord, barycoord), writingcolor);
+                keyoverlaytextcoordinatey += 30;
+                spriteBatch.DrawString(ScreenManager.SmallFont, text, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), writingcolor);
             }
             else
             {
@@ -194,34 +194,34 @@ namespace TaskForce
                    Color.White, 0, new Vector2(208, 111), 2.0f, SpriteEffects.None, 1);
             }
 
-            barxcoord = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .5); ;
-            barycoord = spriteBatch.GraphicsDevice.Viewport.Height - (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .1) - 50;
+            keyoverlaytextcoordinatex = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .5); ;
+            keyoverlaytextcoordinatey = spriteBatch.GraphicsDevice.Viewport.Height - (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .1) - 50;
 
             if (KeyBoardOnly == true)
             {
                 int textwidth = Global.KeyBindings.KeyboardKeyDisplayedLength("ESC") + 5 + (int)(this.ScreenManager.Font.MeasureString("EXIT").X);
                 Vector2 buttonpos = new Vector2(0, 0);
-                buttonpos.X = titlesafearea.Width + barxcoord - textwidth / 2 - overlayxcoordinate;
-                buttonpos.Y = barycoord + 10;
+                buttonpos.X = titlesafearea.Width + keyoverlaytextcoordinatex - textwidth / 2 - overlayxcoordinate;
+                buttonpos.Y = keyoverlaytextcoordinatey + 10;
                 Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, buttonpos, 100);
                 buttonpos.X = buttonpos.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
 
                 spriteBatch.DrawString(ScreenManager.Font,
                     "EXIT",
-                    new Vector2(buttonpos.X, barycoord + 20),
+                    new Vector2(buttonpos.X, keyoverlaytextcoordinatey + 20),
                     Color.Yellow);
             }
             else
             {
                 spriteBatch.Draw(this.ScreenManager.BButtonImage,
-                    new Vector2(titlesafearea.Width + barxcoord - 20 - overlayxcoordinate, barycoord + 10),
+                    new Vector2(titlesafearea.Width + keyoverlaytextcoordinatex - 20 - overlayxcoordinate, keyoverlaytextcoordinatey + 10),
                     new Rectangle(0, 0, 20, 20),
                     Color.White, 0, new Vector2(0, 20), 2.0f, SpriteEffects.None, 2000);
 
                 spriteBatch.DrawString(ScreenManager.Font,
                     "EXIT",
-                    new Vector2(titlesafearea.Width + barxcoord - ScreenManager.Font.MeasureString("EXIT").X / 2
-                        - overlayxcoordinate, barycoord + 20),
+                    new Vector2(titlesafearea.Width + keyoverlaytextcoordinatex - ScreenManager.Font.MeasureString("EXIT").X / 2
+                        - overlayxcoordinate, keyoverlaytextcoordinatey + 20),
                     Color.Yellow);
             }
         }
@@ -230,8 +230,8 @@ namespace TaskForce
         {
             float alphalevel = 1;
             Vector2 loc = new Vector2(1100 - overlayxcoordinate, 200);
-            int barxcoord = 0;
-            int barycoord = 0;
+            int keyoverlaytextcoordinatex = 0;
+            int keyoverlaytextcoordinatey = 0;
             int width = spriteBatch.GraphicsDevice.Viewport.Width;
             int height = spriteBatch.GraphicsDevice.Viewport.Height;
 
@@ -252,63 +252,63 @@ namespace TaskForce
                 new Rectangle(1814, 1318, 234, 70),
                 Color.White, 0, new Vector2(0, 0), SpriteEffects.None, 1);
 
-            barxcoord = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .5);
-            barycoord = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .05);
-            barycoord += 40;
+            keyoverlaytextcoordinatex = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .5);
+            keyoverlaytextcoordinatey = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .05);
+            keyoverlaytextcoordinatey += 40;
             const int buttonspacing = 44;
             int xloc = -156;
             spriteBatch.Draw(
             this.ScreenManager.DynamicTextAlphabet,
-            new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+            new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
             new Rectangle(44, 0, 22, 20),
             Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
                 this.ScreenManager.DynamicTextAlphabet,
-                new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+                new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
                 new Rectangle(308, 0, 22, 20),
                 Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
             this.ScreenManager.DynamicTextAlphabet,
-            new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+            new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
             new Rectangle(286, 0, 22, 20),
             Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
               this.ScreenManager.DynamicTextAlphabet,
-              new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+              new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
               new Rectangle(418, 0, 22, 20),
               Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
             this.ScreenManager.DynamicTextAlphabet,
-            new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+            new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
             new Rectangle(374, 0, 22, 20),
             Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
       this.ScreenManager.DynamicTextAlphabet,
-      new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+      new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
       new Rectangle(308, 0, 22, 20),
       Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
       this.ScreenManager.DynamicTextAlphabet,
-      new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+      new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
       new Rectangle(242, 0, 22, 20),
       Color.White * alphalevel);
 
             xloc += buttonspacing;
             spriteBatch.Draw(
             this.ScreenManager.DynamicTextAlphabet,
-            new Rectangle(barxcoord + xloc, barycoord, buttonspacing, (int)(buttonspacing * .91)),
+            new Rectangle(keyoverlaytextcoordinatex + xloc, keyoverlaytextcoordinatey, buttonspacing, (int)(buttonspacing * .91)),
             new Rectangle(396, 0, 22, 20),
             Color.White * alphalevel);
 
@@ -411,70 +411,70 @@ namespace TaskForce
 
 
 
-            barxcoord = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .05) + 1280 - overlayxcoordinate;
-            barycoord = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .05);
-            barycoord += 50;
-            barycoord += 40;
-            barxcoord = 360 + 1280 - overlayxcoordinate;
-            barycoord += 50;
+            keyoverlaytextcoordinatex = (int)((spriteBatch.GraphicsDevice.Viewport.Width) * .05) + 1280 - overlayxcoordinate;
+            keyoverlaytextcoordinatey = (int)((spriteBatch.GraphicsDevice.Viewport.Height) * .05);
+            keyoverlaytextcoordinatey += 50;
+            keyoverlaytextcoordinatey += 40;
+            keyoverlaytextcoordinatex = 360 + 1280 - overlayxcoordinate;
+            keyoverlaytextcoordinatey += 50;
             const int combospacing = 70;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(barxcoord, barycoord - 5), alphalevel);
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 5), alphalevel);
             string text2 = "   +    = SPECIAL1";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            barxcoord += combospacing;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), spriteBatch, new Vector2(barxcoord, barycoord - 5), alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            keyoverlaytextcoordinatex += combospacing;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 5), alphalevel);
 
-            barxcoord += 300;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(barxcoord, barycoord - 5), alphalevel);
+            keyoverlaytextcoordinatex += 300;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 5), alphalevel);
             text2 = "   +    = SPECIAL2";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            barxcoord += combospacing;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(barxcoord, barycoord - 5), alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            keyoverlaytextcoordinatex += combospacing;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 5), alphalevel);
 
 
 
 
-            barxcoord = 100 + 1280 - overlayxcoordinate;
-            barycoord += 50;
+            keyoverlaytextcoordinatex = 100 + 1280 - overlayxcoordinate;
+            keyoverlaytextcoordinatey += 50;
 
             text2 = "PRESS ";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            barxcoord += (int)ScreenManager.SmallFont.MeasureString(text2).X + 2;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(barxcoord, barycoord - 5), alphalevel);
-            barxcoord += 50;
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            keyoverlaytextcoordinatex += (int)ScreenManager.SmallFont.MeasureString(text2).X + 2;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 5), alphalevel);
+            keyoverlaytextcoordinatex += 50;
             text2 = "TO GRAB ENEMIES, PICKUP WEAPONS, OR INTERACT WITH OBJECTS.";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, "   GRAB ENEMIES  PICKUP WEAPONS     INTERACT WITH OBJECTS.", new Vector2(barxcoord, barycoord), Color.White * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, "   GRAB ENEMIES  PICKUP WEAPONS     INTERACT WITH OBJECTS.", new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.White * alphalevel);
 
-            barxcoord = 300 + 1280 - overlayxcoordinate;
-            barycoord += 50;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(barxcoord, barycoord - 15), alphalevel);
+            keyoverlaytextcoordinatex = 300 + 1280 - overlayxcoordinate;
+            keyoverlaytextcoordinatey += 50;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 15), alphalevel);
             text2 = "   ,    = LIFT ENEMY OVERHEAD";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            barxcoord += 70;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(barxcoord, barycoord - 15), alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            keyoverlaytextcoordinatex += 70;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLESPECIALString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 15), alphalevel);
 
-            barxcoord += 450;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(barxcoord, barycoord - 15), alphalevel);
+            keyoverlaytextcoordinatex += 450;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEGRABString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 15), alphalevel);
             text2 = "   ,    = GRAB ATTACK";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            barxcoord += 70;
-            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), spriteBatch, new Vector2(barxcoord, barycoord - 15), alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            keyoverlaytextcoordinatex += 70;
+            Global.KeyBindings.DisplayAsKeyboardKey(Global.KeyBindings.SIMPLEPUNCHString(), spriteBatch, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey - 15), alphalevel);
 
 
-            barxcoord = 300 + 1280 - overlayxcoordinate;
-            barycoord += 50;
+            keyoverlaytextcoordinatex = 300 + 1280 - overlayxcoordinate;
+            keyoverlaytextcoordinatey += 50;
 
             text2 = "TRY OTHER BUTTON COMBOS FOR MORE MOVES.";
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord + 2, barycoord + 2), Color.Black * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(barxcoord, barycoord), Color.Red * alphalevel);
-            spriteBatch.DrawString(ScreenManager.SmallFont, "                            MORE MOVES", new Vector2(barxcoord, barycoord), Color.White * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex + 2, keyoverlaytextcoordinatey + 2), Color.Black * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, text2, new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.Red * alphalevel);
+            spriteBatch.DrawString(ScreenManager.SmallFont, "                            MORE MOVES", new Vector2(keyoverlaytextcoordinatex, keyoverlaytextcoordinatey), Color.White * alphalevel);
         }
 
         void DrawShadowedString(SpriteBatch spriteBatch, SpriteFont font,

@@ -279,11 +279,11 @@ namespace TaskForce
                 this.fightscene.Player1Start = new Vector2(50f, (float)(this.fightscene.Boundaries[0].y + 30));
                 this.fightscene.Player2Start = new Vector2(40f, (float)(this.fightscene.Boundaries[0].y + 40));
                 this.fightscene.Player4Start = new Vector2(30f, (float)(this.fightscene.Boundaries[0].y + 50));
-                int num = this.BottomOfHUDYPos();
+                int hudBottom = this.BottomOfHUDYPos();
                 this.fightscene.TutorialTriggerList = new int[2] { 11, 0 };
                 this.fightscene.TutorialIsLocked = new bool[2];
                 this.fightscene.TutorialXPosList = new int[2] { 150, 0 };
-                this.fightscene.TutorialYPosList = new int[2] { num + 20, 0 };
+                this.fightscene.TutorialYPosList = new int[2] { hudBottom + 20, 0 };
                 this.fightscene.TutorialTriggerXPosList = new int[2] { 1250, 9999 };
                 this.fightscene.TutorialDisplayTimeList = new float[2] { 5f, 5f };
             }

@@ -505,22 +505,22 @@ namespace TaskForce
         public void ReleaseMilkbotRockets()
         {
             Global.ScreenManager.PlaySound(Global.ScreenManager.milkbotrockets, 0.5f * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
-            int g = 45;
+            int launchheight = 45;
             if (FacingLeft)
-                fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, g), new Vector2(-225, -50), false, null, 0, 0, 0);
-            else fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, g), new Vector2(225, -50), false, null, 0, 0, 0);
+                fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, launchheight), new Vector2(-225, -50), false, null, 0, 0, 0);
+            else fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, launchheight), new Vector2(225, -50), false, null, 0, 0, 0);
 
             if (fightscene.GetRandom() > 0)
             {
                 if (FacingLeft)
                 {
-                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, g), new Vector2(-185, 100), false, null, 0, 0, 0);
-                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, g), new Vector2(-265, 80), false, null, 0, 0, 0);
+                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, launchheight), new Vector2(-185, 100), false, null, 0, 0, 0);
+                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(10, launchheight), new Vector2(-265, 80), false, null, 0, 0, 0);
                 }
                 else
                 {
-                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, g), new Vector2(185, 100), false, null, 0, 0, 0);
-                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, g), new Vector2(265, 80), false, null, 0, 0, 0);
+                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, launchheight), new Vector2(185, 100), false, null, 0, 0, 0);
+                    fightscene.reuseProjectileFromPool(ProjectileType.rocket, position - new Vector2(-10, launchheight), new Vector2(265, 80), false, null, 0, 0, 0);
                 }
 
             }
@@ -532,9 +532,9 @@ namespace TaskForce
         {
             Global.ScreenManager.PlaySound(Global.ScreenManager.milkbotskyrockets, 0.5f * Global.SoundEffectsVolume, 0, 0, false, false, false, false);
 
-            int g = 75;
-            fightscene.reuseProjectileFromPool(ProjectileType.skyrocket, position - new Vector2(7, g), new Vector2(5, -50), false, null, 0, 0, 1);
-            fightscene.reuseProjectileFromPool(ProjectileType.skyrocket, position - new Vector2(-7, g), new Vector2(-5, -50), false, null, 0, 0, 0);
+            int launchheight = 75;
+            fightscene.reuseProjectileFromPool(ProjectileType.skyrocket, position - new Vector2(7, launchheight), new Vector2(5, -50), false, null, 0, 0, 1);
+            fightscene.reuseProjectileFromPool(ProjectileType.skyrocket, position - new Vector2(-7, launchheight), new Vector2(-5, -50), false, null, 0, 0, 0);
 
             stateTime = MaxStateTime;
             senseTime2 = MaxStateTime;
@@ -663,19 +663,19 @@ namespace TaskForce
         }
         public void WarnStrike(Player player)
         {
-            int gg = fightscene.GetRandom();
+            int chance = fightscene.GetRandom();
             if (!IsAlive) return;
             if (IsDown) return;
             if (currentstate == PersonState.walkingout) return;
             if (currentstate == PersonState.waitforrange) return;
             if (Global.AnimationManager.AnimationLock[sprite.Playing]) return;
-            if (gg > StrikeDefense) return;
+            if (chance > StrikeDefense) return;
             if (currentstate == PersonState.confused) return;
             if (isDocile) return;
-            int g = fightscene.GetRandom();
-            if (g < 40)
+            int roll = fightscene.GetRandom();
+            if (roll < 40)
                 StartDefend();
-            else if (g < 50)
+            else if (roll < 50)
                 StartEvade(player);
         }
         public bool GrabJumpKicker(Player kicker)

@@ -13,8 +13,8 @@ namespace TaskForce
         public void InitiateNinja()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             JumpKickDefense = 66;
@@ -60,17 +60,17 @@ namespace TaskForce
         public void InitiateNinja2()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color colorz = Color.White;
             if (fightscene.Type == 160)
             {
                 type = 175;
                 Body = Global.AnimationManager.GetRandomBody(Type);
-                leg = Global.AnimationManager.GetRandomFlesh(Type);
+                flesh = Global.AnimationManager.GetRandomFlesh(Type);
                 colorz = new Color(37, 87, 196);
 
             }
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             type = 27;
             loottype = 4;
             CounterAttack = 5;
@@ -103,8 +103,8 @@ namespace TaskForce
         {
             Color colorz = new Color(37, 87, 196);
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             JumpKickDefense = 66;
@@ -124,8 +124,8 @@ namespace TaskForce
             Color colorz = new Color(37, 87, 196);
             colorz = Color.White;
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             JumpKickDefense = 66;
@@ -143,8 +143,8 @@ namespace TaskForce
 
 
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             JumpKickDefense = 99;
@@ -209,19 +209,19 @@ namespace TaskForce
 
         public void InitiateRedNinjaGeneric()
         {
-            int f6 = 0;
+            int headoffset = 0;
             Color colorz = Color.Red;
-            Color ninstarcolor = Color.White;
+            Color headcolor = Color.White;
             if (fightscene.Type == 161)
             {
-                f6 = 285;
+                headoffset = 285;
                 colorz = new Color(0, 14, 25);
-                ninstarcolor = Color.White;
+                headcolor = Color.White;
             }
 
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type) + f6, ninstarcolor, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type) + headoffset, headcolor, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             JumpKickDefense = 99;
@@ -264,8 +264,8 @@ namespace TaskForce
 
 
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             loottype = 4;
             CounterAttack = 2;
             maxhealth = 1;
@@ -280,8 +280,8 @@ namespace TaskForce
             Color colorz = Color.White;
 
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, colorz, 0, Global.AnimationManager.GetRandomLegs(Type), colorz, shadow, this);
             StrikeDefense = 60;
             ChanceOfCombo = 25;
             attack_jumpkick = 10;
@@ -385,8 +385,8 @@ namespace TaskForce
             bodysize = 1;
             name = bigheadPaths[colornum, 1];
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, bodyc, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Gray, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, bodyc, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Gray, shadow, this);
             loottype = 4;
             CounterAttack = 5;
             maxhealth = 40;
@@ -400,14 +400,14 @@ namespace TaskForce
             if (fightscene.GetRandom() < 25)
                 clotheColor = Color.Beige;
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
             if (fightscene.Type == 56)
             {
-                fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), clotheColor, (int)leg.X, (int)leg.Y, clotheColor, (int)Body.X, (int)Body.Y, clotheColor, 0, 6, Color.Gray, shadow, this);
+                fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), clotheColor, (int)flesh.X, (int)flesh.Y, clotheColor, (int)Body.X, (int)Body.Y, clotheColor, 0, 6, Color.Gray, shadow, this);
             }
             else
             {
-                fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), clotheColor, (int)leg.X, (int)leg.Y, clotheColor, (int)Body.X, (int)Body.Y, clotheColor, 0, Global.AnimationManager.GetRandomLegs(Type), clotheColor, shadow, this);
+                fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), clotheColor, (int)flesh.X, (int)flesh.Y, clotheColor, (int)Body.X, (int)Body.Y, clotheColor, 0, Global.AnimationManager.GetRandomLegs(Type), clotheColor, shadow, this);
             }
 
             loottype = 4;
@@ -434,8 +434,8 @@ namespace TaskForce
             Color fleshc = fleshColors[colornum];
 
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), fleshc, (int)leg.X, (int)leg.Y, fleshc, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), fleshc, (int)flesh.X, (int)flesh.Y, fleshc, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 3;
 
 
@@ -454,8 +454,8 @@ namespace TaskForce
         public void InitiateGorp()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 4;
             CounterAttack = 30;
             ProjectileDefense = 55;
@@ -482,8 +482,8 @@ namespace TaskForce
         public void InitiateShooter()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 4;
             CounterAttack = 2;
             likesguns = 100;
@@ -500,8 +500,8 @@ namespace TaskForce
         public void InitiateAssaultRifleShooter()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 4;
             CounterAttack = 2;
             likesguns = 100;
@@ -522,8 +522,8 @@ namespace TaskForce
         public void InitiateMiniGunShooter()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Green, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Green, shadow, this);
             loottype = 4;
             CounterAttack = 12;
             likesguns = 100;
@@ -564,16 +564,16 @@ namespace TaskForce
                 color2 = Color.Turquoise;
             }
             bodysize = 1;
-            int sinE = fightscene.GetRandom();
+            int bigheadnum = fightscene.GetRandom();
 
-            while (sinE > 18)
-                sinE -= 18;
+            while (bigheadnum > 18)
+                bigheadnum -= 18;
 
 
-            name = bigheadPaths[sinE, 1];
+            name = bigheadPaths[bigheadnum, 1];
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), color2, (int)leg.X, (int)leg.Y, color2, (int)Body.X, (int)Body.Y, color2, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), color2, (int)flesh.X, (int)flesh.Y, color2, (int)Body.X, (int)Body.Y, color2, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 3;
             Strength = 12;
             maxhealth = 99;
@@ -585,8 +585,8 @@ namespace TaskForce
         {
             bodysize = 1;
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.Turquoise, (int)leg.X, (int)leg.Y, Color.Turquoise, (int)Body.X, (int)Body.Y, Color.Turquoise, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Turquoise, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.Turquoise, (int)flesh.X, (int)flesh.Y, Color.Turquoise, (int)Body.X, (int)Body.Y, Color.Turquoise, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Turquoise, shadow, this);
             loottype = 3;
             Strength = 20;
             strengthrequiredtograb = 50;
@@ -605,8 +605,8 @@ namespace TaskForce
             Color mutantColor = new Color(44, 68, 65);
             mutantColor = new Color(62, 96, 46);
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.SeaGreen * 0, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.SeaGreen * 0, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
             loottype = 3;
             Strength = 40;
             maxhealth = 250;
@@ -629,8 +629,8 @@ namespace TaskForce
         public void InitiateGreenCowl()
         {
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 leg = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)leg.X, (int)leg.Y, Color.White, (int)Body.X, (int)Body.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Green, shadow, this);
+            Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Green, shadow, this);
             loottype = 5;
             CounterAttack = 30;
             StrikeDefense = 60;

@@ -1410,20 +1410,20 @@ namespace TaskForce
             spriteBatch.DrawString(this.ScreenManager.Font, mainText5, new Vector2(x + 893 - this.ScreenManager.Font.MeasureString(mainText4).X / 2, y + 22), Color.White * alpha);
 
 
-            int tempx = y +12;
-            int tempy = x +893 - 70;
-            int templx = 170;
-            int temply = 30;
+            int boxtop = y +12;
+            int boxleft = x +893 - 70;
+            int boxwidth = 170;
+            int boxheight = 30;
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx, templx, 5),
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop, boxwidth, 5),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx + temply, templx, 5),
-                                            new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
-
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx, 5, temply),
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop + boxheight, boxwidth, 5),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy + templx - 5, tempx, 5, temply),
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop, 5, boxheight),
+                                            new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
+
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft + boxwidth - 5, boxtop, 5, boxheight),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
 
             //start of the boxes
@@ -1505,26 +1505,26 @@ namespace TaskForce
                 spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(x + 100, y + 20), Color.Yellow*alpha);
             }
             //highlight last slot
-            tempx = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + height + gap + 20 + (currHighlightedSlotNum*45);
-            tempy = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1)+50;
-            templx = (int)((spriteBatch.GraphicsDevice.Viewport.Width * 0.75)-25);
-            temply = 45;
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx, templx, 5),
+            boxtop = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + height + gap + 20 + (currHighlightedSlotNum*45);
+            boxleft = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1)+50;
+            boxwidth = (int)((spriteBatch.GraphicsDevice.Viewport.Width * 0.75)-25);
+            boxheight = 45;
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop, boxwidth, 5),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx + temply, templx, 5),
-                                            new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
-
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy, tempx, 5, temply),
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop + boxheight, boxwidth, 5),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempy+templx-5, tempx, 5, temply),
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft, boxtop, 5, boxheight),
+                                            new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
+
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(boxleft+boxwidth-5, boxtop, 5, boxheight),
                                             new Rectangle(1, 0, 1, 1), Color.Lime * alpha);
 
             
             if (currFirstDisplayedScoreNum < (ScoreList.Count-8))
             {
-                y = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + height + gap + 20 + 315 + temply + 15;
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(tempy+templx/2, y, 26, 14), new Rectangle(416, 896, 13, 7),
+                y = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + height + gap + 20 + 315 + boxheight + 15;
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(boxleft+boxwidth/2, y, 26, 14), new Rectangle(416, 896, 13, 7),
                                         Color.Lime * this.TransitionAlpha);
             }
 

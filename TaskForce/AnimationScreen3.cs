@@ -206,7 +206,7 @@ namespace TaskForce
             }
             else
             {
-                panrightspeed = (float)Math.Max(0, panrightspeed - .0008f);
+                panrightspeed = Math.Max(0, panrightspeed - .0008f);
                 if (cameraPosition.Y < 20)
                     cameraPosition.Y += .028f;
                 imagePositions[1] -= new Vector2(panrightspeed * .8f, pandownspeed);
@@ -270,7 +270,6 @@ namespace TaskForce
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             subtitlePosition.X -= transitionOffset * 200;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 

@@ -211,8 +211,7 @@ namespace TaskForce
             }
             currentMapPoint = i;
             currentSceneName = "";
-            Vector2 NewDirection = Vector2.Normalize((level.MapPoints[currentMapPoint].Position * new Vector2(level.MapTextureZoom, level.MapTextureZoom)) - Position);
-            direction = NewDirection * speed;
+            direction = Vector2.Normalize((level.MapPoints[currentMapPoint].Position * new Vector2(level.MapTextureZoom, level.MapTextureZoom)) - Position) * speed;
             isMoving = true;
 
             if (direction.X > 0)

@@ -104,8 +104,6 @@ namespace TaskForce
             if (KeyBoardOnly)
                 skiptext = "PRESS " + Global.KeyBindings.AString() + " TO SKIP";
 
-            MenuEntry canceltext = new MenuEntry(skiptext);
-            canceltext.Selected += OnCancel;
             MenuEntry skiptheintrotext = new MenuEntry(skiptext);
             skiptheintrotext.Selected += OnSkip;
             MenuEntries.Add(skiptheintrotext);
@@ -532,7 +530,7 @@ namespace TaskForce
                 {
                     adjustment = gameTime.ElapsedGameTime.Milliseconds * audiofaderate;
                     currentSoundVol = SoundEffect.MasterVolume;
-                    Global.ScreenManager.SetMasterSoundVolume((float)Math.Max(0, currentSoundVol - adjustment));
+                    Global.ScreenManager.SetMasterSoundVolume(Math.Max(0, currentSoundVol - adjustment));
                     if (SoundEffect.MasterVolume == 0)
                         audiofadeout = false;
                 }
@@ -545,7 +543,7 @@ namespace TaskForce
                 {
                     adjustment = gameTime.ElapsedGameTime.Milliseconds * audiofaderate;
                     currentSoundVol = SoundEffect.MasterVolume;
-                    Global.ScreenManager.SetMasterSoundVolume((float)Math.Min(1, currentSoundVol + adjustment));
+                    Global.ScreenManager.SetMasterSoundVolume(Math.Min(1, currentSoundVol + adjustment));
                     if (SoundEffect.MasterVolume == 1)
                         audiofadein = false;
                 }
@@ -704,8 +702,7 @@ namespace TaskForce
                 }
                 lineSoFar += word + ' ';
             }
-            string temptext = textSoFar + lineSoFar;
-            return temptext.Substring(0, characterstodisplay);
+            return (textSoFar + lineSoFar).Substring(0, characterstodisplay);
         }
 
 
@@ -723,7 +720,7 @@ namespace TaskForce
                 
 
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet,
-                new Rectangle(0, viewport.Height - (int)(366), viewport.Width, 416), new Rectangle(788, 602, (int)(248), 104), Color.Green);
+                new Rectangle(0, viewport.Height - 366, viewport.Width, 416), new Rectangle(788, 602, 248, 104), Color.Green);
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(((int)position.X) - 260,
                 Global.ForcedTitleSafeAreaY - 15, 520, 390), new Rectangle(1, 0, 1, 1),Color.Black);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, position, 
@@ -766,18 +763,12 @@ namespace TaskForce
 
         public override void Draw(GameTime gameTime)
         {
-            Rectangle storyimagebox = new Rectangle(0, 0, 500, 335);
-            float textlength = 0;
             float x = ScreenManager.GraphicsDevice.Viewport.Width / 2;
             float y = 250;
             Vector2 titlePosition = new Vector2(x, y);
             float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
             titlePosition.X -= transitionOffset * 200;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            if (storyitems[currentstoryitemnumber].Text != null)
-                textlength = Global.ScreenManager.StoryFont.MeasureString(storyitems[currentstoryitemnumber].Text).Length();
-
-            Vector2 center = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, spriteBatch.GraphicsDevice.Viewport.Height / 2);
 
             storytextbox = new Rectangle((int)(spriteBatch.GraphicsDevice.Viewport.Width * .15f+60), (int)(spriteBatch.GraphicsDevice.Viewport.Height * .7f),
                                          (int)(spriteBatch.GraphicsDevice.Viewport.Width * .70f), (int)(spriteBatch.GraphicsDevice.Viewport.Height * .5f));
@@ -786,8 +777,6 @@ namespace TaskForce
 
 
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
-            String textdisplayed = storyitems[currentstoryitemnumber].Text == null ? null :
-                storyitems[currentstoryitemnumber].Text.Substring(0, characterstodisplay);
             if (storyitems[currentstoryitemnumber].Type == 1 || 
                 storyitems[currentstoryitemnumber].Type == 6)
                 spriteBatch.DrawString(Global.ScreenManager.StoryFont, ParseText(storyitems[currentstoryitemnumber].Text, 

@@ -28,7 +28,6 @@ namespace TaskForce
         /// </summary>
         public void RenderBackground()
         {
-            Effect e = null;
             
 
             RenderTarget2D renderTarget = new RenderTarget2D(screenmanager.GraphicsDevice, 2048, 400);
@@ -38,7 +37,7 @@ namespace TaskForce
 
 
             Matrix scalematriz = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
-            screenmanager.SpriteBatchRenderer.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, e, scalematriz);
+            screenmanager.SpriteBatchRenderer.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, scalematriz);
 
             // draw all to buffer
             if (background_name != "none")
@@ -59,17 +58,7 @@ namespace TaskForce
             
             
             Color[] colors = new Color[renderTarget.Height * renderTarget.Width];
-            Color[] colors2 = new Color[renderTarget.Height * renderTarget.Width];
-            renderTarget.GetData(colors2);
-            for (int i = 0; i < renderTarget.Height; i++)
-            {
-                for (int j = 0; j < renderTarget.Width; j++)
-                {
-
-                    colors[j + i * renderTarget.Width] = colors2[j + i * renderTarget.Width];
-                    
-                }
-            }
+            renderTarget.GetData(colors);
             img.SetData(colors);
             backgroundimage1 = img;
         }
@@ -126,12 +115,6 @@ namespace TaskForce
 
         void DrawForeground(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            Rectangle sourcerec = new Rectangle(0, 0, 45, 143);
-            Rectangle sourcerec2 = new Rectangle(0, 0, 200, 32);
-            Vector2 origin = new Vector2(0, 0);
-            Vector2 position = new Vector2(450, 0);
-            Vector2 position2 = new Vector2(2500, 150);
-
             if (hand.IsActive == true)
             {
                 if ((showhandtime <= 0) && (!hand.IsVisible))
@@ -308,7 +291,6 @@ namespace TaskForce
                     (int)(titlesafearea.Width / level.FreeZoom), (int)(titlesafearea.Height / level.FreeZoom));
 
             //This are the camera boundary lines => ~35% from the screen borders
-            float cameraMarginX = screenwidth * 0.35f;
             float cameraMarginY = screenheight * 0.35f;
 
             //This is the border that triggers the camera movement from the LEFT
@@ -335,14 +317,13 @@ namespace TaskForce
             }
 
             // Calculate the average position of the still living players and make this the pivot of the camera movement
-            float average_living_player_positions = 0;
+            float averagealivepos = 0;
             for (int i = 0; i < liveplayers.Count; i++)
             {
-                average_living_player_positions += players[liveplayers[i]].Position.X;
+                averagealivepos += players[liveplayers[i]].Position.X;
             }
-            average_living_player_positions /= liveplayers.Count;
+            averagealivepos /= liveplayers.Count;
 
-            float averagealivepos = average_living_player_positions;
             if (averagealivepos < cameraMoveBorderX)
             {
                 if (liveplayers.Count > 1)
@@ -426,8 +407,6 @@ namespace TaskForce
             }
 
             cameraPosition = MathHelper.Clamp(cameraPosition + scrollAmountX * level.FreeZoom, minCameraPosition, maxCameraPosition);
-
-            float levelheight = this.Height - screenheight;
 
             cameraPositionY = this.CameraOffsetY + shake;
             //Determine the visible rectangle in the level

@@ -354,7 +354,7 @@ namespace TaskForce
                     return (float)WhoIsBoss.Health / (float)WhoIsBoss.MaxHealth * 100;
                 }
                 else
-                    return ((float)WhoIsBossAICharacter.Health / (float)WhoIsBossAICharacter.MaxHealth) * 100;
+                    return (WhoIsBossAICharacter.Health / (float)WhoIsBossAICharacter.MaxHealth) * 100;
             }
         }
 

@@ -246,7 +246,7 @@ namespace TaskForce
                     case 55: // bombshelter
                         foreach (Player a in players)
                         {
-                            p = a as Player;
+                            p = a;
                             p.BlockPhoenix();
                             if (p.IsAlive && !p.IsDown)
                                 p.Hit(p.MaxHealth * 2, true, null, null, 0, true, false, false);
@@ -267,7 +267,7 @@ namespace TaskForce
                         StartVibrationAllPlayers(1000, 1f, 0);
                         foreach (Player a in players)
                         {
-                            p = a as Player;
+                            p = a;
                             p.BlockPhoenix();
                             if (p.IsAlive && !p.IsDown)
                                 p.Hit(p.MaxHealth, true, null, null, 0, true, false, false);
@@ -369,7 +369,7 @@ namespace TaskForce
 
                         foreach (Trap a in traps)
                         {
-                            t = a as Trap;
+                            t = a;
                             if (t.Type == TrapType.fireline)
                             {
                                 v = new Vector2(t.Position.X + 1, t.Position.Y);
@@ -402,7 +402,7 @@ namespace TaskForce
                     Player p;
                     foreach (Player a in players)
                     {
-                        p = a as Player;
+                        p = a;
                         if (p.IsAlive)
                             p.DrainSpeed(1);
                     }
@@ -430,7 +430,7 @@ namespace TaskForce
                         Player p;
                         foreach (Player a in players)
                         {
-                            p = a as Player;
+                            p = a;
                             if (p.IsAlive)
                                 p.DrainLife(1);
                         }
@@ -448,17 +448,17 @@ namespace TaskForce
 
                         foreach (Layer a in layers)
                         {
-                            l = a as Layer;
+                            l = a;
                             l.SpeedUp(2.2f);
                         }
                         foreach (Trap a in traps)
                         {
-                            t = a as Trap;
+                            t = a;
                             t.SpeedUp(2.2f);
                         }
                         foreach (Loot a in loot)
                         {
-                            lt = a as Loot;
+                            lt = a;
                             lt.SpeedUp(2.2f);
                         }
                         autoscrollspeed += 2.2f;
@@ -471,17 +471,17 @@ namespace TaskForce
 
                         foreach (Layer a in layers)
                         {
-                            l = a as Layer;
+                            l = a;
                             l.SpeedUp(1.4f);
                         }
                         foreach (Trap a in traps)
                         {
-                            t = a as Trap;
+                            t = a;
                             t.SpeedUp(1.4f);
                         }
                         foreach (Loot a in loot)
                         {
-                            lt = a as Loot;
+                            lt = a;
                             lt.SpeedUp(1.4f);
                         }
                         autoscrollspeed += 1.4f;
@@ -513,7 +513,7 @@ namespace TaskForce
 
                     foreach (Layer a in layers)
                     {
-                        l = a as Layer;
+                        l = a;
                         l.SpeedUp(i);
                     }
                 }
@@ -528,13 +528,13 @@ namespace TaskForce
                 Player p;
                 foreach (Player a in players)
                 {
-                    p = a as Player;
+                    p = a;
                     p.Update(gameTime);
                 }
                 AICharacter ai;
                 foreach (AICharacter a in aicharacters)
                 {
-                    ai = a as AICharacter;
+                    ai = a;
                     ai.Update(gameTime);
                 }
                 personManager.Update(gameTime);
@@ -555,7 +555,7 @@ namespace TaskForce
                 Loot l;
                 foreach (Loot a in loot)
                 {
-                    l = a as Loot;
+                    l = a;
                     l.Update(gameTime);
                 }
                 
@@ -563,7 +563,7 @@ namespace TaskForce
 
                 foreach (Layer a in Layers)
                 {
-                    fl = a as Layer;
+                    fl = a;
                     fl.Update(gameTime);
                 }
 
@@ -657,7 +657,7 @@ namespace TaskForce
             Object o;
             foreach (Object obj in objects)
             {
-                o = obj as Object;
+                o = obj;
 
                 if (o.Type != 189) // semis
                     o.Position += new Vector2(0, speed);
@@ -674,7 +674,7 @@ namespace TaskForce
             {
                 foreach (Object obj in objects)
                 {
-                    o = obj as Object;
+                    o = obj;
 
                     if (o.Type == 608) // gate
                     {

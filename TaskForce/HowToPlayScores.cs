@@ -14,10 +14,10 @@ namespace TaskForce
         public HowToPlayScores(PlayerIndex playerindex)
             : base("")
         {
-            GamePadState gamepadstate = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
-            GamePadState gamepadstate2 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two));
-            GamePadState gamepadstate3 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Three));
-            GamePadState gamepadstate4 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
+            GamePadState gamepadstate = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
+            GamePadState gamepadstate2 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two));
+            GamePadState gamepadstate3 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Three));
+            GamePadState gamepadstate4 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
             if(!gamepadstate.IsConnected && !gamepadstate2.IsConnected && !gamepadstate3.IsConnected && !gamepadstate4.IsConnected)
                 KeyBoardOnly = true;
 
@@ -36,7 +36,6 @@ namespace TaskForce
 
             transitionalpha = TransitionAlpha; //Hides the screen when transitioning between menus
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
             Matrix screenscale = Matrix.CreateScale(new Vector3(1,1, 0)) * Matrix.CreateTranslation(0.0f, 0.0f, 0.0f);

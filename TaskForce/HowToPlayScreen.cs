@@ -228,7 +228,7 @@ namespace TaskForce
 
                 buttoncoordinates.X = buttoncoordinates.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
 
-                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2((float)buttoncoordinates.X, (float)(keyoverlaytextcoordinatey + 20)), Color.Yellow * transitionAlpha1);
+                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(buttoncoordinates.X, (float)(keyoverlaytextcoordinatey + 20)), Color.Yellow * transitionAlpha1);
 
 
             }
@@ -236,7 +236,7 @@ namespace TaskForce
             {
                 keyoverlaytextcoordinatey += 30;
                 spriteBatch.Draw(this.ScreenManager.BButtonImage, new Vector2((float)(keyoverlaytextcoordinatex - 20), (float)(keyoverlaytextcoordinatey + 10)), new Rectangle(0, 0, 20, 20), Color.White * transitionAlpha1, 0.0f, new Vector2(0.0f, 20.0f), 2.0f, SpriteEffects.None, 2000.0f);
-                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2((float)(keyoverlaytextcoordinatex - this.ScreenManager.Font.MeasureString("EXIT").X / 2), (float)(keyoverlaytextcoordinatey + 20)), Color.Yellow*transitionAlpha1);
+                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(keyoverlaytextcoordinatex - this.ScreenManager.Font.MeasureString("EXIT").X / 2, (float)(keyoverlaytextcoordinatey + 20)), Color.Yellow*transitionAlpha1);
             }
         }
 

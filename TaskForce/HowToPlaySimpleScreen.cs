@@ -248,7 +248,7 @@ namespace TaskForce
 
             spriteBatch.Draw(
                 Global.ScreenManager.CutSceneSheet,
-                new Rectangle((int)loc.X, (int)380, width + 400, 1000),
+                new Rectangle((int)loc.X, 380, width + 400, 1000),
                 new Rectangle(1814, 1318, 234, 70),
                 Color.White, 0, new Vector2(0, 0), SpriteEffects.None, 1);
 

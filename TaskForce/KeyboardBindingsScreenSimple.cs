@@ -227,7 +227,6 @@ namespace TaskForce
         public void GetInput(GameTime gameTime)
         {
 
-            GamePadState gamePadState = GamePad.GetState(playerindex);
             KeyboardState keyboardState = Keyboard.GetState();
 
             if (keyboardState.IsKeyDown(Keys.Enter))
@@ -366,7 +365,6 @@ namespace TaskForce
                 tempLine = tempLine + word + ' ';
             }
 
-            string resultString2 = resultString + tempLine;
             return resultString + tempLine;
         }
 
@@ -381,9 +379,7 @@ namespace TaskForce
                 else alpha = 1.0f;
             
             alpha = TransitionAlpha;
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch sb = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
 
             Matrix spriteScale = Matrix.CreateScale(new Vector3(1, 1, 0));
             Matrix spritelocation = Matrix.CreateTranslation(0, 0, 0);

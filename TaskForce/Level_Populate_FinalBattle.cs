@@ -199,7 +199,6 @@ namespace TaskForce
 
 
 
-            Random r = new Random();
             for (float x = 25; x < 2000; x += 75)
             {
                 for (float y = 246; y < 350; y += 150)

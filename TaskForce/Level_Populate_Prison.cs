@@ -82,8 +82,6 @@ namespace TaskForce
             fightscene.BackgroundImages.Add(temp_bg);
             fightscene.AddDoorToNewLevel(new Vector2(1444, 138), 108, 91, 0, true);
 
-            Random rnd = new Random();
-
             for (float curObjx = 25; curObjx < 1425; curObjx += 75)
             {
                 for (float curObjY = 96; curObjY < 350; curObjY += 150)

@@ -51,7 +51,6 @@ namespace TaskForce
                 BackgroundImage backgroundImage10 = new BackgroundImage(this.fightscene, "Graphics/Backgrounds/Stock/stripe1", new Vector2(startx, 146f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 234, 6), Color.White, 0.0f, new Vector2(0.0f, 0.0f), 0.75f, SpriteEffects.None, 9999.1f);
                 this.fightscene.BackgroundImages.Add(backgroundImage10);
             }
-            Random random = new Random();
             for (float startx = 177f; (double)startx < 800.0; startx += 177f)
                 this.fightscene.AddObject(new Vector2(startx, 90f), 18);
             this.fightscene.AddObject(new Vector2(450f, 95f), 0);

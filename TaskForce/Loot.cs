@@ -253,7 +253,7 @@ namespace TaskForce
             IsAlive = true;
             IsCollectable = false;
 
-            float n = (float)(fightscene.GetRandom() / 100000f);
+            float n = fightscene.GetRandom() / 100000f;
             basePosition.Y += n;
             starty = basePosition.Y + 1;
 
@@ -321,7 +321,7 @@ namespace TaskForce
             IsAlive = true;
             IsCollectable = false;
 
-            float n = (float)(fightscene.GetRandom() / 100000f);
+            float n = fightscene.GetRandom() / 100000f;
             basePosition.Y += n;
             starty = basePosition.Y + 1;
 
@@ -441,7 +441,6 @@ namespace TaskForce
             LootNames.Magnifying_Glass };
 
             List<LootNames> Keys = new List<LootNames>() { LootNames.Key };
-            List<LootNames> Red_Keys = new List<LootNames>() {LootNames.RedRoof_Key};
             List<LootNames> Green_Keys = new List<LootNames>() {LootNames.Green_Leaker_Key};
 
             List<LootNames> Medicines = new List<LootNames>() { 
@@ -504,29 +503,15 @@ namespace TaskForce
 
             List<LootNames> Cash = new List<LootNames>() { LootNames.Credit_Card, };
             List<LootNames> Prestigious = new List<LootNames>() { LootNames.American_Flag, LootNames.Baseball_Card, LootNames.Alien_Book };
-            List<LootNames> Vampire_Weapons = new List<LootNames>() { LootNames.Pocket_Knife };
             List<LootNames> Vampire_Stuff = new List<LootNames>() { LootNames.Garlic };
             List<LootNames> Bakery = new List<LootNames>() { LootNames.Cheesecake };
             List<LootNames> Flowershop = new List<LootNames>() { LootNames.Flowers};
             List<LootNames> CoffeeShop = new List<LootNames>() { LootNames.Coffee};
-            List<LootNames> Keys_Black = new List<LootNames>() { LootNames.Black_Crypt_Key };
-            List<LootNames> Keys_Purple = new List<LootNames>() { LootNames.Purple_Crypt_Key };
             List<LootNames> Keys_Blue = new List<LootNames>() { LootNames.Blue_Crypt_Key };
-            List<LootNames> Keys_Orange = new List<LootNames>() { LootNames.Orange_Crypt_Key };
-
-            List<LootNames> Keys_SkyBlue = new List<LootNames>() { LootNames.SkyBlue_Hospital_Key };
-            List<LootNames> Keys_White = new List<LootNames>() { LootNames.White_Hospital_Key };
-
-            List<LootNames> Tickets_Green = new List<LootNames>() { LootNames.Green_Dogshow_Ticket };
-            List<LootNames> Tickets_Yellow = new List<LootNames>() { LootNames.Yellow_Arcade_Ticket };
-            List<LootNames> Tickets_Blue = new List<LootNames>() { LootNames.Blue_Ostrich_Ticket };
-            List<LootNames> Tickets_Pink = new List<LootNames>() { LootNames.Pink_BoyBand_Ticket };
 
 
             List<LootNames> Chemical = new List<LootNames>() { LootNames.Chemical_Computer};
             List<LootNames> Chemical_SFX = new List<LootNames>() { LootNames.Chemical_Mask };
-
-            List<LootNames> Monika_Keys = new List<LootNames>() { LootNames.Green_Leaker_Key, };
 
             List<LootNames> Rage = new List<LootNames>() { LootNames.RageA, LootNames.RageE, LootNames.RageG, LootNames.RageR, LootNames.RageA, LootNames.RageE, LootNames.RageG, LootNames.RageR, LootNames.RageA, LootNames.RageE, LootNames.RageG, LootNames.RageR, LootNames.RageA, LootNames.RageE, LootNames.RageG, LootNames.RageR };
             List<LootNames> HIZBOLLIA = new List<LootNames>() { LootNames.Banana, LootNames.Cherry, LootNames.Earliglow_Strawberry, LootNames.Grapes, LootNames.Green_Apple, LootNames.Honeoye_Strawberry, LootNames.Lemon, LootNames.Lime, LootNames.Orange, LootNames.Peach, LootNames.Pear, LootNames.Pineapple, LootNames.Plantain, LootNames.Plum, LootNames.Red_Apple, LootNames.Tomato, LootNames.Watermelon };

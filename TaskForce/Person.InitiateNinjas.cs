@@ -602,8 +602,6 @@ namespace TaskForce
         public void InitiateMutantBoss()
         {
             bodysize = 1;
-            Color mutantColor = new Color(44, 68, 65);
-            mutantColor = new Color(62, 96, 46);
             Vector2 Body = Global.AnimationManager.GetRandomBody(Type);
             Vector2 flesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)Body.X, (int)Body.Y, Color.SeaGreen * 0, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);

@@ -76,10 +76,9 @@ namespace TaskForce
 
                     foreach (Person person in fightscene.Persons)
                     {
-                        Person person1 = person;
-                        if (person1.IsAlert && person1.IsAlive && person1.IsEnemy && person1.CurrentState != PersonState.ridingmotorcycle && person1.CurrentState != PersonState.talk && person1.CurrentState != PersonState.waitforrange)
+                        if (person.IsAlert && person.IsAlive && person.IsEnemy && person.CurrentState != PersonState.ridingmotorcycle && person.CurrentState != PersonState.talk && person.CurrentState != PersonState.waitforrange)
                         {
-                            person1.NinjaStartSnipe();
+                            person.NinjaStartSnipe();
                         }
                     }
                 }
@@ -88,10 +87,9 @@ namespace TaskForce
                     sniping = false;
                     foreach (Person person in fightscene.Persons)
                     {
-                        Person person1 = person;
-                        if (person1.IsAlert && person1.IsAlive && person1.IsEnemy && person1.CurrentState != PersonState.ridingmotorcycle && person1.CurrentState != PersonState.talk && person1.CurrentState != PersonState.waitforrange)
+                        if (person.IsAlert && person.IsAlive && person.IsEnemy && person.CurrentState != PersonState.ridingmotorcycle && person.CurrentState != PersonState.talk && person.CurrentState != PersonState.waitforrange)
                         {
-                            person1.NinjaStartAttack();
+                            person.NinjaStartAttack();
                         }
                     }
                 }

@@ -333,15 +333,11 @@ namespace TaskForce
                 float width2 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 1]).X / 2f;
                 float width5 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 5]).X / 2f;
                 float width6 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 6]).X / 2f;
-                width = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 0]).X / 2f;
-                width2 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 1]).X / 2f;
                 DrawShadowedString(spriteBatch, hudFont, Global.movelist[(int)type, showmoveset, 0], startposition + new Vector2(-width, 380), Color);
                 DrawShadowedString(spriteBatch, hudFont, Global.movelist[(int)type, showmoveset, 1], startposition + new Vector2(-width2, 400), Color);
                 DrawMoveIcons(spriteBatch, Global.movelist[(int)type, showmoveset, 2], startposition + new Vector2(-50, 460));
                 DrawMoveIcons(spriteBatch, Global.movelist[(int)type, showmoveset, 3], startposition + new Vector2(0, 460));
                 DrawMoveIcons(spriteBatch, Global.movelist[(int)type, showmoveset, 4], startposition + new Vector2(50, 460));
-                width5 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 5]).X / 2f;
-                width6 = hudFont.MeasureString(Global.movelist[(int)type, showmoveset, 6]).X / 2f;
                 DrawShadowedString(spriteBatch, hudFont, Global.movelist[(int)type, showmoveset, 5], startposition + new Vector2(-width5, 465), Color.Gray);
                 DrawShadowedString(spriteBatch, hudFont, Global.movelist[(int)type, showmoveset, 6], startposition + new Vector2(-width6, 485), Color.Gray);
                 animation.Draw(gameTime, spriteBatch, drawcharposition);

@@ -349,11 +349,10 @@ namespace TaskForce
             string returnstring = "";
             if (Global.playerglobals[0].LevelBestTimesSP[fightindex] > 0)
             {
-                min = (int)(Global.playerglobals[0].LevelBestTimesSP[fightindex] / 60000);
-                sec = (int)((Global.playerglobals[0].LevelBestTimesSP[fightindex] - min * 60000) / 1000);
-                bigmilsec = (int)((Global.playerglobals[0].LevelBestTimesSP[fightindex] - min * 60000 - sec * 1000) / 10);
+                min = Global.playerglobals[0].LevelBestTimesSP[fightindex] / 60000;
+                sec = (Global.playerglobals[0].LevelBestTimesSP[fightindex] - min * 60000) / 1000;
+                bigmilsec = (Global.playerglobals[0].LevelBestTimesSP[fightindex] - min * 60000 - sec * 1000) / 10;
 
-                returnstring = "TIME:";
                 returnstring = min.ToString() + ":";
                 if (sec < 10)
                     returnstring = returnstring + "0" + sec.ToString() + ".";
@@ -377,11 +376,10 @@ namespace TaskForce
             string returnstring = "";
             if (Global.playerglobals[0].LevelBestTimesMP[fightindex] > 0)
             {
-                min = (int)(Global.playerglobals[0].LevelBestTimesMP[fightindex] / 60000);
-                sec = (int)((Global.playerglobals[0].LevelBestTimesMP[fightindex] - min * 60000) / 1000);
-                bigmilsec = (int)((Global.playerglobals[0].LevelBestTimesMP[fightindex] - min * 60000 - sec * 1000) / 10);
+                min = Global.playerglobals[0].LevelBestTimesMP[fightindex] / 60000;
+                sec = (Global.playerglobals[0].LevelBestTimesMP[fightindex] - min * 60000) / 1000;
+                bigmilsec = (Global.playerglobals[0].LevelBestTimesMP[fightindex] - min * 60000 - sec * 1000) / 10;
 
-                returnstring = "TIME:";
                 returnstring = min.ToString() + ":";
                 if (sec < 10)
                     returnstring = returnstring + "0" + sec.ToString() + ".";
@@ -1320,15 +1318,7 @@ namespace TaskForce
             if (ShowTransition)
                 alpha = TransitionAlpha;
 
-            int startingx = 50;
-            int startingy = 50;
-            Vector2 offset = new Vector2(startingx, startingy);
-            float transitionOffset = (float)Math.Pow(TransitionPosition, 2);
-            offset.X -= transitionOffset * 200;
-
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
             Matrix TitleSafeTransformMatrix =
                           Matrix.CreateScale(new Vector3(1.0F, 1.0F, 0))
                           *
@@ -1337,10 +1327,6 @@ namespace TaskForce
                                         BlendState.AlphaBlend,
                                         SamplerState.PointClamp, null, null, null, TitleSafeTransformMatrix);
 
-
-            int ActionSafeX = Global.ForcedTitleSafeAreaY*2;
-            if (ActionSafeX == 0)
-                ActionSafeX = 144;
 
             int x = 0;
             int y = 0;
@@ -1442,13 +1428,13 @@ namespace TaskForce
 
             for (gridcounter = 0; gridcounter < xgridcount; gridcounter++)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)x, (int)y + yoffset + gridcounter * 25, gridwidth, 3),
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(x, y + yoffset + gridcounter * 25, gridwidth, 3),
                                 new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * alpha);
             }
 
             for (gridcounter = 0; gridcounter < ygridcount; gridcounter++)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)x + xoffset + gridcounter * 25, (int)y , 3, gridheight),
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(x + xoffset + gridcounter * 25, y , 3, gridheight),
                                 new Rectangle(1, 0, 1, 1), Color.Lime * 0.4f * alpha);
             }
 

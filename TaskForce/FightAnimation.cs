@@ -179,7 +179,7 @@ namespace TaskForce
                 AnimationFrameArray[a] = new int[frames];
                 for (int i = 0; i < frames; i++)
                     AnimationFrameArray[a][i] = (a + i) % cellcount;
-                AnimationQualities[0][a] = time;
+                AnimationQualities[(int)AnimationProperties.Speed][a] = time;
                 AnimationLooping[a] = looping;
                 AnimationStrikeFrames[a] = !strikes ? -1 : looping ? 1 : frames - 3;
 

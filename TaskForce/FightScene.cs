@@ -1217,7 +1217,7 @@ namespace TaskForce
                                             2400,      
                                             3000};
 
-            if (Global.Difficulty == 3)
+            if (Global.Difficulty == (int)ScreenManager.Difficulty.THEY_LIVE)
             {
                 theylivevisionon = true;
             }
@@ -1993,7 +1993,7 @@ namespace TaskForce
 
             effect = null;
                        
-            if (Global.Difficulty == 3)
+            if (Global.Difficulty == (int)ScreenManager.Difficulty.THEY_LIVE)
             {
                 TheyLiveViewOn();
             }

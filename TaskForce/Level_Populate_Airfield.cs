@@ -68,7 +68,7 @@ namespace TaskForce
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1250, fightscene.Boundaries[0].y + 45), 69, 1299, false, PersonState.waitforrange));
             fightscene.Persons.Add(new Person(level, fightscene, new Vector2(1280, fightscene.Boundaries[0].y + 30), 67, 1299, false, PersonState.waitforrange));
             for (int i = 0; i < 6; i++)
-                fightscene.AddObject(new Vector2(-900 + 650 * i, fightscene.Boundaries[0].y + 20), 176);
+                fightscene.AddObject(new Vector2(-900 + 650 * i, fightscene.Boundaries[0].y + 20), (int)ObjectType.Helicopter);
 
             fightscene.ProgressList = new int[] { 400, 750, 1300, 1300, 2400, 3000 };
             fightscene.CutSceneTriggerList = new int[] { 9999, 9999 };

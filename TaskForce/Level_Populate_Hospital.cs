@@ -93,7 +93,7 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(140, fightscene.Boundaries[0].y + 15), 235);
 
             //the sky blue hospital key
-            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), 104, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), (int)LootNames.SkyBlue_Hospital_Key, 0, 1, 999);
 
             fightscene.ProgressList = new int[] { 256 };
 
@@ -227,7 +227,7 @@ namespace TaskForce
             fightscene.AddObject(new Vector2(90, fightscene.Boundaries[0].y + 15), 234);
 
             //the white hospital key
-            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), 105, 0, 1, 999);
+            fightscene.AddLoot(new Vector2(190, fightscene.Boundaries[0].y + 30), (int)LootNames.White_Hospital_Key, 0, 1, 999);
 
             fightscene.ProgressList = new int[] { 256 };
 

@@ -52,7 +52,7 @@ namespace TaskForce
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
-            fightscene.AddLoot(new Vector2(200, fightscene.Boundaries[0].y + 50), 43, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(200, fightscene.Boundaries[0].y + 50), (int)LootNames.Corn, 0, 1, 9999);
             fightscene.ProgressList = new int[] { 9999 };
             fightscene.Player1Start = new Vector2(110, fightscene.Boundaries[0].y + 30);
             fightscene.Player2Start = new Vector2(90, fightscene.Boundaries[0].y + 20);
@@ -100,7 +100,7 @@ namespace TaskForce
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
-            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), 26, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), (int)LootNames.Yellow_Soda, 0, 1, 9999);
             fightscene.ProgressList = new int[] { 9999 };
             fightscene.Player1Start = new Vector2(80, fightscene.Boundaries[0].y + 30);
             fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 20);
@@ -148,7 +148,7 @@ namespace TaskForce
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
-            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), 18, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), (int)LootNames.Hotdog, 0, 1, 9999);
             fightscene.ProgressList = new int[] { 9999 };
             fightscene.Player1Start = new Vector2(80, fightscene.Boundaries[0].y + 30);
             fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 20);
@@ -195,7 +195,7 @@ namespace TaskForce
             fightscene.Persons.Add(boss);
             fightscene.BossName = boss.Name;
 
-            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), 10, 0, 1, 9999);
+            fightscene.AddLoot(new Vector2(180, fightscene.Boundaries[0].y + 50), (int)LootNames.Hamburger, 0, 1, 9999);
             fightscene.ProgressList = new int[] { 9999 };
             fightscene.Player1Start = new Vector2(80, fightscene.Boundaries[0].y + 30);
             fightscene.Player2Start = new Vector2(60, fightscene.Boundaries[0].y + 20);

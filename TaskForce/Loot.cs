@@ -274,7 +274,7 @@ namespace TaskForce
             }
             type = n2;
 
-            if (type == 30 || type == 31 || type == 27 || type == 88)
+            if (type == (int)LootNames.RageR || type == (int)LootNames.RageA || type == (int)LootNames.RageG || type == (int)LootNames.RageE)
             {
                 this.flip = SpriteEffects.None;
             }
@@ -342,7 +342,7 @@ namespace TaskForce
             }
             type = n2;
 
-            if (type == 30 || type == 31 || type == 27 || type == 88)
+            if (type == (int)LootNames.RageR || type == (int)LootNames.RageA || type == (int)LootNames.RageG || type == (int)LootNames.RageE)
             {
                 this.flip = SpriteEffects.None;
             }
@@ -1019,7 +1019,7 @@ namespace TaskForce
             if (pcount == 1)//dont show for single player
                 whoisit = "";
 
-            if (type == 35 || type == 36 || type == 37 || type == 100 || type == 102 || type == 103 || type == 101 || type == 104 || type == 105 || type == 108 || type == 106 || type == 109 || type == 107)
+            if (type == (int)LootNames.Key || type == (int)LootNames.RedRoof_Key || type == (int)LootNames.Green_Leaker_Key || type == (int)LootNames.Black_Crypt_Key || type == (int)LootNames.Blue_Crypt_Key || type == (int)LootNames.Orange_Crypt_Key || type == (int)LootNames.Purple_Crypt_Key || type == (int)LootNames.SkyBlue_Hospital_Key || type == (int)LootNames.White_Hospital_Key || type == (int)LootNames.Blue_Ostrich_Ticket || type == (int)LootNames.Green_Dogshow_Ticket || type == (int)LootNames.Pink_BoyBand_Ticket || type == (int)LootNames.Yellow_Arcade_Ticket)
             {
                 Vector2 loc = new Vector2(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2, Global.ForcedTitleSafeAreaY + 375);
 
@@ -1030,7 +1030,7 @@ namespace TaskForce
                     p.CollectLoot(type);
             
             }
-            else if (type == 41 || type == 60  || type == 55 || type == 45 || type== 23)
+            else if (type == (int)LootNames.Garlic || type == (int)LootNames.Flowers  || type == (int)LootNames.Cheesecake || type == (int)LootNames.Coffee || type== (int)LootNames.Pocket_Knife)
             {
                 
                 Vector2 loc = new Vector2(Global.ForcedTitleSafeAreaX + fightscene.TitleSafeArea.Width / 2, Global.ForcedTitleSafeAreaY + 375);

@@ -538,7 +538,7 @@ namespace TaskForce
                         isThrown = false;
 
                         int thrownstrikedamage = thrownby.GetCharacterStrikeDamage(StrikeMethod.liftandthrow, 0);
-                        HitByStomp(thrownby, thrownstrikedamage, 34);
+                        HitByStomp(thrownby, thrownstrikedamage, (int)StrikeMethod.liftandthrow);
                     }
                 }
             }
@@ -904,8 +904,8 @@ namespace TaskForce
                 Position = motorcycle.Position + motorcycledrawoffset;
             }
 
-            if (motorcycle.Type == 13) positionz = -5;
-            if (motorcycle.Type == 14) positionz = -18;
+            if (motorcycle.Type == (int)ProjectileType.golfcart) positionz = -5;
+            if (motorcycle.Type == (int)ProjectileType.camel) positionz = -18;
         }
 
         public void UpdateCaptured()
@@ -1074,7 +1074,7 @@ namespace TaskForce
             if (deathdeferred) Killed(); // dying off air // 7/31/12 kidnapping airport
             else if (felltodeath)
             {
-                HitByStomp(KilledBy, health, 63);
+                HitByStomp(KilledBy, health, (int)StrikeMethod.fall);
                 felltodeath = false;
             }
             else if (sprite.Playing != 8 && sprite.Playing != 9) // 11/12/12 fix strike bug: dropped strikes slow down game, locks frame index! also wait

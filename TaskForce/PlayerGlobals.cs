@@ -90,7 +90,7 @@ namespace TaskForce
         public const int FighterCards = 51;
         public const int LevelsForFighterCard = 10;
         // 71-78: find each of these items (pocket knife, garlic, coffee, cheesecake, flowers, flag, baseball card, alien book)
-        static readonly int[] ItemCards = { 23, 41, 45, 55, 60, 89, 97, 99 };
+        static readonly int[] ItemCards = { (int)LootNames.Pocket_Knife, (int)LootNames.Garlic, (int)LootNames.Coffee, (int)LootNames.Cheesecake, (int)LootNames.Flowers, (int)LootNames.American_Flag, (int)LootNames.Baseball_Card, (int)LootNames.Alien_Book };
         const int FirstItemCard = 71;
         // 79: find 50 different items
         const int ManyItemsCard = 79;

@@ -92,7 +92,7 @@ namespace TaskForce
             frame = (int)type;
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
 
         }
         public void CharacterBack()
@@ -120,7 +120,7 @@ namespace TaskForce
             frame = (int)type;
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
         }
         public void MoveAdvance()
         {

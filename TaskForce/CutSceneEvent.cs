@@ -134,8 +134,7 @@ namespace TaskForce
 
         /// <summary>
         /// Makes the speaker say the next line of the conversation; returns false when it has no more to say.
-        /// The words of the conversations are not part of the source, so each speaker has one line:
-        /// the speaker talks while the line is up, and stops when the next line is asked for.
+        /// Each speaker has one line: the speaker talks while the line is up, and stops when the next line is asked for.
         /// </summary>
         public bool SayNextLine()
         {

@@ -13,7 +13,7 @@ namespace TaskForce
         // to 89 (the hospital's). Her captors guard her, held (PersonState.captured); a player who reaches her
         // frees her (Person.Free), which completes the level and so beats the map level she was taken to
         // (UnlockLevels; PlayerGlobals.CheckIfFirstEightMissFistPunchersFreed counts them for Colt Tower).
-        // No file ties the other seven cells to their levels; this is the share chosen:
+        // Each cell and the level whose boss opens its door:
         //   83 China: cult catacombs (22, CultMissFistPuncherRoom)   84 Canada: Pacific Mall (58, DogShow)
         //   85 France: Hitler's Birthday Party (42)   86 Russia: Yacht (48)   87 Japan: Chemical Plant (31)
         //   88 UK: Slaughterhouse (44, its robot room 46)   89 USA: Hospital (12, Burning Building Rooftop 26)

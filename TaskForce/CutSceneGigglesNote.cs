@@ -131,12 +131,12 @@ namespace TaskForce
                 if (DelayTime <= 0)
                 {
                     menuAdded = true;
-                    string a = "EXIT";
+                    string text = "EXIT";
 
                     if (KeyBoardOnly)
-                        a = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
+                        text = "PRESS " + Global.KeyBindings.AString() + " TO EXIT";
 
-                    back.Text = a;
+                    back.Text = text;
                 }
             }
         }

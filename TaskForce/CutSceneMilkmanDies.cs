@@ -157,9 +157,9 @@ namespace TaskForce
             Matrix screenscale = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, screenscale);
 
-            int asr = Global.ForcedTitleSafeAreaY * 2;
-            if (asr == 0)
-                asr = 144;
+            int blackbarheight = Global.ForcedTitleSafeAreaY * 2;
+            if (blackbarheight == 0)
+                blackbarheight = 144;
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(1, 1, 1, 1), Color.White * TransitionAlpha);
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(-bitstreamposition, -150.0f), new Rectangle(0, 872, 2000, 110), Color.White*0.5f, 0.0f, new Vector2(0.0f, 0.0f), 10.0f, SpriteEffects.None, 1.0f);
@@ -179,8 +179,8 @@ namespace TaskForce
             screenscale = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0.0f, 0.0f, 0.0f);
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, screenscale);
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, asr - 50), new Rectangle(1, 1, 1, 1), Color.Black, 0.0f, new Vector2(0.0f, 0.0f), SpriteEffects.None, 1009.0f);
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - asr, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(1, 1, 1, 1), Color.Black, 0.0f, new Vector2(0.0f, 0.0f), SpriteEffects.None, 1009.0f);
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight - 50), new Rectangle(1, 1, 1, 1), Color.Black, 0.0f, new Vector2(0.0f, 0.0f), SpriteEffects.None, 1009.0f);
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(1, 1, 1, 1), Color.Black, 0.0f, new Vector2(0.0f, 0.0f), SpriteEffects.None, 1009.0f);
 
             spriteBatch.DrawString(font, subtitles[subtitlenumber], textposition + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X/2.0f, TitleStartY - 300.0f), Color.White*TransitionAlpha, 0.0f, new Vector2(0.0f,0.0f), 1.0f, SpriteEffects.None, 2000.0f);
             if (KeyBoardOnly == false)

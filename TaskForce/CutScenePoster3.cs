@@ -181,11 +181,11 @@ namespace TaskForce
 
             Rectangle rect = new Rectangle(0, 460, 300, 335);
 
-            float center = ScreenManager.GraphicsDevice.Viewport.Width /2;
+            float centerX = ScreenManager.GraphicsDevice.Viewport.Width /2;
 
-            float right = 250;
+            float centerY = 250;
 
-            Vector2 rightupperoffset =  new Vector2(center, right);
+            Vector2 textPosition =  new Vector2(centerX, centerY);
 
 
 
@@ -195,16 +195,16 @@ namespace TaskForce
             switch (playerIndex)
             {
                 default:
-                    rightupperoffset.X -= transitionOffset * 200;
+                    textPosition.X -= transitionOffset * 200;
                     break;
                 case PlayerIndex.Two:
-                    rightupperoffset.X -= transitionOffset * 200;
+                    textPosition.X -= transitionOffset * 200;
                     break;
                 case PlayerIndex.Three:
-                    rightupperoffset.X -= transitionOffset * 200;
+                    textPosition.X -= transitionOffset * 200;
                     break;
                 case PlayerIndex.Four:
-                    rightupperoffset.X -= transitionOffset * 200;
+                    textPosition.X -= transitionOffset * 200;
                     break;
             }
 
@@ -235,7 +235,7 @@ namespace TaskForce
                 spriteBatch.DrawString(
                     font,
                     subtitles[subtitlenumber],
-                    rightupperoffset + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300),
+                    textPosition + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X / 2, TitleStartY - 300),
                     Color.White * TransitionAlpha,
                     0,
                     Vector2.Zero,
@@ -245,7 +245,7 @@ namespace TaskForce
 
                 if (!KeyBoardOnly)
                 {
-                    spriteBatch.Draw(ScreenManager.AButtonImage, rightupperoffset + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, 20, 20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2, SpriteEffects.None, 2000);
+                    spriteBatch.Draw(ScreenManager.AButtonImage, textPosition + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, 20, 20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2, SpriteEffects.None, 2000);
                 }
 
 

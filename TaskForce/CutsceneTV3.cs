@@ -115,8 +115,8 @@ namespace TaskForce
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, cameraMatrix);
 
             // Safe Area for TV
-            int tvwide = Global.ForcedTitleSafeAreaY * 2;
-            if (tvwide == 0) tvwide = 144;
+            int blackbarheight = Global.ForcedTitleSafeAreaY * 2;
+            if (blackbarheight == 0) blackbarheight = 144;
 
             // Large background color
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
@@ -135,32 +135,32 @@ namespace TaskForce
 
             // Black background behind main part of screen
             spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, 0,
-                spriteBatch.GraphicsDevice.Viewport.Width, tvwide-50),
+                spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight-50),
             new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0),
             SpriteEffects.None, 1009f);
 
             // Black background behind text
-            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - tvwide,
+            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight,
                 spriteBatch.GraphicsDevice.Viewport.Width, 200),
             new Rectangle(1, 1, 1, 1), Color.Black, 0, new Vector2(0, 0),
             SpriteEffects.None, 1009f);
             
             // White background behind BREAKING NEWS
-            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, tvwide-50,
+            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, blackbarheight-50,
                 spriteBatch.GraphicsDevice.Viewport.Width, 56),
              new Rectangle(2, 1, 1, 1), Color.White * TransitionAlpha, 0, new Vector2(0, 0),
              SpriteEffects.None, 1010f);
 
             
             // Red background behind BREAKING NEWS
-            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, tvwide - 50,
+            spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(0, blackbarheight - 50,
                 spriteBatch.GraphicsDevice.Viewport.Width, 48),
              new Rectangle(1, 0, 1, 1), Color.Red * TransitionAlpha, 0, new Vector2(0, 0),
              SpriteEffects.None, 1011f);
 
             // White background behind LIVE
             spriteBatch.Draw(this.ScreenManager.PixelSheet, new Rectangle(spriteBatch.GraphicsDevice.Viewport.Width-150,
-                tvwide - 50, 200, 48),
+                blackbarheight - 50, 200, 48),
              new Rectangle(1, 0, 1, 1), Color.White * TransitionAlpha, 0, new Vector2(0, 0),
              SpriteEffects.None, 1012f);
 
@@ -170,7 +170,7 @@ namespace TaskForce
                     0, new Vector2(0, 0), 1f, SpriteEffects.None, 1013f);
             spriteBatch.DrawString(font, "Mayor's press conference", (new Vector2(100, 160)), Color.White * TransitionAlpha,
                     0, new Vector2(0, 0), 1f, SpriteEffects.None, 1012f);
-            spriteBatch.DrawString(font, "Mayor Blombach: 'The Milkman and his cartel are responsible for the kidnappings of these beautiful, innocent and buxom young women.' Mayor is 'concerned and scared' for his own safety and 'doesn't want to die like a pig in the streets' like previous mayors.  All police taken off other investigations and patrols to focus on mass kidnapping of 'international cuties.'", (new Vector2(crawlx, spriteBatch.GraphicsDevice.Viewport.Height - tvwide-40)), Color.Yellow * TransitionAlpha,
+            spriteBatch.DrawString(font, "Mayor Blombach: 'The Milkman and his cartel are responsible for the kidnappings of these beautiful, innocent and buxom young women.' Mayor is 'concerned and scared' for his own safety and 'doesn't want to die like a pig in the streets' like previous mayors.  All police taken off other investigations and patrols to focus on mass kidnapping of 'international cuties.'", (new Vector2(crawlx, spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight-40)), Color.Yellow * TransitionAlpha,
                     0, new Vector2(0, 0), 1f, SpriteEffects.None, 1012f);
 
             spriteBatch.DrawString(font, subtitles[subtitlenumber], titlePosition + new Vector2(-font.MeasureString(subtitles[subtitlenumber]).X/2, TitleStartY-300),

@@ -17,7 +17,7 @@ namespace TaskForce
     {
         bool KeyBoardOnly = false;
 
-        MenuEntry debugMenuEntry;
+        MenuEntry hitburstMenuEntry;
         MenuEntry addspecialburstMenuEntry;
         MenuEntry enemyhealthbarsMenuEntry;
         MenuEntry FrameRateCounterMenuEntry;
@@ -47,7 +47,7 @@ namespace TaskForce
 
             // Create our menu entries.
 
-            debugMenuEntry = new MenuEntry(string.Empty);
+            hitburstMenuEntry = new MenuEntry(string.Empty);
             enemyhealthbarsMenuEntry = new MenuEntry(string.Empty);
             addspecialburstMenuEntry = new MenuEntry(string.Empty);
 
@@ -62,7 +62,7 @@ namespace TaskForce
 
 
             // Hook up menu event handlers.
-            debugMenuEntry.Selected += HitburstMenuEntrySelected;
+            hitburstMenuEntry.Selected += HitburstMenuEntrySelected;
             FrameRateCounterMenuEntry.Selected += FrameRateMenuEntrySelected;
             enemyhealthbarsMenuEntry.Selected += EnemyHealthBarMenuEntrySelected;
             addspecialburstMenuEntry.Selected += AddSpecialMenuEntrySelected;
@@ -71,7 +71,7 @@ namespace TaskForce
 
             // Add entries to the menu.
 
-            MenuEntries.Add(debugMenuEntry);
+            MenuEntries.Add(hitburstMenuEntry);
             MenuEntries.Add(enemyhealthbarsMenuEntry);
             MenuEntries.Add(addspecialburstMenuEntry);
             if (Global.DebugMode) MenuEntries.Add(FrameRateCounterMenuEntry);
@@ -89,7 +89,7 @@ namespace TaskForce
         /// </summary>
         void SetMenuEntryText()
         {
-            debugMenuEntry.Text = "HITBURST: " + (Global.DISPLAY_HITBURST ? "ON" : "OFF");
+            hitburstMenuEntry.Text = "HITBURST: " + (Global.DISPLAY_HITBURST ? "ON" : "OFF");
             addspecialburstMenuEntry.Text = "ADD SPECIAL BURST: " + (Global.DISPLAY_ADDSPECIAL ? "ON" : "OFF");
 
             enemyhealthbarsMenuEntry.Text = "ENEMY HEALTH BARS: " + (Global.ShowEnemyLifeBars ? "ON" : "OFF");

@@ -29,7 +29,7 @@ namespace TaskForce
         Texture2D pelvinex;
         Texture2D pyramid;
         Texture2D shuttle;
-        float rotatenewspaper = 0;
+        float rotation = 0;
 
 
         public SoundEffect t2b;
@@ -74,10 +74,10 @@ namespace TaskForce
                 showmepart2 = "";
 
 
-            MenuEntry mebutton100 = new MenuEntry(showmepart2);
-            mebutton100.Selected += OnCancel;
+            MenuEntry entry = new MenuEntry(showmepart2);
+            entry.Selected += OnCancel;
 
-            MenuEntries.Add(mebutton100);
+            MenuEntries.Add(entry);
 
 
             TitleStartY -= 50f;
@@ -487,24 +487,24 @@ namespace TaskForce
 
 
             spriteBatch.Draw(pelvinex, origin + new Vector2(0, -20), pelvinexSource, pelvinexColor * TransitionAlpha,
-                rotatenewspaper, origin2, scalenewspaper, SpriteEffects.None, 9999.5F);
+                rotation, origin2, scale, SpriteEffects.None, 9999.5F);
 
             spriteBatch.Draw(pyramid, origin + new Vector2(0, -20), pyramidSource, pyramidColor * TransitionAlpha,
-                rotatenewspaper, origin3, scalenewspaper, SpriteEffects.None, 9999.4F);
+                rotation, origin3, scale, SpriteEffects.None, 9999.4F);
 
             spriteBatch.Draw(shuttle, shuttlePosition, shuttleSource, shuttleColor * TransitionAlpha,
-                rotatenewspaper, origin4, scalenewspaper * 1.5f, SpriteEffects.None, 9999.6F);
+                rotation, origin4, scale * 1.5f, SpriteEffects.None, 9999.6F);
 
 
 
             spriteBatch.Draw(educationalsotfwarebox1, origin + new Vector2(-400, -8), esbox1Source, educationalsotfwareboxColor * TransitionAlpha,
-                rotatenewspaper, nuetralorigin, scalenewspaper, SpriteEffects.None, 9999.5F);
+                rotation, nuetralorigin, scale, SpriteEffects.None, 9999.5F);
 
             spriteBatch.Draw(educationalsotfwarebox2, origin + new Vector2(400, 120), esbox2Source, educationalsotfwareboxColor * TransitionAlpha,
-                rotatenewspaper, origin6, scalenewspaper, SpriteEffects.None, 9999.5F);
+                rotation, origin6, scale, SpriteEffects.None, 9999.5F);
 
             spriteBatch.Draw(educationalsotfwaretext, origin + new Vector2(0, 120), estextSource, educationalsotfwaretextColor * TransitionAlpha,
-                rotatenewspaper, origin5, scalenewspaper, SpriteEffects.None, 9999.5F);
+                rotation, origin5, scale, SpriteEffects.None, 9999.5F);
 
 
 
@@ -576,7 +576,7 @@ namespace TaskForce
 
 
 
-        private float scalenewspaper = 4f;
+        private float scale = 4f;
 
         private float animationspeed = 0.2f;
         private float animationtimer = 1.25f;

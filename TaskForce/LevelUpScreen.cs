@@ -1266,16 +1266,16 @@ namespace TaskForce
 			spriteBatch.DrawString(Global.ScreenManager.SmallFont, playernumbers, new Vector2
 				(startX + 35, startY + 20 + 3), Color.White * transitionalpha);
 
-			bool available0 = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0;
-			bool available1 = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0;
-			if (available1)
+			bool perkpointsavailable = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0;
+			bool levelpointsavailable = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0;
+			if (levelpointsavailable)
 			{
 				if (flashingshow)
 					spriteBatch.DrawString(Global.ScreenManager.Font, mainText1 + '!', new Vector2(startX + 213 - font.MeasureString(mainText1).X / 2, startY + 20 + 2), Color.Yellow * transitionalpha);
 			}
 			else
 				spriteBatch.DrawString(Global.ScreenManager.Font, mainText1, new Vector2(startX + 213 - font.MeasureString(mainText1).X / 2, startY + 20 + 2), Color.White * transitionalpha);
-			if (available0)
+			if (perkpointsavailable)
 			{
 				if (flashingshow)
 					spriteBatch.DrawString(Global.ScreenManager.Font, mainText2 + '!', new Vector2(startX + 383 - font.MeasureString(mainText2).X / 2, startY + 20 + 2), Color.Yellow * transitionalpha);
@@ -1287,17 +1287,17 @@ namespace TaskForce
 			spriteBatch.DrawString(Global.ScreenManager.Font, mainText5, new Vector2(startX + 893 - font.MeasureString(mainText5).X / 2, startY + 20 + 2), Color.White * transitionalpha);
 
 			//draw a wee box around the active text
-			int rectanglex = startY + 10 + 2;
-			int rectangley = startX + 213 - 70;
+			int rectangley = startY + 10 + 2;
+			int rectanglex = startX + 213 - 70;
 			int rectanglewidth = 170;
 			int rectangleheight = 30;
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //top
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //top
 			Color.Lime * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex + rectangleheight, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //bottom
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley + rectangleheight, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //bottom
 			Color.Lime * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //left
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //left
 			Color.Lime * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley + rectanglewidth - 5, rectanglex, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //right
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex + rectanglewidth - 5, rectangley, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //right
 			Color.Lime * transitionalpha);
 			//End wee box around active text
 
@@ -1537,25 +1537,25 @@ namespace TaskForce
 			color3title * (float)(transitionalpha));
 
 			//box for descriptions
-			rectanglex = (int)(originHeadShotMain) + 250 + 10;
-			rectangley = ((int)originCategoriesMain - 170);            //starts under dr karate's head
+			rectangley = (int)(originHeadShotMain) + 250 + 10;
+			rectanglex = ((int)originCategoriesMain - 170);            //starts under dr karate's head
 			rectanglewidth = 710;
 			rectangleheight = 120;
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //top
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //top
 			color3title * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex + rectangleheight, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //bottom
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley + rectangleheight, rectanglewidth, 5), new Rectangle(1, 0, 1, 1), //bottom
 			color3title * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley, rectanglex, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //left
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex, rectangley, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //left
 			color3title * transitionalpha);
-			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectangley + rectanglewidth - 5, rectanglex, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //right
+			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(rectanglex + rectanglewidth - 5, rectangley, 5, rectangleheight), new Rectangle(1, 0, 1, 1), //right
 			color3title * transitionalpha);
 			//End wee box around active text
 
 
 			//descriptionx
-			spriteBatch.DrawString(Global.ScreenManager.Font, ParseText(characterCategoryDescription[(int)characternum, activecategory], new Rectangle(rectangley + 10,
-				rectanglex + 10, rectanglewidth - 20, rectangleheight - 20), Global.ScreenManager.Font, 1), new Vector2(rectangley + 10,
-				rectanglex + 10), Color.White * transitionalpha);
+			spriteBatch.DrawString(Global.ScreenManager.Font, ParseText(characterCategoryDescription[(int)characternum, activecategory], new Rectangle(rectanglex + 10,
+				rectangley + 10, rectanglewidth - 20, rectangleheight - 20), Global.ScreenManager.Font, 1), new Vector2(rectanglex + 10,
+				rectangley + 10), Color.White * transitionalpha);
 
 			if (SHOWoverlayonthisscreen && SHOWINGoverlaycurrently)
 				DrawTutorialOverlayObject(spriteBatch, gameTime);

@@ -412,20 +412,20 @@ namespace TaskForce
 
                 animation.Draw(gameTime, spriteBatch, position);
 
-                string um1;
-                string um2;
-                float umtextcenter;
-                float umtextcenterb;
+                string name1;
+                string name2;
+                float namecenter;
+                float namecenterb;
 
-                um1 = Global.characternames[(int)type * 2].ToUpper();
-                um2 = Global.characternames[(int)type * 2 + 1].ToUpper();
-                umtextcenter = hudFont.MeasureString(um1).X / 2;
-                umtextcenterb = hudFont.MeasureString(um2).X / 2;
+                name1 = Global.characternames[(int)type * 2].ToUpper();
+                name2 = Global.characternames[(int)type * 2 + 1].ToUpper();
+                namecenter = hudFont.MeasureString(name1).X / 2;
+                namecenterb = hudFont.MeasureString(name2).X / 2;
 
 
-                DrawShadowedString(spriteBatch, hudFont, um1, adjustedposition + new Vector2(-umtextcenter, 196),
+                DrawShadowedString(spriteBatch, hudFont, name1, adjustedposition + new Vector2(-namecenter, 196),
                 Color.Yellow);
-                DrawShadowedString(spriteBatch, hudFont, um2, adjustedposition + new Vector2(-umtextcenterb, 216),
+                DrawShadowedString(spriteBatch, hudFont, name2, adjustedposition + new Vector2(-namecenterb, 216),
                 Color.Yellow);
 
             }

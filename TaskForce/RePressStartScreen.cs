@@ -44,12 +44,12 @@ namespace TaskForce
             
         }
 
-        private void PromptMe(PlayerIndex ee)
+        private void PromptMe(PlayerIndex playerIndex)
         {
 
             
 
-            LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, ee);
+            LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, playerIndex);
 
             GetGamers();
 

@@ -835,7 +835,7 @@ namespace TaskForce
             int secondHighlightYpos = 0;
             int secondHighlightHeight = 0;
 
-            int highlightTiger = 4;
+            int ygap = 4;
 
 
 
@@ -898,7 +898,7 @@ namespace TaskForce
 
 
 
-            currentHighlightYpos += currentHighlightHeight + highlightTiger;
+            currentHighlightYpos += currentHighlightHeight + ygap;
             currentHighlightWidth = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.8);
             currentHighlightHeight = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.8) - 64;
 
@@ -973,7 +973,7 @@ namespace TaskForce
             }
 
             // highlight of the selected stat
-            secondHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + highlightTiger + 20 + currHighlightedSlotNum * 45;
+            secondHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + ygap + 20 + currHighlightedSlotNum * 45;
             secondHighlightXpos = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + 50;
             secondHighlightWidth = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.4 - 25);
             secondHighlightHeight = 45;
@@ -984,7 +984,7 @@ namespace TaskForce
 
             if (currFirstDisplayedStatNum<totalStatsDisplayed-8)
             {
-                int yy = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + highlightTiger + 20 + 315+secondHighlightHeight+15;
+                int yy = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + ygap + 20 + 315+secondHighlightHeight+15;
 
                 spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(secondHighlightXpos + secondHighlightWidth / 2 , yy, 26, 14), new Rectangle(416, 896, 13, 7), Color.Lime * TransitionAlpha);
             }
@@ -994,7 +994,7 @@ namespace TaskForce
             int optionToHighlight = 0;
 
             currentHighlightXpos = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1);
-            currentHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + highlightTiger + 35;
+            currentHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + ygap + 35;
 
             int xprint = currentHighlightXpos + 80;
             int yprint = currentHighlightYpos;
@@ -1038,7 +1038,7 @@ namespace TaskForce
 
 
             currentHighlightXpos = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5) + 50;
-            currentHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + highlightTiger + 20;
+            currentHighlightYpos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 60 + ygap + 20;
             currentHighlightWidth = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.4) - 100;
             currentHighlightHeight = 360;
 

@@ -597,39 +597,39 @@ namespace TaskForce
         public static int ComputeScoreFromLevel(int levelnum)
         {
             // the starting time against which every level's best time is measured
-            int startalpingscore = 600000;
+            int starttime = 600000;
             // the minimum score for a level that has a recorded time
-            int head1score = 1000;
+            int minimumscore = 1000;
 
             // what to return
             int score = 0;
-            int bestal = 0;
-            float alratio = 0;
+            int besttime = 0;
+            float timeratio = 0;
 
-            int activescoreiseither = 0;
+            int scorefloor = 0;
             // check SP time, then MP time
             
-            bestal = playerglobals[0].LevelBestTimesSP[levelnum];
-            if (bestal > 0)
+            besttime = playerglobals[0].LevelBestTimesSP[levelnum];
+            if (besttime > 0)
             {
-                alratio = (float)(startalpingscore - bestal) / (float)startalpingscore;
-                score = (int)(10000 * alratio);
-                activescoreiseither = head1score;
+                timeratio = (float)(starttime - besttime) / (float)starttime;
+                score = (int)(10000 * timeratio);
+                scorefloor = minimumscore;
             }
             else
             {
-                bestal = playerglobals[0].LevelBestTimesMP[levelnum];
-                if (bestal > 0)
+                besttime = playerglobals[0].LevelBestTimesMP[levelnum];
+                if (besttime > 0)
                 {
-                    alratio = (float)(startalpingscore - bestal) / (float)startalpingscore;
-                    score = (int)(5000 * alratio);
-                    activescoreiseither = head1score;
+                    timeratio = (float)(starttime - besttime) / (float)starttime;
+                    score = (int)(5000 * timeratio);
+                    scorefloor = minimumscore;
                 }
             }
 
             // Patch if the score fell below the minimum
-            if (score < activescoreiseither)
-                score = activescoreiseither;
+            if (score < scorefloor)
+                score = scorefloor;
 
             return score;
         }
@@ -642,11 +642,11 @@ namespace TaskForce
             // first the card count
             // max is 99 	
             // 0 is non, 1 is single, 2 is multi, 3 is both
-            for (int scor = 0; scor < 99; scor++)
+            for (int card = 0; card < 99; card++)
             {
-                if (playerglobals[0].CardsUnlocked[scor] == 1 ||
-                    playerglobals[0].CardsUnlocked[scor] == 2 ||
-                    playerglobals[0].CardsUnlocked[scor] == 3)
+                if (playerglobals[0].CardsUnlocked[card] == 1 ||
+                    playerglobals[0].CardsUnlocked[card] == 2 ||
+                    playerglobals[0].CardsUnlocked[card] == 3)
                     cardscore++;
             }
             score = cardscore * 10000;

@@ -1293,9 +1293,9 @@ namespace TaskForce
                 else
                     spriteBatch.Draw(screenmanager.DynamicTextAlphabet, new Rectangle(fontx + startingxpos, fonty, 11 * 4, 10 * 4), new Rectangle(132, 0, 11 * 2, 10 * 2), Color.White);
 
-            int level = 0;
+            int player = 0;
             Vector2 statposition = new Vector2(fontx, fonty + 70);
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "PLAYER " + (level + 1).ToString() + " PROGRESS", statposition, Color.Yellow);
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, "PLAYER " + (player + 1).ToString() + " PROGRESS", statposition, Color.Yellow);
 
             int allTotalScore = Global.ComputeTotalScore();
             statposition.Y += 25;
@@ -1305,7 +1305,7 @@ namespace TaskForce
             int i = 0;
             for (i = 0; i < 50; i++)
             {
-                if (Global.playerglobals[level].CharactersUnlocked[i] > 0)
+                if (Global.playerglobals[player].CharactersUnlocked[i] > 0)
                 {
                     total++;
                 }
@@ -1316,7 +1316,7 @@ namespace TaskForce
             total = 0;
             for (i = 0; i < 100; i++)
             {
-                if (Global.playerglobals[level].CardsUnlocked[i] > 0)
+                if (Global.playerglobals[player].CardsUnlocked[i] > 0)
                 {
                     total++;
                 }
@@ -1332,7 +1332,7 @@ namespace TaskForce
                 for (int j = 0; j < 10; j++)
                 {
                     currentitem = j + (i * 10);
-                    if (Global.playerglobals[level].Items[(j + (i * 10))] > 0 &&
+                    if (Global.playerglobals[player].Items[(j + (i * 10))] > 0 &&
                     currentitem != 30 && currentitem != 31 && currentitem != 27 && currentitem != 88)
                     {
                         totalitems++;

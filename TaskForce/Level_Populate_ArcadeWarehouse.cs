@@ -66,16 +66,16 @@ namespace TaskForce
             #region PROPS SETUP
             // PROPS
             int spacing = 63;
-            int type;
+            int roll;
 
             for (float x = -50; x < 1600; )
             {
-                type = level.GetRandom();
-                if (type < 25)
+                roll = level.GetRandom();
+                if (roll < 25)
                     fightscene.AddObject(new Vector2(x, 84), 82);
-                else if (type < 50)
+                else if (roll < 50)
                     fightscene.AddObject(new Vector2(x, 83), 83);
-                else if (type < 75)
+                else if (roll < 75)
                     fightscene.AddObject(new Vector2(x, 86), 81);
                 else
                 {
@@ -105,12 +105,12 @@ namespace TaskForce
             {
                 spacing = 63;
 
-                type = level.GetRandom();
-                if (type < 25)
+                roll = level.GetRandom();
+                if (roll < 25)
                     fightscene.AddObject(new Vector2(x, 160), 82);
-                else if (type < 50)
+                else if (roll < 50)
                     fightscene.AddObject(new Vector2(x, 161), 83);
-                else if (type < 75)
+                else if (roll < 75)
                     fightscene.AddObject(new Vector2(x, 162), 81);
                 else
                 {

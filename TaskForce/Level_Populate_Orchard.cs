@@ -25,24 +25,24 @@ namespace TaskForce
 
         level.FreeZoom = 4f;
 
-        Layer layerconverse;
+        Layer layer;
 
-        layerconverse = new Layer(content, "Graphics/Backgrounds/Orchard/OrchardLayer1", 0.7f, 0.96f, Color.White, 0, 0, false);
-        fightscene.Layers.Add(layerconverse);
+        layer = new Layer(content, "Graphics/Backgrounds/Orchard/OrchardLayer1", 0.7f, 0.96f, Color.White, 0, 0, false);
+        fightscene.Layers.Add(layer);
 
-        BackgroundImage bkconverse;
+        BackgroundImage background;
 
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Lost Pier/Sky", new Vector2(0f, 0f), new Rectangle(0, 0, 1500, 1), new Rectangle(0, 0, 1, 1), Color.White, 0f, new Vector2(0f, 0f), 1f, SpriteEffects.None, 9998f);
-        fightscene.BackgroundImages.Add(bkconverse);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Lost Pier/Sky", new Vector2(0f, 0f), new Rectangle(0, 0, 1500, 1), new Rectangle(0, 0, 1, 1), Color.White, 0f, new Vector2(0f, 0f), 1f, SpriteEffects.None, 9998f);
+        fightscene.BackgroundImages.Add(background);
 
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(0f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
-        fightscene.BackgroundImages.Add(bkconverse);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(0f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
+        fightscene.BackgroundImages.Add(background);
 
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(881.25f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
-        fightscene.BackgroundImages.Add(bkconverse);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(881.25f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
+        fightscene.BackgroundImages.Add(background);
 
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(1762.5f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
-        fightscene.BackgroundImages.Add(bkconverse);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/Orchard2", new Vector2(1762.5f, 18f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 24, 1175, 124), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
+        fightscene.BackgroundImages.Add(background);
 
 
         //cemetery grass
@@ -56,11 +56,11 @@ namespace TaskForce
             while (cementeryy < 200f)
             {
 
-                bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(cementeryx, cementeryy), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
-                fightscene.BackgroundImages.Add(bkconverse);
+                background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(cementeryx, cementeryy), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999f);
+                fightscene.BackgroundImages.Add(background);
 
-                bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(cementeryx, cementeryy + 37f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipVertically, 9999f);
-                fightscene.BackgroundImages.Add(bkconverse);
+                background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Cemetery/Sand", new Vector2(cementeryx, cementeryy + 37f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 150, 50), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipVertically, 9999f);
+                fightscene.BackgroundImages.Add(background);
 
             cementeryy += 74f;
             
@@ -85,29 +85,29 @@ namespace TaskForce
         treetype = level.GetRandom();
 
         if (treetype < 33)
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree1", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999.2f);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree1", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.None, 9999.2f);
         
         else if (treetype < 66)
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree2", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipHorizontally, 9999.2f);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree2", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipHorizontally, 9999.2f);
      
         else
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree3", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipHorizontally, 9999.2f);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree3", new Vector2(cementeryx, 20f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.75f, SpriteEffects.FlipHorizontally, 9999.2f);
 
-        fightscene.BackgroundImages.Add(bkconverse);
+        fightscene.BackgroundImages.Add(background);
 
         treetype = level.GetRandom();
 
         
         if (treetype < 33)
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree1", new Vector2(cementeryx + 15, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.None, 9999.1f);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree1", new Vector2(cementeryx + 15, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.None, 9999.1f);
         
         else if (treetype < 66)
-        bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree2", new Vector2(cementeryx + 15f, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.FlipHorizontally, 9999.1f);
+        background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree2", new Vector2(cementeryx + 15f, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.FlipHorizontally, 9999.1f);
 
         else
-            bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree3", new Vector2(cementeryx + 15, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.FlipHorizontally, 9999.1f);
+            background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cherrytree3", new Vector2(cementeryx + 15, 23f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 38, 69), Color.White, 0f, new Vector2(0f, 0f), 0.5f, SpriteEffects.FlipHorizontally, 9999.1f);
 
-            fightscene.BackgroundImages.Add(bkconverse);
+            fightscene.BackgroundImages.Add(background);
 
 
         cementeryx += 30;
@@ -148,8 +148,8 @@ namespace TaskForce
 
             
 
-            bkconverse = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cult entrance", new Vector2(1281, -3f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 219, 113), Color.White, 0f, new Vector2(0f, 0f), 1f, SpriteEffects.None, 9999.3f);
-            fightscene.BackgroundImages.Add(bkconverse);
+            background = new BackgroundImage(fightscene, "Graphics/Backgrounds/Orchard/cult entrance", new Vector2(1281, -3f), new Rectangle(0, 0, 0, 0), new Rectangle(0, 0, 219, 113), Color.White, 0f, new Vector2(0f, 0f), 1f, SpriteEffects.None, 9999.3f);
+            fightscene.BackgroundImages.Add(background);
 
             fightscene.AddObject(new Vector2(500, 120), 36);
             fightscene.AddObject(new Vector2(120, 120), 36);

@@ -13,14 +13,14 @@ namespace TaskForce
     {
         public void InitiateHugeWereWolf()
         {
-            Vector2 bodycolor;
-            Vector2 fleshcolor;
+            Vector2 body;
+            Vector2 flesh;
             name = "Wolfman";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
             bodysize = 3;
             bodysizedrawoffset = 4;
-            fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.Tan, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.Tan, this.shadow, this);
             this.loottype = 3;
             lifebaryextraoffset = 6;
             maxhealth = 200;
@@ -63,14 +63,14 @@ namespace TaskForce
         }
         public void InitiateHugeDeadBoss()
         {
-            Vector2 bodycolor;
-            Vector2 fleshcolor;
+            Vector2 body;
+            Vector2 flesh;
             bodysizedrawoffset = 4;
             bodysize = 3;
             name = "Giant Corpse";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.DarkSeaGreen, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.DarkSeaGreen, this.shadow, this);
             this.loottype = 3;
             lifebaryextraoffset = 2;
             maxhealth = 200;
@@ -113,11 +113,11 @@ namespace TaskForce
         }
         public void InitiateTanSkull()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.Crimson, (int)bodycolor.X, (int)bodycolor.Y, Color.Crimson, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Crimson, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.Crimson, (int)body.X, (int)body.Y, Color.Crimson, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Crimson, this.shadow, this);
             this.loottype = 5;
             CounterAttack = 30;
             spinkicks = true;
@@ -139,13 +139,13 @@ namespace TaskForce
         }
         public void InitiateShadow()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             name = "Shadow";
             throwsninjastars = true;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)fleshcolor.X, (int)fleshcolor.Y, Color.Black, (int)bodycolor.X, (int)bodycolor.Y, Color.Black, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)flesh.X, (int)flesh.Y, Color.Black, (int)body.X, (int)body.Y, Color.Black, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 25;
             StrikeDefense = 12;
@@ -170,12 +170,12 @@ namespace TaskForce
         }
         public void InitiateRobot1()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             name = "5XL";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -194,12 +194,12 @@ namespace TaskForce
         }
         public void InitiateRobot2()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             name = "6XL";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -229,12 +229,12 @@ namespace TaskForce
         }
         public void InitiateRobot3()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             name = "7XL";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             StrikeDefense = 10;
             kodamagelimit = 9999;
@@ -268,24 +268,24 @@ namespace TaskForce
             else if (rand < 90) explodesfar = true;
             else { explodesclose = true; explodesfar = true; }
             suicidebombingtriggersensitivity = fightscene.GetRandom() * 2;
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 4;
             snipetendancy = 100;
             StrikeDefense = 40;
         }
         public void InitiateRobotOnMotorcycle()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             Color legcolor = Color.Olive;
             Color bodymod = new Color(45, 17, 0);
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, bodymod, (int)bodycolor.X, (int)bodycolor.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
             this.loottype = 2;
             this.CounterAttack = 10;
             this.StrikeDefense = 5;
@@ -304,13 +304,13 @@ namespace TaskForce
         }
         public void InitiateRobotWithMiniGun()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             Color legcolor = Color.Olive;
             Color bodymod = Color.Gold;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, bodymod, (int)bodycolor.X, (int)bodycolor.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 12;
             likesguns = 100;
@@ -333,14 +333,14 @@ namespace TaskForce
         }
         public void InitiateCyborgGator()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             bodysize = 1;
             Color darkgreen = new Color(44, 68, 65);
             darkgreen = new Color(62, 96, 46);
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, this.shadow, this);
             loottype = 3;
             Strength = 40;
             maxhealth = 250;
@@ -359,14 +359,14 @@ namespace TaskForce
         }
         public void InitiateCyborgSharkMan()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             bodysize = 1;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
             Microsoft.Xna.Framework.Color color1 = new Microsoft.Xna.Framework.Color(9, 9, 9);
             Microsoft.Xna.Framework.Color color2 = new Microsoft.Xna.Framework.Color(19, 19, 19);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, color1, (int)bodycolor.X, (int)bodycolor.Y, color1, 0, Global.AnimationManager.GetRandomLegs(Type), color2, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, color1, (int)body.X, (int)body.Y, color1, 0, Global.AnimationManager.GetRandomLegs(Type), color2, this.shadow, this);
             talkanimation = 64;
             attack_jumpkick = 40;
             maxhealth = 100;
@@ -388,13 +388,13 @@ namespace TaskForce
         }
         public void InitiateCyborgRat()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             Microsoft.Xna.Framework.Color color1 = new Microsoft.Xna.Framework.Color(9, 9, 9);
             Microsoft.Xna.Framework.Color color2 = new Microsoft.Xna.Framework.Color(19, 19, 19);
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, color1, (int)bodycolor.X, (int)bodycolor.Y, color1, 0, Global.AnimationManager.GetRandomLegs(Type), color2, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, color1, (int)body.X, (int)body.Y, color1, 0, Global.AnimationManager.GetRandomLegs(Type), color2, this.shadow, this);
             talkanimation = 64;
             attack_jumpkick = 60;
             maxhealth = 40;
@@ -407,13 +407,13 @@ namespace TaskForce
         }
         public void InitiateBigRobot()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             bodysize = 1;
             name = "Mod";
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             givesexperience = 90;
             CounterAttack = 30;
@@ -435,11 +435,11 @@ namespace TaskForce
         }
         public void InitiateRobotFlameThrower()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Olive, (int)fleshcolor.X, (int)fleshcolor.Y, Color.DarkGray, (int)bodycolor.X, (int)bodycolor.Y, Color.Olive, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Olive, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Olive, (int)flesh.X, (int)flesh.Y, Color.DarkGray, (int)body.X, (int)body.Y, Color.Olive, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Olive, this.shadow, this);
             this.loottype = 3;
             CounterAttack = 10;
             spinkicks = true;
@@ -465,12 +465,12 @@ namespace TaskForce
         }
         public void InitiateJesseCox()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             Microsoft.Xna.Framework.Color color1 = new Microsoft.Xna.Framework.Color(255, 242, 226);
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightBlue, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightBlue, this.shadow, this);
             this.loottype = 5;
             CounterAttack = 25;
             StrikeDefense = 35;
@@ -488,12 +488,12 @@ namespace TaskForce
         }
         public void InitiateDodger()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
             Microsoft.Xna.Framework.Color color1 = new Microsoft.Xna.Framework.Color(255, 242, 226);
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightSteelBlue, this.shadow, this);
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightSteelBlue, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 5;
             StrikeDefense = 22;
@@ -513,11 +513,11 @@ namespace TaskForce
         }
         public void InitiateStripperNun()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 95;
             StrikeDefense = 92;
@@ -542,15 +542,15 @@ namespace TaskForce
         }
         public void InitiateStripperWoman()
         {
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            int skinheady;
-            skinheady = fightscene.GetRandom();
-            while (skinheady > 18) skinheady -= 18;
-            Color legcolor = luchadorlegcolors[skinheady];
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, legcolor, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            int randomspot;
+            randomspot = fightscene.GetRandom();
+            while (randomspot > 18) randomspot -= 18;
+            Color legcolor = luchadorlegcolors[randomspot];
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, legcolor, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 35;
             StrikeDefense = 22;
@@ -580,11 +580,11 @@ namespace TaskForce
             randomspot = fightscene.GetRandom();
             while (randomspot > 8) randomspot -= 8;
             legcolor = SkinheadLegColors[randomspot];
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = fightscene.GetRandom();
             while (loottype > 5) loottype -= 5;
             if (fightscene.GetRandom() > 75) attack_jumpkick = 10;
@@ -600,11 +600,11 @@ namespace TaskForce
             while (randomspot > 18) randomspot -= 18;
             Color legcolor = luchadorlegcolors[randomspot];
             if (fightscene.GetRandom() > 50) legcolor = Color.White;
-            Microsoft.Xna.Framework.Vector2 bodycolor;
-            Microsoft.Xna.Framework.Vector2 fleshcolor;
-            bodycolor = Global.AnimationManager.GetRandomBody(Type);
-            fleshcolor = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshcolor.X, (int)fleshcolor.Y, Color.White, (int)bodycolor.X, (int)bodycolor.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            Microsoft.Xna.Framework.Vector2 body;
+            Microsoft.Xna.Framework.Vector2 flesh;
+            body = Global.AnimationManager.GetRandomBody(Type);
+            flesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 2;
             this.CounterAttack = 10;
             this.StrikeDefense = 5;

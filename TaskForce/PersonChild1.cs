@@ -167,9 +167,9 @@ namespace TaskForce
                                 TurnAround();
                         }
                     }  // time to reverse direction
-                float touchtime = (float)gameTime.ElapsedGameTime.TotalSeconds;
+                float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
                 Velocity = new Vector2(0, 0);
-                Position += new Vector2(movementx * drivespeed * (float)(touchtime), movementy * drivespeed * (float)(touchtime));
+                Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
 
 
         }
@@ -231,9 +231,9 @@ namespace TaskForce
                 if (TestTurnAround())
                     TurnAround();
             }  // time to reverse direction
-            float touchtime = (float)gameTime.ElapsedGameTime.TotalSeconds;
+            float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
             Velocity = new Vector2(0, 0);
-            Position += new Vector2(movementx * drivespeed * (float)(touchtime), movementy * drivespeed * (float)(touchtime));
+            Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
 
             // test to see if you are targetting a player
             foreach (Player player in FightScene.Players)
@@ -260,9 +260,9 @@ namespace TaskForce
             }
             else
             {
-                float touchtime = (float)gameTime.ElapsedGameTime.TotalSeconds;
+                float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
                 Velocity = new Vector2(0, 0);
-                Position += new Vector2(movementx * drivespeed * (float)(touchtime), movementy * drivespeed * (float)(touchtime));
+                Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
                 drivespeed -= 3;
                 if (drivespeed < 0)
                 {
@@ -390,27 +390,27 @@ namespace TaskForce
                         power = 0;
                 }
                 PlayHitByBeeSound();
-                int math = FightScene.GetRandom();
-                while (math > 11)
-                    math -= 12;
+                int random = FightScene.GetRandom();
+                while (random > 11)
+                    random -= 12;
                 if (hitby != null)
                 {
                     relativepowerfactor = hitby.MultiPlayerSoundSuppressionFactor();
                     pan = hitby.PlayerSoundPan();
                 }
-                Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[math], 0.25f * Global.SoundEffectsVolume * relativepowerfactor, 0, pan, false, true, false, false);
+                Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[random], 0.25f * Global.SoundEffectsVolume * relativepowerfactor, 0, pan, false, true, false, false);
             }
             else
             {
-                int math = FightScene.GetRandom();
-                while (math > 11)
-                    math -= 12;
+                int random = FightScene.GetRandom();
+                while (random > 11)
+                    random -= 12;
                 if (hitby != null)
                 {
                     relativepowerfactor = hitby.MultiPlayerSoundSuppressionFactor();
                     pan = hitby.PlayerSoundPan();
                 }
-                Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[math], 0.5f * Global.SoundEffectsVolume * relativepowerfactor, 0, pan, false, true, false, false);
+                Global.ScreenManager.PlaySound(Global.ScreenManager.hitsounds[random], 0.5f * Global.SoundEffectsVolume * relativepowerfactor, 0, pan, false, true, false, false);
             }
 
             KilledBy = hitby;

@@ -77,10 +77,9 @@ namespace TaskForce
             if (skill > Global.playerglobals[(int)logicalgamerindex].CharacterMaxSpecial[(int)type])
                 skill = Global.playerglobals[(int)logicalgamerindex].CharacterMaxSpecial[(int)type];
 
-            bool b = false;
-            b = Global.playerglobals[(int)logicalgamerindex].ConfiscateGun();
+            bool newcard = Global.playerglobals[(int)logicalgamerindex].ConfiscateGun();
 
-            if (b)
+            if (newcard)
             {
                 int alivecount = 0;
                 foreach (Player p in fightscene.Players)

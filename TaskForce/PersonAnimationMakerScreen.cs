@@ -452,36 +452,36 @@ namespace TaskForce
             if(currentSelectedBodyPart == BodyPart.head)
                 spriteBatch.DrawString(ScreenManager.SmallFont, "Num=" + currentHeadNum.ToString(), new Vector2(xpos, ypos + 30), tempcolor2 * alpha);
 
-            int tVal = 0;
-            int tVal2 = 0;
-            int tVal3 = 0;
-            int tVal4 = 2;
+            int headsheet = 0;
+            int headwidth = 0;
+            int headheight = 0;
+            int headzoom = 2;
             if(PersonSizeList[(int)currentPersonNum] == 0)
             {
-                tVal = 0;
-                tVal2 = 22;
-                tVal3 = 22;
-                tVal4 = 4;
+                headsheet = 0;
+                headwidth = 22;
+                headheight = 22;
+                headzoom = 4;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 1)
             {
-                tVal = 1;
-                tVal2 = 40;
-                tVal3 = 40;
-                tVal4 = 3;
+                headsheet = 1;
+                headwidth = 40;
+                headheight = 40;
+                headzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 3)
             {
-                tVal = 2;
-                tVal2 = 40;
-                tVal3 = 40;
-                tVal4 = 2;
+                headsheet = 2;
+                headwidth = 40;
+                headheight = 40;
+                headzoom = 2;
             }
 
-            Rectangle tHData = Global.AnimationManager.GetHeadSource(tVal, currentHeadNum);
-            spriteBatch.Draw(Global.ScreenManager.HeadSheet[tVal],
-                new Rectangle(xpos + 100, ypos, tVal2 * tVal4, tVal3 * tVal4),
-                new Rectangle(tHData.X,tHData.Y, tVal2, tVal3), Microsoft.Xna.Framework.Color.White);
+            Rectangle headsource = Global.AnimationManager.GetHeadSource(headsheet, currentHeadNum);
+            spriteBatch.Draw(Global.ScreenManager.HeadSheet[headsheet],
+                new Rectangle(xpos + 100, ypos, headwidth * headzoom, headheight * headzoom),
+                new Rectangle(headsource.X,headsource.Y, headwidth, headheight), Microsoft.Xna.Framework.Color.White);
 
 
             ypos += 100;
@@ -494,49 +494,49 @@ namespace TaskForce
             if (currentSelectedBodyPart == BodyPart.body)
                 spriteBatch.DrawString(ScreenManager.SmallFont, "Num=" + currentBodyNum.ToString(), new Vector2(xpos, ypos + 30), tempcolor2 * alpha);
 
-            Rectangle aHData;
-            int bVal = 0;
-            int bVal2 = 0;
-            int bVal3 = 0;
-            int bVal4 = 2;
+            Rectangle bodysource;
+            int bodysheet = 0;
+            int bodywidth = 0;
+            int bodyheight = 0;
+            int bodyzoom = 2;
             int cnum = currentBodyNum;
             if (PersonSizeList[(int)currentPersonNum] == 0)
             {
                 if (currentBodyNum <= 50)
-                    bVal = 0;
+                    bodysheet = 0;
                 else 
                 {
-                    bVal = 1;
+                    bodysheet = 1;
                     cnum = currentBodyNum -51;
                 }
-                bVal2 = 125;
-                bVal3 = 30;
-                bVal4 = 3;
+                bodywidth = 125;
+                bodyheight = 30;
+                bodyzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 1)
             {
                 if (currentBodyNum <= 50)
-                    bVal = 0;
+                    bodysheet = 0;
                 else
                 {
-                    bVal = 1;
+                    bodysheet = 1;
                     cnum = currentBodyNum - 51;
                 }
-                bVal2 = 125;
-                bVal3 = 30;
-                bVal4 = 3;
+                bodywidth = 125;
+                bodyheight = 30;
+                bodyzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 3)
             {
-                bVal = 2;
-                bVal2 = 150;
-                bVal3 = 65;
-                bVal4 = 2;
+                bodysheet = 2;
+                bodywidth = 150;
+                bodyheight = 65;
+                bodyzoom = 2;
             }
-            aHData = Global.AnimationManager.GetBodySource(bVal, cnum);
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[bVal],
-                new Rectangle(xpos + 100, ypos-25, bVal2 * bVal4, bVal3 * bVal4),
-                new Rectangle(aHData.X, aHData.Y, bVal2, bVal3), Microsoft.Xna.Framework.Color.White);
+            bodysource = Global.AnimationManager.GetBodySource(bodysheet, cnum);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[bodysheet],
+                new Rectangle(xpos + 100, ypos-25, bodywidth * bodyzoom, bodyheight * bodyzoom),
+                new Rectangle(bodysource.X, bodysource.Y, bodywidth, bodyheight), Microsoft.Xna.Framework.Color.White);
 
 
             ypos += 100;
@@ -549,48 +549,48 @@ namespace TaskForce
             if (currentSelectedBodyPart == BodyPart.flesh)
                 spriteBatch.DrawString(ScreenManager.SmallFont, "Num=" + currentFleshNum.ToString(), new Vector2(xpos, ypos + 30), tempcolor2 * alpha);
 
-            int fVal = 0;
-            int fVal2 = 0;
-            int fVal3 = 0;
-            int fVal4 = 2;
+            int fleshsheet = 0;
+            int fleshwidth = 0;
+            int fleshheight = 0;
+            int fleshzoom = 2;
             cnum = currentFleshNum;
             if (PersonSizeList[(int)currentPersonNum] == 0)
             {
                 if (currentFleshNum <= 50)
-                    fVal = 0;
+                    fleshsheet = 0;
                 else
                 {
-                    fVal = 1;
+                    fleshsheet = 1;
                     cnum = currentFleshNum - 51;
                 }
-                fVal2 = 125;
-                fVal3 = 30;
-                fVal4 = 3;
+                fleshwidth = 125;
+                fleshheight = 30;
+                fleshzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 1)
             {
                 if (currentFleshNum <= 50)
-                    fVal = 0;
+                    fleshsheet = 0;
                 else
                 {
-                    fVal = 1;
+                    fleshsheet = 1;
                     cnum = currentFleshNum - 51;
                 }
-                fVal2 = 125;
-                fVal3 = 30;
-                fVal4 = 3;
+                fleshwidth = 125;
+                fleshheight = 30;
+                fleshzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 3)
             {
-                fVal = 2;
-                fVal2 = 150;
-                fVal3 = 65;
-                fVal4 = 2;
+                fleshsheet = 2;
+                fleshwidth = 150;
+                fleshheight = 65;
+                fleshzoom = 2;
             }
-            aHData = Global.AnimationManager.GetBodySource(fVal, cnum);
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[fVal],
-                new Rectangle(xpos + 100, ypos - 25, fVal2 * fVal4, fVal3 * fVal4),
-                new Rectangle(aHData.X, aHData.Y, fVal2, fVal3), Microsoft.Xna.Framework.Color.White);
+            bodysource = Global.AnimationManager.GetBodySource(fleshsheet, cnum);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[fleshsheet],
+                new Rectangle(xpos + 100, ypos - 25, fleshwidth * fleshzoom, fleshheight * fleshzoom),
+                new Rectangle(bodysource.X, bodysource.Y, fleshwidth, fleshheight), Microsoft.Xna.Framework.Color.White);
                         
             ypos += 100;
             //legs
@@ -602,36 +602,36 @@ namespace TaskForce
             if (currentSelectedBodyPart == BodyPart.legs)
                 spriteBatch.DrawString(ScreenManager.SmallFont, "Num=" + currentLegNum.ToString(), new Vector2(xpos, ypos + 30), tempcolor2 * alpha);
 
-            int lVal = 0;
-            int lVal2 = 0;
-            int lVal3 = 0;
-            int lVal4 = 2;
+            int legsheet = 0;
+            int legwidth = 0;
+            int legheight = 0;
+            int legzoom = 2;
             if (PersonSizeList[(int)currentPersonNum] == 0)
             {
-                lVal = 0;
-                lVal2 = 125;
-                lVal3 = 24;
-                lVal4 = 3;
+                legsheet = 0;
+                legwidth = 125;
+                legheight = 24;
+                legzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 1)
             {
-                lVal = 0;
-                lVal2 = 125;
-                lVal3 = 24;
-                lVal4 = 3;
+                legsheet = 0;
+                legwidth = 125;
+                legheight = 24;
+                legzoom = 3;
             }
             else if (PersonSizeList[(int)currentPersonNum] == 3)
             {
-                lVal = 1;
-                lVal2 = 150;
-                lVal3 = 48;
-                lVal4 = 2;
+                legsheet = 1;
+                legwidth = 150;
+                legheight = 48;
+                legzoom = 2;
             }
 
-            Rectangle tLData = Global.AnimationManager.GetLegSource(lVal, currentLegNum);
-            spriteBatch.Draw(Global.ScreenManager.LegSheet[lVal],
-                new Rectangle(xpos + 100, ypos - 10, lVal2 * lVal4, lVal3 * lVal4),
-                new Rectangle(tLData.X, tLData.Y, lVal2, lVal3), Microsoft.Xna.Framework.Color.White);
+            Rectangle legsource = Global.AnimationManager.GetLegSource(legsheet, currentLegNum);
+            spriteBatch.Draw(Global.ScreenManager.LegSheet[legsheet],
+                new Rectangle(xpos + 100, ypos - 10, legwidth * legzoom, legheight * legzoom),
+                new Rectangle(legsource.X, legsource.Y, legwidth, legheight), Microsoft.Xna.Framework.Color.White);
             ypos += 100;
 
             xpos = ((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Width / 2;
@@ -651,52 +651,52 @@ namespace TaskForce
 
             if(currentSelectedBodyPart == BodyPart.head)
             {
-                tVal4 = 3;
-                int tVal5 = 0;
-                int tVal6 = 0;
+                headzoom = 3;
+                int headcount = 0;
+                int headcolumnx = 0;
                 foreach(string _s in PersonHeadList[(int)currentPersonNum])
                 {
                     int tempint = Convert.ToInt32(_s);
                     
                     if(tempint >= 0)
                     {
-                        tVal5++;
-                        if (tVal5 == 10)
+                        headcount++;
+                        if (headcount == 10)
                         {
-                            tVal6 = 75;
+                            headcolumnx = 75;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
-                        else if (tVal5 == 20)
+                        else if (headcount == 20)
                         {
-                            tVal6 = 150;
+                            headcolumnx = 150;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
-                        else if (tVal5 == 30)
+                        else if (headcount == 30)
                         {
-                            tVal6 = 225;
+                            headcolumnx = 225;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
-                        else if (tVal5 == 40)
+                        else if (headcount == 40)
                         {
-                            tVal6 = 300;
+                            headcolumnx = 300;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
-                        else if (tVal5 == 50)
+                        else if (headcount == 50)
                         {
-                            tVal6 = 375;
+                            headcolumnx = 375;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
-                        else if (tVal5 == 60)
+                        else if (headcount == 60)
                         {
-                            tVal6 = 450;
+                            headcolumnx = 450;
                             ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
 
-                        Rectangle tHData2 = Global.AnimationManager.GetHeadSource(tVal, tempint);
+                        Rectangle headsource2 = Global.AnimationManager.GetHeadSource(headsheet, tempint);
 
-                        spriteBatch.Draw(Global.ScreenManager.HeadSheet[tVal],
-                            new Rectangle(xpos + tVal6, ypos, tVal2 * tVal4, tVal3 * tVal4),
-                            new Rectangle(tHData2.X, tHData2.Y, tVal2, tVal3), Microsoft.Xna.Framework.Color.White);
+                        spriteBatch.Draw(Global.ScreenManager.HeadSheet[headsheet],
+                            new Rectangle(xpos + headcolumnx, ypos, headwidth * headzoom, headheight * headzoom),
+                            new Rectangle(headsource2.X, headsource2.Y, headwidth, headheight), Microsoft.Xna.Framework.Color.White);
 
 
                         ypos += 50;
@@ -714,28 +714,28 @@ namespace TaskForce
                         if (PersonSizeList[(int)currentPersonNum] == 0)
                         {
                             if (tempint <= 50)
-                                bVal = 0;
+                                bodysheet = 0;
                             else
                             {
-                                bVal = 1;
+                                bodysheet = 1;
                                 tempint = tempint - 51;
                             }
                         }
                         else if (PersonSizeList[(int)currentPersonNum] == 1)
                         {
                             if (tempint <= 50)
-                                bVal = 0;
+                                bodysheet = 0;
                             else
                             {
-                                bVal = 1;
+                                bodysheet = 1;
                                 tempint = tempint - 51;
                             }
                         }
-                        aHData = Global.AnimationManager.GetBodySource(bVal, tempint);
+                        bodysource = Global.AnimationManager.GetBodySource(bodysheet, tempint);
 
-                        spriteBatch.Draw(Global.ScreenManager.BodySheet[bVal],
-                            new Rectangle(xpos, ypos- 25, bVal2 * bVal4, bVal3 * bVal4),
-                            new Rectangle(aHData.X, aHData.Y, bVal2, bVal3), Microsoft.Xna.Framework.Color.White);
+                        spriteBatch.Draw(Global.ScreenManager.BodySheet[bodysheet],
+                            new Rectangle(xpos, ypos- 25, bodywidth * bodyzoom, bodyheight * bodyzoom),
+                            new Rectangle(bodysource.X, bodysource.Y, bodywidth, bodyheight), Microsoft.Xna.Framework.Color.White);
                         ypos += 60;
                     }
                 }
@@ -751,28 +751,28 @@ namespace TaskForce
                         if (PersonSizeList[(int)currentPersonNum] == 0)
                         {
                             if (tempint <= 50)
-                                fVal = 0;
+                                fleshsheet = 0;
                             else
                             {
-                                fVal = 1;
+                                fleshsheet = 1;
                                 tempint = tempint - 51;
                             }
                         }
                         else if (PersonSizeList[(int)currentPersonNum] == 1)
                         {
                             if (tempint <= 50)
-                                fVal = 0;
+                                fleshsheet = 0;
                             else
                             {
-                                fVal = 1;
+                                fleshsheet = 1;
                                 tempint = tempint - 51;
                             }
                         }
-                        aHData = Global.AnimationManager.GetBodySource(fVal, tempint);
+                        bodysource = Global.AnimationManager.GetBodySource(fleshsheet, tempint);
 
-                        spriteBatch.Draw(Global.ScreenManager.BodySheet[fVal],
-                            new Rectangle(xpos, ypos - 25, fVal2 * fVal4, fVal3 * fVal4),
-                            new Rectangle(aHData.X, aHData.Y, fVal2, fVal3), Microsoft.Xna.Framework.Color.White);
+                        spriteBatch.Draw(Global.ScreenManager.BodySheet[fleshsheet],
+                            new Rectangle(xpos, ypos - 25, fleshwidth * fleshzoom, fleshheight * fleshzoom),
+                            new Rectangle(bodysource.X, bodysource.Y, fleshwidth, fleshheight), Microsoft.Xna.Framework.Color.White);
                         ypos += 60;
                     }
                 }
@@ -785,11 +785,11 @@ namespace TaskForce
 
                     if (tempint >= 0)
                     {                        
-                        tLData = Global.AnimationManager.GetLegSource(lVal, tempint);
+                        legsource = Global.AnimationManager.GetLegSource(legsheet, tempint);
                         
-                        spriteBatch.Draw(Global.ScreenManager.LegSheet[lVal],
-                            new Rectangle(xpos, ypos-10, lVal2 * lVal4, lVal3 * lVal4),
-                            new Rectangle(tLData.X, tLData.Y, lVal2, lVal3), Microsoft.Xna.Framework.Color.White);
+                        spriteBatch.Draw(Global.ScreenManager.LegSheet[legsheet],
+                            new Rectangle(xpos, ypos-10, legwidth * legzoom, legheight * legzoom),
+                            new Rectangle(legsource.X, legsource.Y, legwidth, legheight), Microsoft.Xna.Framework.Color.White);
                         ypos += 50;
                     }
                 }

@@ -120,7 +120,7 @@ namespace LansaTra
 
         public Steam()
         {
-            Steam managedSteam = new Steam(false);
+            new Steam(false);
         }
 
         public ManagedOverlayStatusChangeDelegate managedOverlayStatus;
@@ -373,13 +373,8 @@ namespace LansaTra
 
             public static int GetLeaderboardFriendIndexByAccount(int lbIndex, uint friendSteamID)
             {
-                Leaderboard lb;
-
                 if (leaderboardInfoList[lbIndex].friendScoreList == null)
                 {
-                    lb = new Leaderboard();
-                    lb.friendScoreList = new List<PlayerScoreInfo>();
-
                     return -1;
                 }
                 

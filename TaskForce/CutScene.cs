@@ -97,7 +97,6 @@ namespace TaskForce
             Vector2 textPosition = new Vector2(centerX, centerY);
             float transitionOffset = (float) System.Math.Pow((double) base.TransitionPosition, 2.0);
             textPosition.X -= transitionOffset * 200f;
-            GraphicsDevice graphicsDevice = base.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = base.ScreenManager.SpriteBatch;
             SpriteFont spriteFont = base.ScreenManager.Font;
             Matrix matrix = Matrix.CreateScale(this.screenzoom, this.screenzoom, 0f) * Matrix.CreateTranslation(-this.cameraPosition.X, -this.cameraPosition.Y, 0f);

@@ -174,7 +174,6 @@ namespace TaskForce
             float pos = (float)Math.Pow(TransitionPosition, 2);
             position.X = position.X - pos * 200;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 

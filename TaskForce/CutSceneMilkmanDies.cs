@@ -45,10 +45,10 @@ namespace TaskForce
             mmxpos = 125;
 
             //Find if it's a keyboard only scenario
-            GamePadState gamepadstate = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
-            GamePadState gamepadstate2 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two));
-            GamePadState gamepadstate3 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Three));
-            GamePadState gamepadstate4 = GamePad.GetState((PlayerIndex)LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
+            GamePadState gamepadstate = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
+            GamePadState gamepadstate2 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two));
+            GamePadState gamepadstate3 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Three));
+            GamePadState gamepadstate4 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
             if(!gamepadstate.IsConnected && !gamepadstate2.IsConnected && !gamepadstate3.IsConnected && !gamepadstate4.IsConnected)
                 KeyBoardOnly = true;
             
@@ -151,7 +151,6 @@ namespace TaskForce
             float xoffset = (float)Math.Pow(TransitionPosition, 2) * 200.0f;
             textposition.X -= xoffset;
 
-            GraphicsDevice graphics = this.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;
 
             Matrix screenscale = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) * Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);

@@ -135,8 +135,6 @@ namespace TaskForce
 
             Global.ScreenManager.SpriteBatchRenderer.Begin();
 
-            Vector2 position = Vector2.Zero;
-            
             Global.ScreenManager.SpriteBatchRenderer.DrawString(titleFont, "California Times", new Vector2(95.0f, 14.0f), Color.Blue);
             Global.ScreenManager.SpriteBatchRenderer.DrawString(Global.ScreenManager.SmallFont, " __________________", new Vector2(95.0f, 20.0f), Color.Black);
             Global.ScreenManager.SpriteBatchRenderer.DrawString(Global.ScreenManager.SmallFont, " __________________", new Vector2(95.0f, -7.0f), Color.Black);
@@ -192,7 +190,6 @@ namespace TaskForce
                 line = line + word + ' ';
             }
 
-            string ss = returnString + line;
             return returnString + line;
         }
 

@@ -128,8 +128,6 @@ namespace TaskForce
                 currentLine += word + ' ';
             }
 
-            string returnvalue = parsed + currentLine;
-
             return parsed + currentLine;
 
 

@@ -311,7 +311,6 @@ namespace TaskForce
 
             titleposition.X -= screensPosition * 200;
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 

@@ -107,7 +107,6 @@ namespace TaskForce
             Vector2 titlePosition = new Vector2(titlex, titley);
             float easeOut = (float)Math.Pow(TransitionPosition, 2);  // Doesn't slow at the end, but at least it moves
             titlePosition.X -= easeOut * 200; //If halfway off, draw more to the left
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
 
             Matrix cameraMatrix = Matrix.CreateScale(new Vector3(screenzoom, screenzoom, 0)) *

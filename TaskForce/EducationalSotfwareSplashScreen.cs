@@ -69,12 +69,7 @@ namespace TaskForce
             if (!state1.IsConnected && !state2.IsConnected && !state3.IsConnected && !state4.IsConnected)
                 KeyBoardOnly = true;
 
-            string showmepart2 = "";
-            if (KeyBoardOnly)
-                showmepart2 = "";
-
-
-            MenuEntry entry = new MenuEntry(showmepart2);
+            MenuEntry entry = new MenuEntry("");
             entry.Selected += OnCancel;
 
             MenuEntries.Add(entry);
@@ -142,13 +137,10 @@ namespace TaskForce
             string line = string.Empty;
             string returnString = string.Empty;
             string[] wordArray = text.Split(' ');
-            string word, returnString2;
 
 
-            foreach (string word2 in wordArray)
+            foreach (string word in wordArray)
             {
-                word = word2;
-
                 if (font.MeasureString(line + word).Length() * scale > textBox.Width)
                 {
                     returnString = returnString + line + '\n';
@@ -158,7 +150,6 @@ namespace TaskForce
                 line = line + word + ' ';
             }
 
-            returnString2 = returnString + line;
             return returnString + line;
         }
 
@@ -440,18 +431,6 @@ namespace TaskForce
         /// <param name="gameTime">provides the game time information</param>
         public override void Draw(GameTime gameTime)
         {
-            float ffx = ScreenManager.GraphicsDevice.Viewport.Width / 2;
-            float ffy = 250;
-
-            var position = new Vector2(ffx, ffy);
-
-
-            float pow = (float)Math.Pow(TransitionPosition, 2);
-            position.X = position.X - (pow * 200.0f);
-
-
-
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 
@@ -460,10 +439,6 @@ namespace TaskForce
             cameraMatrix *= Matrix.CreateTranslation(-cameraPosition.X, -cameraPosition.Y, 0);
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, cameraMatrix);
 
-
-            int safearea = Global.ForcedTitleSafeAreaY * 2;
-            if (safearea == 0)
-                safearea = 144;
 
             Vector2 origin = new Vector2(spriteBatch.GraphicsDevice.Viewport.Width / 2, (spriteBatch.GraphicsDevice.Viewport.Height / 2) - 10f);
 

@@ -88,8 +88,8 @@ namespace TaskForce
                 return;
 
             // Draw image
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20), color2 * .25f, 0.0f, new Vector2(8, 20), scale, SpriteEffects.None, (float)position.Y + 99999.0f);
-            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20), color1 * .15f, 0.0f, new Vector2(8, 20), scale, SpriteEffects.FlipHorizontally, (float)position.Y + 99999.0f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20), color2 * .25f, 0.0f, new Vector2(8, 20), scale, SpriteEffects.None, position.Y + 99999.0f);
+            spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], position, new Rectangle(2 + 16 * animationframe, 99, 16, 20), color1 * .15f, 0.0f, new Vector2(8, 20), scale, SpriteEffects.FlipHorizontally, position.Y + 99999.0f);
         }
 
         #endregion

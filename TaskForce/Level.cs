@@ -832,7 +832,6 @@ namespace TaskForce
             //this makes sure that when we stop fight, tips aren't still showing
             for (int i = 0; i < GamePlayScreen.TutorialObjects.Count; i++)
             {
-                TutorialOverlayObject obj = GamePlayScreen.TutorialObjects[i];
                 GamePlayScreen.TutorialObjects.RemoveAt(i--);
             }
 
@@ -1142,7 +1141,6 @@ namespace TaskForce
         /// </summary>
         private void DrawMapBackground(SpriteBatch spriteBatch)
         {
-            Color color = Color.Blue;
             Rectangle rect1 = new Rectangle(0, 0, 1100, 800);
             Vector2 colorrectpos = new Vector2(0f, 0f);
 
@@ -1154,11 +1152,6 @@ namespace TaskForce
 
         public void DrawHUD(GameTime gameTime, SpriteBatch spriteBatch)
         {
-
-            Color triangleoutlinecolor = Color.Lime;                                                                        // green transluscent
-
-            int currentleft = Global.ForcedTitleSafeAreaX - 10;
-            int currentright = titlesafearea.Width / 4 + 5;
 
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)cameraPosition, (int)(cameraPositionY + viewport.Height * .9f - 5), viewport.Width, (int)(viewport.Height * .2f)), new Rectangle(1, 2, 1, 1), Color.White);
 
@@ -1227,7 +1220,6 @@ namespace TaskForce
                 (viewportSize.Y / 2) + 300);
 
             Matrix zoomMatrix = Matrix.CreateScale(new Vector3(1.0f, 1.0f, 0));
-            Matrix TranslationMatrix = Matrix.CreateTranslation(0, 0, 0);
 
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomMatrix);
 
@@ -1351,11 +1343,10 @@ namespace TaskForce
 
             if (Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] > 0)
             {
-                mins = (int)(Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] / 60000);
-                secs = (int)((Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] - (mins * 60000)) / 1000);
-                msecs = (int)((Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] - (mins * 60000) - (secs * 1000)) / 10);
+                mins = Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] / 60000;
+                secs = (Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] - (mins * 60000)) / 1000;
+                msecs = (Global.playerglobals[0].LevelBestTimesSP[selectedfightindexbuffer] - (mins * 60000) - (secs * 1000)) / 10;
 
-                text = "TIME:";
                 text = mins.ToString() + ":";
                 if (secs < 10) text += "0" + secs.ToString() + "."; else text += secs.ToString() + ".";
                 if (msecs < 10) text += "0" + msecs.ToString(); else text += msecs.ToString();
@@ -1372,11 +1363,10 @@ namespace TaskForce
             }
             if (Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] > 0)
             {
-                mins = (int)(Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] / 60000);
-                secs = (int)((Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] - (mins * 60000)) / 1000);
-                msecs = (int)((Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] - (mins * 60000) - (secs * 1000)) / 10);
+                mins = Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] / 60000;
+                secs = (Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] - (mins * 60000)) / 1000;
+                msecs = (Global.playerglobals[0].LevelBestTimesMP[selectedfightindexbuffer] - (mins * 60000) - (secs * 1000)) / 10;
 
-                text = "TIME:";
                 text = mins.ToString() + ":";
                 if (secs < 10) text += "0" + secs.ToString() + "."; else text += secs.ToString() + ".";
                 if (msecs < 10) text += "0" + msecs.ToString(); else text += msecs.ToString();
@@ -1413,7 +1403,6 @@ namespace TaskForce
             var textPosition = new Vector2((viewportSize.X - textSize.X) / 2, (viewportSize.Y / 2) + 300);
 
             Matrix zoomMatrix = Matrix.CreateScale(new Vector3(1.0f, 1.0f, 0));
-            Matrix TranslationMatrix = Matrix.CreateTranslation(0, 0, 0);
 
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, zoomMatrix);
 

@@ -696,7 +696,7 @@ namespace TaskForce
 				{
 					do
 					{
-						CharacterNum = (TaskForceMember)CharacterNum - 1;
+						CharacterNum = CharacterNum - 1;
 						if ((int)CharacterNum < 0)
 							CharacterNum = (TaskForceMember)numberOfActiveCharacters - 1;
 					}
@@ -718,7 +718,7 @@ namespace TaskForce
 				{
 					do
 					{
-						CharacterNum = (TaskForceMember)CharacterNum + 1;
+						CharacterNum = CharacterNum + 1;
 						if ((int)CharacterNum > numberOfActiveCharacters - 1)
 							CharacterNum = (TaskForceMember)0;
 					}
@@ -990,7 +990,6 @@ namespace TaskForce
 				nextLine = nextLine + word + ' ';
 			}
 
-			string acc = reformatedText + nextLine;
 			return reformatedText + nextLine;
 		}
 		private void DrawShadowedString(SpriteBatch spriteBatch, SpriteFont font, string value, Vector2 position, Color color)
@@ -1077,8 +1076,6 @@ namespace TaskForce
 			string text1 = "";
 			string text2 = "";
 			string text3 = "";
-			string text4 = "";
-			Vector2 temp = new Vector2(0, 0);
 
 			//Phase 1
 			if (phase == 1)
@@ -1237,10 +1234,6 @@ namespace TaskForce
 			Matrix projectionMatrix = Matrix.CreateScale(1.0f, 1.0f, 0.0f) * Matrix.CreateTranslation(0, 0, 0);
 			spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, projectionMatrix);
 
-			int dragrungap = Global.ForcedTitleSafeAreaY * 2;
-			if (dragrungap == 0)
-				dragrungap = 144;
-
 			int startX = 0;
 			int startY = 0;
 			int sizeX = 0;
@@ -1329,7 +1322,7 @@ namespace TaskForce
 
 
 			//bottom icons
-			startY = ((int)graphics.Viewport.Height) - (int)(graphics.Viewport.Height * .10) - 50;
+			startY = graphics.Viewport.Height - (int)(graphics.Viewport.Height * .10) - 50;
 			startX = 140 + (int)(graphics.Viewport.Width * .10);
 			if (KeyBoardOnly)
 			{
@@ -1511,15 +1504,15 @@ namespace TaskForce
 
 				///draw category attributes
 				spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)originCategoriesMain + 40, (int)originHeadShotMain + levelCount * 50, RPGAdjustedLevels[(int)characternum, levelCount] * 23, 40), new Rectangle(1, 0, 1, 1),
-					color1categories * (float)(transitionalpha));
+					color1categories * transitionalpha);
 				spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)originCategoriesMain + 40, (int)originHeadShotMain + levelCount * 50, RPGAdjustedLevels[(int)characternum, levelCount] * 23, 5), new Rectangle(1, 0, 1, 1),
-					color2attributes * (float)(transitionalpha));
+					color2attributes * transitionalpha);
 				spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)originCategoriesMain + 40, (int)originHeadShotMain + levelCount * 50 + 35, RPGAdjustedLevels[(int)characternum, levelCount] * 23, 5), new Rectangle(1, 0, 1, 1),
-					color2attributes * (float)(transitionalpha));                                        //20 max attributes for now as won't look great on all resolutions past 20
+					color2attributes * transitionalpha);                                        //20 max attributes for now as won't look great on all resolutions past 20
 				while (levelCountInner < 21)
 				{
 					spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)originCategoriesMain + 40 + levelCountInner * 23, (int)originHeadShotMain + levelCount * 50, 5, 40), new Rectangle(1, 0, 1, 1),
-						color2attributes * (float)(transitionalpha));
+						color2attributes * transitionalpha);
 					levelCountInner++;
 				}
 
@@ -1528,13 +1521,13 @@ namespace TaskForce
 			}
 
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(((int)originCategoriesMain - 170), (int)originHeadShotMain + activecategory * 50 - 5, 710, 5), new Rectangle(1, 0, 1, 1), //top
-			color3title * (float)(transitionalpha));
+			color3title * transitionalpha);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(((int)originCategoriesMain - 170), (int)originHeadShotMain + activecategory * 50 + 40, 710, 5), new Rectangle(1, 0, 1, 1), //bottom
-			color3title * (float)(transitionalpha));
+			color3title * transitionalpha);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(((int)originCategoriesMain - 170), (int)originHeadShotMain + activecategory * 50 - 5, 5, 50), new Rectangle(1, 0, 1, 1), //left
-			color3title * (float)(transitionalpha));
+			color3title * transitionalpha);
 			spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(((int)originCategoriesMain - 170 + 705), (int)originHeadShotMain + activecategory * 50 - 5, 5, 50), new Rectangle(1, 0, 1, 1), //right
-			color3title * (float)(transitionalpha));
+			color3title * transitionalpha);
 
 			//box for descriptions
 			rectangley = (int)(originHeadShotMain) + 250 + 10;

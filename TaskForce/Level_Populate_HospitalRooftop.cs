@@ -38,8 +38,6 @@ namespace TaskForce
             Layer temp = new Layer(content, "Graphics/Backgrounds/Hospital/HospitalRooftop", 1f, .96f, Color.White, 0, 46, false);
             fightscene.Layers.Add(temp);
 
-            System.Random ran = new System.Random();
-
             //static objects
             
             float x, y;

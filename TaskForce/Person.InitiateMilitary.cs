@@ -231,8 +231,6 @@ namespace TaskForce
 
 			int random = fightscene.GetRandom();
 			while (random > 11) random -= 11;
-			string headgear = militaryheadPaths[random];
-
 			var RandomBody = Global.AnimationManager.GetRandomBody(Type);
 			var RandomFlesh = Global.AnimationManager.GetRandomFlesh(Type);
 			fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)RandomFlesh.X, (int)RandomFlesh.Y, Color.White, (int)RandomBody.X, (int)RandomBody.Y, mask1, 0, Global.AnimationManager.GetRandomLegs(Type), mask2, shadow, this);
@@ -266,8 +264,6 @@ namespace TaskForce
 
 			int random = fightscene.GetRandom();
 			while (random > 11) random -= 11;
-			string headgear = militaryheadPaths[random];
-
 			var RandomBody = Global.AnimationManager.GetRandomBody(Type);
 			var RandomFlesh = Global.AnimationManager.GetRandomFlesh(Type);
 			fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)RandomFlesh.X, (int)RandomFlesh.Y, Color.White, (int)RandomBody.X, (int)RandomBody.Y, mask1, 0, Global.AnimationManager.GetRandomLegs(Type), mask2, shadow, this);

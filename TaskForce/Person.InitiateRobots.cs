@@ -117,7 +117,7 @@ namespace TaskForce
             Microsoft.Xna.Framework.Vector2 flesh;
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.Crimson, (int)body.X, (int)body.Y, Color.Crimson, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Crimson, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.Crimson, (int)body.X, (int)body.Y, Color.Crimson, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Crimson, this.shadow, this);
             this.loottype = 5;
             CounterAttack = 30;
             spinkicks = true;
@@ -145,7 +145,7 @@ namespace TaskForce
             throwsninjastars = true;
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)flesh.X, (int)flesh.Y, Color.Black, (int)body.X, (int)body.Y, Color.Black, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)flesh.X, (int)flesh.Y, Color.Black, (int)body.X, (int)body.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 25;
             StrikeDefense = 12;
@@ -175,7 +175,7 @@ namespace TaskForce
             name = "5XL";
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -199,7 +199,7 @@ namespace TaskForce
             name = "6XL";
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -234,7 +234,7 @@ namespace TaskForce
             name = "7XL";
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             StrikeDefense = 10;
             kodamagelimit = 9999;
@@ -272,7 +272,7 @@ namespace TaskForce
             Microsoft.Xna.Framework.Vector2 flesh;
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 4;
             snipetendancy = 100;
             StrikeDefense = 40;
@@ -285,7 +285,7 @@ namespace TaskForce
             Color bodymod = new Color(45, 17, 0);
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
             this.loottype = 2;
             this.CounterAttack = 10;
             this.StrikeDefense = 5;
@@ -310,7 +310,7 @@ namespace TaskForce
             Color bodymod = Color.Gold;
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, (int)0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, bodymod, (int)body.X, (int)body.Y, bodymod, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, this.shadow, this);
             this.loottype = 4;
             CounterAttack = 12;
             likesguns = 100;
@@ -413,7 +413,7 @@ namespace TaskForce
             name = "Mod";
             body = Global.AnimationManager.GetRandomBody(Type);
             flesh = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, (int)0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh.X, (int)flesh.Y, Color.White, (int)body.X, (int)body.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, this.shadow, this);
             this.loottype = 3;
             givesexperience = 90;
             CounterAttack = 30;

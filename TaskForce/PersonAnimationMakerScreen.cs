@@ -392,7 +392,6 @@ namespace TaskForce
                 }
                 workingString = workingString + str + ' ';
             }
-            string fx = outString + workingString;
 
             return (outString + workingString);
         }
@@ -408,7 +407,6 @@ namespace TaskForce
 
             GraphicsDevice graphicsDevice = this.ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = this.ScreenManager.SpriteBatch;
-            SpriteFont spriteFont = this.ScreenManager.Font;
 
             Matrix transformB = Matrix.CreateScale(
                1, 1, 0) *
@@ -426,8 +424,8 @@ namespace TaskForce
             int ypos = 0;
 
             // Information
-            xpos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Width * 0.1);
-            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1);
+            xpos = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1);
+            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1);
                       
             #region Display current data menu
             string personnum = "Person Num: " + ((int)currentPersonNum).ToString();
@@ -634,8 +632,8 @@ namespace TaskForce
                 new Rectangle(legsource.X, legsource.Y, legwidth, legheight), Microsoft.Xna.Framework.Color.White);
             ypos += 100;
 
-            xpos = ((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Width / 2;
-            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1);    
+            xpos = spriteBatch.GraphicsDevice.Viewport.Width / 2;
+            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1);    
         
             string currentPart = "";
             if(currentSelectedBodyPart == BodyPart.head)
@@ -664,32 +662,32 @@ namespace TaskForce
                         if (headcount == 10)
                         {
                             headcolumnx = 75;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
                         else if (headcount == 20)
                         {
                             headcolumnx = 150;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
                         else if (headcount == 30)
                         {
                             headcolumnx = 225;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
                         else if (headcount == 40)
                         {
                             headcolumnx = 300;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
                         else if (headcount == 50)
                         {
                             headcolumnx = 375;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
                         else if (headcount == 60)
                         {
                             headcolumnx = 450;
-                            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.1) + 30;
+                            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.1) + 30;
                         }
 
                         Rectangle headsource2 = Global.AnimationManager.GetHeadSource(headsheet, tempint);
@@ -797,8 +795,8 @@ namespace TaskForce
 
             
             //controls
-            xpos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Width * 0.1);
-            ypos = (int)(((GraphicsResource)spriteBatch).GraphicsDevice.Viewport.Height * 0.9);            
+            xpos = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1);
+            ypos = (int)(spriteBatch.GraphicsDevice.Viewport.Height * 0.9);            
             string _descrip = "U/D:BODY PART   LT/RT:PERSON   DEL:RESET BODY PARTS";
             string _descrip2 = "L/R:SPRITE   A:ADD   X:REMOVE   ENTER:SAVE   B:EXIT";
 
@@ -821,13 +819,11 @@ namespace TaskForce
             if (Global.NoStorageDeviceSelected || !Global.SaveDevice.IsReady)
                 return;
           
-            FileAction action = null;
-            
             // Call save on the SaveDevice, pass in the container, the file name and the FileAction delegate.
             Global.SaveDevice.SaveAsync(
                 Global.containerName,
                 Global.fileName_personbuilder,
-                action ?? (action = stream =>
+                stream =>
                 {
                     // in our Action delegate, wrap the Stream in a StreamWriter
                     using (StreamWriter writer = new StreamWriter(stream))
@@ -876,7 +872,7 @@ namespace TaskForce
 
                         }
                     }
-                }));
+                });
             Global.ScreenManager.PlaySound(Global.ScreenManager.savecomplete, 0.33f*Global.SoundEffectsVolume, 0, 0);
         }
 

@@ -172,8 +172,6 @@ namespace TaskForce
 
             if (playing == 8) Animation.Person.Solidify();
 
-            int MilkBotFinishCount = 0;
-            if (playing == 119 && Animation.Person.MilkBotMaxBarrageCount > 1) MilkBotFinishCount = 1;
             if (a == 18) a = 18;
             replacelegs = false;
             this.level = level;
@@ -203,11 +201,7 @@ namespace TaskForce
         {
             if (Animation == null) throw new NotSupportedException("No animation is currently playing.");
 
-            Vector2 origin = Origin;
-
             Vector2 drawposition = position;
-
-            Vector2 shadowposition = new Vector2(position.X, position.Y - Animation.Person.PositionZ - heldshadowoffset);
 
             // Corpse Overrides
             if (color != Color.White)
@@ -227,7 +221,6 @@ namespace TaskForce
 
             if (rotate > 0)
             {
-                origin = RotateOrigin;
                 drawposition = new Vector2(position.X, position.Y - RotateOrigin.Y);
             }
 
@@ -286,8 +279,6 @@ namespace TaskForce
             Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int freezeframe, bool replegs)
         {
             if (Animation == null) throw new NotSupportedException("No animation is currently playing.");
-
-            Vector2 origin = Origin;
 
             Vector2 drawposition = position + new Vector2(0, Global.AnimationManager.YDrawOffset[playing][FrameIndex]);
             Vector2 shadowposition = new Vector2(position.X, position.Y - Animation.Person.PositionZ - heldshadowoffset);
@@ -359,7 +350,6 @@ namespace TaskForce
 
             if (rotate > 0)
             {
-                origin = RotateOrigin;
                 drawposition = new Vector2(position.X, position.Y - RotateOrigin.Y);
             }
 
@@ -441,12 +431,8 @@ namespace TaskForce
         {
             if (Animation == null) throw new NotSupportedException("No animation is currently playing.");
 
-            Vector2 origin = Origin;
-
             Vector2 drawposition = position + new Vector2(0, Global.AnimationManager.YDrawOffset[playing][FrameIndex]);
             Vector2 shadowposition = position;
-
-            float layertweak = ((float)personnumber) / 1000.0f;
 
             // Corpse Overrides
             if (color != Color.White)
@@ -510,7 +496,6 @@ namespace TaskForce
 
             if (rotate > 0)
             {
-                origin = RotateOrigin;
                 drawposition = new Vector2(position.X, position.Y - RotateOrigin.Y);
             }
 
@@ -604,8 +589,6 @@ namespace TaskForce
         {
             if (Animation == null) throw new NotSupportedException("No animation is currently playing.");
 
-            Vector2 origin = Origin;
-
             Vector2 drawposition = position + new Vector2(0, Global.AnimationManager.YDrawOffset[playing][FrameIndex]);
             Vector2 shadowposition = position;
 
@@ -668,7 +651,6 @@ namespace TaskForce
 
             if (rotate > 0)
             {
-                origin = RotateOrigin;
                 drawposition = new Vector2(position.X, position.Y - RotateOrigin.Y);
             }
 

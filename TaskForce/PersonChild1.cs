@@ -86,7 +86,7 @@ namespace TaskForce
 
             Name = "Creepy Old Van";
 
-            FightScene.UnwalkablePersons.Add((Person)this);
+            FightScene.UnwalkablePersons.Add(this);
             knockbackdown = 100;
         }
         #endregion
@@ -169,7 +169,7 @@ namespace TaskForce
                     }  // time to reverse direction
                 float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
                 Velocity = new Vector2(0, 0);
-                Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
+                Position += new Vector2(movementx * drivespeed * elapsed, movementy * drivespeed * elapsed);
 
 
         }
@@ -233,7 +233,7 @@ namespace TaskForce
             }  // time to reverse direction
             float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
             Velocity = new Vector2(0, 0);
-            Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
+            Position += new Vector2(movementx * drivespeed * elapsed, movementy * drivespeed * elapsed);
 
             // test to see if you are targetting a player
             foreach (Player player in FightScene.Players)
@@ -262,7 +262,7 @@ namespace TaskForce
             {
                 float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
                 Velocity = new Vector2(0, 0);
-                Position += new Vector2(movementx * drivespeed * (float)(elapsed), movementy * drivespeed * (float)(elapsed));
+                Position += new Vector2(movementx * drivespeed * elapsed, movementy * drivespeed * elapsed);
                 drivespeed -= 3;
                 if (drivespeed < 0)
                 {
@@ -314,8 +314,6 @@ namespace TaskForce
 
             CurrentState = PersonState.charge;
             IsSolidToPerson = false;
-
-            int counter = Sprite.Playing;
         }
         public void ReleaseSmoke()
         {
@@ -549,7 +547,6 @@ namespace TaskForce
             else
                 flashcolor = tint;
 
-            float worldoffset = Position.Y + falldepthoffset ;
             Vector2 drawOffset = new Vector2(Position.X, Position.Y + PositionZ);
                 sprite1.Draw(gameTime, spriteBatch, drawOffset, Flip, flashcolor, 0.0f, Position.Y + falldepthoffset - 2, holdframe, 0);
 
@@ -578,7 +575,6 @@ namespace TaskForce
             else
                 flashcolor = tint;
 
-            float worldoffset = Position.Y + falldepthoffset ;
             Vector2 drawOffset = new Vector2(Position.X, Position.Y + PositionZ);
                    sprite1.Draw2(gameTime, spriteBatch, drawOffset, Flip, flashcolor, 0.0f, Position.Y + falldepthoffset - 2, holdframe, 0);
 

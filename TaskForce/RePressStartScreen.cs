@@ -116,9 +116,7 @@ namespace TaskForce
 
             UpdateMenuEntryLocations();
 
-            GraphicsDevice device = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
-            SpriteFont font = ScreenManager.Font;
 
           
             Matrix scale = Matrix.CreateScale(new Vector3(1f, 1f, 0));

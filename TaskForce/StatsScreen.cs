@@ -788,9 +788,6 @@ namespace TaskForce
                 nextchunk = nextchunk + chunk + ' ';
             }
 
-            string returntext=line + nextchunk;
-           
-
             return line + nextchunk;
         }
 
@@ -810,7 +807,6 @@ namespace TaskForce
 
             basePosition.X = basePosition.X - (transitionOffset * 200);
 
-            GraphicsDevice graphics = ScreenManager.GraphicsDevice;
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             SpriteFont font = ScreenManager.Font;
 
@@ -818,9 +814,6 @@ namespace TaskForce
             Matrix globalTransformation = Matrix.CreateScale(new Vector3(1, 1, 0)) * Matrix.CreateTranslation(0, 0, 0);
             // Imports spritebatch to the class, starts spritebatch with options that allow it to be scaled correctly.
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, globalTransformation);
-
-            int titlesafe = (Global.ForcedTitleSafeAreaY * 2);
-            if (titlesafe == 0) titlesafe = 144;
 
 
 
@@ -1046,9 +1039,6 @@ namespace TaskForce
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(currentHighlightXpos, currentHighlightYpos + currentHighlightHeight, currentHighlightWidth, 5), new Rectangle(1, 0, 1, 1), Color.Lime * AdjustedTransitionAlpha);
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(currentHighlightXpos, currentHighlightYpos, 5, currentHighlightHeight), new Rectangle(1, 0, 1, 1), Color.Lime * AdjustedTransitionAlpha);
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(currentHighlightXpos + currentHighlightWidth - 5, currentHighlightYpos, 5, currentHighlightHeight), new Rectangle(1, 0, 1, 1), Color.Lime * AdjustedTransitionAlpha);
-
-            int xxx = optionToHighlight % 10;
-            int yyy = optionToHighlight / 10;
 
             spriteBatch.DrawString(ScreenManager.Font, GetStatName(optionToHighlight), new Vector2(currentHighlightXpos + (int)(currentHighlightWidth * 0.5) - (int)(ScreenManager.Font.MeasureString(GetStatName(optionToHighlight)).X * 0.5), currentHighlightYpos + 25), Color.White * AdjustedTransitionAlpha);
 

@@ -726,7 +726,7 @@ namespace TaskForce
 
             character = (TaskForceMember)Global.playercharacter[0];
             totalperkpoint += Global.playerglobals[0].PerkPoints[(int)character];
-            totalperksused += Global.playerglobals[0].CharacterAttributes[(int)character, 2];
+            totalperksused += Global.playerglobals[0].CharacterAttributes[(int)character, (int)PlayerAttributeType.Points];
 
             if (ok_to_show_lvlscreen && (totalperksused > 0 || totalperkpoint > 0) && Global.playerisactive[0])
             {
@@ -738,7 +738,7 @@ namespace TaskForce
 
             character = (TaskForceMember)Global.playercharacter[1];
             totalperkpoint += Global.playerglobals[1].PerkPoints[(int)character];
-            totalperksused += Global.playerglobals[1].CharacterAttributes[(int)character, 2];
+            totalperksused += Global.playerglobals[1].CharacterAttributes[(int)character, (int)PlayerAttributeType.Points];
 
             if (ok_to_show_lvlscreen && (totalperksused > 0 || totalperkpoint > 0) && Global.playerisactive[1])
             {
@@ -749,7 +749,7 @@ namespace TaskForce
             totalperksused = 0;
             character = (TaskForceMember)Global.playercharacter[2];
             totalperkpoint += Global.playerglobals[2].PerkPoints[(int)character];
-            totalperksused += Global.playerglobals[2].CharacterAttributes[(int)character, 2];
+            totalperksused += Global.playerglobals[2].CharacterAttributes[(int)character, (int)PlayerAttributeType.Points];
 
             if (ok_to_show_lvlscreen && (totalperksused > 0 || totalperkpoint > 0) && Global.playerisactive[2])
             {
@@ -760,7 +760,7 @@ namespace TaskForce
             totalperksused = 0;
             character = (TaskForceMember)Global.playercharacter[3];
             totalperkpoint += Global.playerglobals[3].PerkPoints[(int)character];
-            totalperksused += Global.playerglobals[3].CharacterAttributes[(int)character, 2];
+            totalperksused += Global.playerglobals[3].CharacterAttributes[(int)character, (int)PlayerAttributeType.Points];
 
             if (ok_to_show_lvlscreen && (totalperksused > 0 || totalperkpoint > 0) && Global.playerisactive[3])
             {
@@ -808,7 +808,7 @@ namespace TaskForce
             if (gameplayScreen.FightScene.FightIndex == 82)
             {
                 Global.ScreenManager.StartCutSceneAnimation(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One), 28);
-                Global.playerglobals[0].GameConditions[30] = 1;
+                Global.playerglobals[0].GameConditions[(int)GameCondition.AccessedVillageAfterShrink] = 1;
             }
         }
 

@@ -345,17 +345,17 @@ namespace TaskForce
 		{
 			for (int k = 0; k < numberOfActiveCharacters; k++)
 			{
-				RPGPointsToAssign[k] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 2];
-				RPGAdjustedLevels[k, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 3];
-				RPGStartLevels[k, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 3];
-				RPGAdjustedLevels[k, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 4];
-				RPGStartLevels[k, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 4];
-				RPGAdjustedLevels[k, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 5];
-				RPGStartLevels[k, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 5];
-				RPGAdjustedLevels[k, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 6];
-				RPGStartLevels[k, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 6];
-				RPGAdjustedLevels[k, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 7];
-				RPGStartLevels[k, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 7];
+				RPGPointsToAssign[k] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Points];
+				RPGAdjustedLevels[k, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Strength];
+				RPGStartLevels[k, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Strength];
+				RPGAdjustedLevels[k, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Speed];
+				RPGStartLevels[k, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Speed];
+				RPGAdjustedLevels[k, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Defense];
+				RPGStartLevels[k, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Defense];
+				RPGAdjustedLevels[k, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Special];
+				RPGStartLevels[k, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Special];
+				RPGAdjustedLevels[k, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Unique];
+				RPGStartLevels[k, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Unique];
 			}
 		}
 		public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
@@ -704,7 +704,7 @@ namespace TaskForce
 
 					animation.CharacterNumber = (int)CharacterNum;
 					Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-					Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;	//save the character to gameconditions for this instance
+					Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)CharacterNum;	//save the character to gameconditions for this instance
 				}
 				holdingleftbumper = true;
 			}
@@ -725,7 +725,7 @@ namespace TaskForce
 					while (Global.playerglobals[(int)logicalGamerIndex].CharactersUnlocked[(int)CharacterNum] == 0);
 					animation.CharacterNumber = (int)CharacterNum;
 					Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-					Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;       //save the character to gameconditions for this instance
+					Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)CharacterNum;       //save the character to gameconditions for this instance
 
 				}
 
@@ -915,7 +915,7 @@ namespace TaskForce
 			bool save = false;
 			for (int k = 0; k < numberOfActiveCharacters; k++)
 			{
-				if (RPGPointsToAssign[k] != Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 2])
+				if (RPGPointsToAssign[k] != Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Points])
 				{
 					save = true;
 					break;
@@ -959,12 +959,12 @@ namespace TaskForce
 			//save new character attributes
 			for (int k = 0; k < numberOfActiveCharacters; k++)
 			{
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 2] = RPGPointsToAssign[k];
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 3] = RPGAdjustedLevels[k, 0];
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 4] = RPGAdjustedLevels[k, 1];
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 5] = RPGAdjustedLevels[k, 2];
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 6] = RPGAdjustedLevels[k, 3];
-				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, 7] = RPGAdjustedLevels[k, 4];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Points] = RPGPointsToAssign[k];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Strength] = RPGAdjustedLevels[k, 0];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Speed] = RPGAdjustedLevels[k, 1];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Defense] = RPGAdjustedLevels[k, 2];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Special] = RPGAdjustedLevels[k, 3];
+				Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[k, (int)PlayerAttributeType.Unique] = RPGAdjustedLevels[k, 4];
 			}
 
 			Global.SaveProgress();
@@ -1260,7 +1260,7 @@ namespace TaskForce
 				(startX + 35, startY + 20 + 3), Color.White * transitionalpha);
 
 			bool perkpointsavailable = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0;
-			bool levelpointsavailable = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0;
+			bool levelpointsavailable = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Points] > 0;
 			if (levelpointsavailable)
 			{
 				if (flashingshow)
@@ -1454,12 +1454,12 @@ namespace TaskForce
 			spriteBatch.DrawString(Global.ScreenManager.Font, temp4, boxoriginouter3, Color.White * transitionalpha);
 
 
-			string temp5 = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 0].ToString();
+			string temp5 = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Level].ToString();
 			Vector2 boxoriginouter4 = new Vector2((int)(graphics.Viewport.Width * .10) + button1scale / 2 + 15 - font.MeasureString(temp5).X / 2 + 50,
 				boxoriginouter3.Y + 40);
 			spriteBatch.DrawString(Global.ScreenManager.SmallFont, temp5, boxoriginouter4, Color.White * transitionalpha);
 
-			string temp6 = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 1].ToString();
+			string temp6 = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Experience].ToString();
 			Vector2 boxoriginouter5 = new Vector2((int)(graphics.Viewport.Width * .10) + button1scale / 2 + 15 - font.MeasureString(temp6).X / 2 + 50,
 				boxoriginouter4.Y + 25);
 			spriteBatch.DrawString(Global.ScreenManager.SmallFont, temp6, boxoriginouter5, Color.White * transitionalpha);

@@ -115,10 +115,10 @@ namespace TaskForce
 			bool showTutorial = false;
 			Object o = new Object(level, fightscene, new Vector2(1337.900f, 85.350f), 105, null, null, 115, (int)EntryPoints.BeginningOfLevel, true);
 			fightscene.Objects.Add(o);
-			if ((Global.playerisactive[0] && Global.playerglobals[0].Items[106] > 0) ||
-				(Global.playerisactive[1] && Global.playerglobals[1].Items[106] > 0) ||
-				(Global.playerisactive[2] && Global.playerglobals[2].Items[106] > 0) ||
-				(Global.playerisactive[3] && Global.playerglobals[3].Items[106] > 0) ||
+			if ((Global.playerisactive[0] && Global.playerglobals[0].Items[(int)LootNames.Green_Dogshow_Ticket] > 0) ||
+				(Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.Green_Dogshow_Ticket] > 0) ||
+				(Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.Green_Dogshow_Ticket] > 0) ||
+				(Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.Green_Dogshow_Ticket] > 0) ||
 				Global.DebugMode)
 			{
 				o.UnlockDoor();
@@ -133,10 +133,10 @@ namespace TaskForce
 			fightscene.AddObject(new Vector2(1473.900f, 85.349f), 106);	// shop 2
 			o = new Object(level, fightscene, new Vector2(1473.900f, 85.350f), 105, null, null, 158, (int)EntryPoints.BeginningOfLevel, true);
 			fightscene.Objects.Add(o);
-			if ((Global.playerisactive[0] && Global.playerglobals[0].Items[36] > 0) ||
-				(Global.playerisactive[1] && Global.playerglobals[1].Items[36] > 0) ||
-				(Global.playerisactive[2] && Global.playerglobals[2].Items[36] > 0) ||
-				(Global.playerisactive[3] && Global.playerglobals[3].Items[36] > 0) ||
+			if ((Global.playerisactive[0] && Global.playerglobals[0].Items[(int)LootNames.RedRoof_Key] > 0) ||
+				(Global.playerisactive[1] && Global.playerglobals[1].Items[(int)LootNames.RedRoof_Key] > 0) ||
+				(Global.playerisactive[2] && Global.playerglobals[2].Items[(int)LootNames.RedRoof_Key] > 0) ||
+				(Global.playerisactive[3] && Global.playerglobals[3].Items[(int)LootNames.RedRoof_Key] > 0) ||
 				Global.DebugMode)
 			{
 				o.UnlockDoor();

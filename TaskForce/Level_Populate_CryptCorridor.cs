@@ -41,7 +41,7 @@ namespace TaskForce
             TaskForce.Object firstDoor = new TaskForce.Object(this.level, this.fightscene, new Vector2(353f, 71f), 0x69, null, null, 0x6d, 0, true);
             this.fightscene.Objects.Add(firstDoor);
             this.fightscene.AddObject(new Vector2(353f, 25f), 250);
-            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[100] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[100] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[100] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[100] > 0))) || Global.DebugMode)
+            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[(int)LootNames.Black_Crypt_Key] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[(int)LootNames.Black_Crypt_Key] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[(int)LootNames.Black_Crypt_Key] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[(int)LootNames.Black_Crypt_Key] > 0))) || Global.DebugMode)
             {
                 firstDoor.UnlockDoor();
                 firstDoorUnlocked = true;
@@ -53,7 +53,7 @@ namespace TaskForce
             TaskForce.Object secondDoor = new TaskForce.Object(this.level, this.fightscene, new Vector2(690f, 71f), 0x69, null, null, 0x6e, 0, true);
             this.fightscene.Objects.Add(secondDoor);
             this.fightscene.AddObject(new Vector2(690f, 25f), 0xfb);
-            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[0x65] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[0x65] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[0x65] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[0x65] > 0))) || Global.DebugMode)
+            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[(int)LootNames.Purple_Crypt_Key] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[(int)LootNames.Purple_Crypt_Key] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[(int)LootNames.Purple_Crypt_Key] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[(int)LootNames.Purple_Crypt_Key] > 0))) || Global.DebugMode)
             {
                 secondDoor.UnlockDoor();
                 secondDoorUnlocked = true;
@@ -65,7 +65,7 @@ namespace TaskForce
             TaskForce.Object thirdDoor = new TaskForce.Object(this.level, this.fightscene, new Vector2(1027f, 71f), 0x69, null, null, 0x66, 0, true);
             this.fightscene.Objects.Add(thirdDoor);
             this.fightscene.AddObject(new Vector2(1027f, 25f), 0xfc);
-            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[0x66] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[0x66] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[0x66] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[0x66] > 0))) || Global.DebugMode)
+            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[(int)LootNames.Blue_Crypt_Key] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[(int)LootNames.Blue_Crypt_Key] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[(int)LootNames.Blue_Crypt_Key] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[(int)LootNames.Blue_Crypt_Key] > 0))) || Global.DebugMode)
             {
                 thirdDoor.UnlockDoor();
                 thirdDoorUnlocked = true;
@@ -77,7 +77,7 @@ namespace TaskForce
             TaskForce.Object fourthDoor = new TaskForce.Object(this.level, this.fightscene, new Vector2(1325f, 71f), 0x69, null, null, 0x67, 0, true);
             this.fightscene.Objects.Add(fourthDoor);
             this.fightscene.AddObject(new Vector2(1325f, 25f), 0xfd);
-            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[0x67] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[0x67] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[0x67] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[0x67] > 0))) || Global.DebugMode)
+            if (((Global.playerisactive[0] && (Global.playerglobals[0].Items[(int)LootNames.Orange_Crypt_Key] > 0)) || (Global.playerisactive[1] && (Global.playerglobals[1].Items[(int)LootNames.Orange_Crypt_Key] > 0))) || ((Global.playerisactive[2] && (Global.playerglobals[2].Items[(int)LootNames.Orange_Crypt_Key] > 0)) || (Global.playerisactive[3] && (Global.playerglobals[3].Items[(int)LootNames.Orange_Crypt_Key] > 0))) || Global.DebugMode)
             {
                 fourthDoor.UnlockDoor();
                 fourthDoorUnlocked = true;

@@ -1054,7 +1054,7 @@ namespace TaskForce
                         {
                             if (p.ThrownPersonStrikeAllowed[thrownby.logicalGamerIndex])
                             {
-                                p.Hit(fightscene.Players[thrownby.logicalGamerIndex], null, null, 10, MaxJumpTime, 1, false, 35);
+                                p.Hit(fightscene.Players[thrownby.logicalGamerIndex], null, null, 10, MaxJumpTime, 1, false, (int)StrikeMethod.projectileperson);
 
                                 p.ThrownPersonStrikeAllowed[thrownby.logicalGamerIndex] = false;
                             }
@@ -1152,7 +1152,7 @@ namespace TaskForce
 
                     if (person.TargetRectangle.Intersects(strikeRectangle))
                     {
-                        person.Hit(null, this, null, damagenormal, 0.05f, 1, true, 51);
+                        person.Hit(null, this, null, damagenormal, 0.05f, 1, true, (int)StrikeMethod.npckilled);
 
                         if (sprite.Playing == 71) EndDashAttack(true);
 
@@ -1168,7 +1168,7 @@ namespace TaskForce
 
                     if (person.TargetRectangle.Intersects(strikeRectangle))
                     {                      
-                        person.Hit(null, this, null, damagenormal, 0.05f, 1, true, 50);
+                        person.Hit(null, this, null, damagenormal, 0.05f, 1, true, (int)StrikeMethod.killedbynpc);
 
                         if (sprite.Playing == 71) EndDashAttack(true);
 

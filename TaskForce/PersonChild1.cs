@@ -380,7 +380,7 @@ namespace TaskForce
             float pan = 0.0f;
             float relativepowerfactor = 1;    // lower this number when multiple players are playing to reduce the cacophany
 
-            if (typeofstrike == 16)
+            if (typeofstrike == (int)StrikeMethod.bees)
             {
                 if (hitbyprojectile.ControllingPlayer != null)
                 {
@@ -475,7 +475,7 @@ namespace TaskForce
                         if (person.IsAlive)
                             if (person.TargetRectangle.Intersects(CollisionRectangle))
                             {
-                                person.Hit(null, this, null, 50, 0.45f, 1, true, 51);
+                                person.Hit(null, this, null, 50, 0.45f, 1, true, (int)StrikeMethod.npckilled);
                                 return true;
                             }
                 }

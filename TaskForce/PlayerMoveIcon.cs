@@ -75,7 +75,7 @@ namespace TaskForce
             animation.CharacterNumber = (int)type;
 
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
 
             resetmoves();
         }
@@ -101,7 +101,7 @@ namespace TaskForce
             animation.CharacterNumber = (int)type;
 
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)GameCondition.tagNewChar] = (int)type;
 
             resetmoves();
         }

@@ -377,65 +377,65 @@ namespace TaskForce
             }
             totalStatsDisplayed++;
 
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[25];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[21];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[27];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[26];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[24];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[6];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[62];
-            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[10];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashdive];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashkickclosedstance];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashkickopenstance];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashspinkick];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashsweepkick];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.supermanpunch];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.flashwolfball];
+            dashattackKills = dashattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bicyclekick];
 
             if (dashattackKills > 0) totalStatsDisplayed++;
             else dashattackKills = -1;
 
-            bluntobjectKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[5];
+            bluntobjectKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bluntobject];
 
             if (bluntobjectKills > 0) totalStatsDisplayed++;
             else bluntobjectKills = -1;
 
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[45];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[49];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[48];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[47];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[46];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[41];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[18];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[43];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[42];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[35];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[44];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[36];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[37];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[40];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[38];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[39];
-            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[55];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileammobox];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileany];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilebarrel];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecake];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecrate];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiledog];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileknife];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilelog];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilenewspaper];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectileperson];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilerocks];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesmartcar];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesoda];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilesurfboard];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiletrash];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectiletree];
+            projectileKills = projectileKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.projectilecow];
 
             if (projectileKills > 0) totalStatsDisplayed++;
             else projectileKills = -1;
 
-            curbstompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[7];
+            curbstompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.curbstomp];
 
             if (curbstompKills > 0) totalStatsDisplayed++;
             else curbstompKills = -1;
 
-            jumpkickKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[4];
+            jumpkickKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.jumpkick];
 
             if (jumpkickKills > 0) totalStatsDisplayed++;
             else jumpkickKills = -1;
 
-            craneattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[28];
+            craneattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.cranekick];
 
             if (craneattackKills > 0) totalStatsDisplayed++;
             else craneattackKills = -1;
 
-            backfistKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[11];
+            backfistKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.spinningbackfist];
 
             if (backfistKills > 0) totalStatsDisplayed++;
             else backfistKills = -1;
 
-            beeattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[16];
+            beeattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bees];
 
             if (beeattackKills > 0) totalStatsDisplayed++;
             else beeattackKills = -1;
@@ -445,104 +445,104 @@ namespace TaskForce
             if (conversions > 0) totalStatsDisplayed++;
             else conversions = -1;
 
-            pummelattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[29];
+            pummelattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.liftandpummel];
 
             if (pummelattackKills > 0) totalStatsDisplayed++;
             else pummelattackKills = -1;
 
-            backbreakerattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[19];
+            backbreakerattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.backbreaker];
 
             if (backbreakerattackKills > 0) totalStatsDisplayed++;
             else backbreakerattackKills = -1;
 
-            areastompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[20];
+            areastompKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.superstomp];
 
             if (areastompKills > 0) totalStatsDisplayed++;
             else areastompKills = -1;
 
-            taserattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[15];
+            taserattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.stungun];
 
             if (taserattackKills > 0) totalStatsDisplayed++;
             else taserattackKills = -1;
 
-            headbuttKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[8];
+            headbuttKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.headbutt];
 
             if (headbuttKills > 0) totalStatsDisplayed++;
             else headbuttKills = -1;
 
-            slingshotattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[14];
-            slingshotattackKills = slingshotattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[54];
-            slingshotattackKills = slingshotattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[52];
+            slingshotattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshot];
+            slingshotattackKills = slingshotattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshotfireball];
+            slingshotattackKills = slingshotattackKills + Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slingshotgrenade];
 
             if (slingshotattackKills > 0) totalStatsDisplayed++;
             else slingshotattackKills = -1;
 
-            bicyclekickattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[10];
+            bicyclekickattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bicyclekick];
 
             if (bicyclekickattackKills > 0) totalStatsDisplayed++;
             else bicyclekickattackKills = -1;
 
-            bombKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[33];
+            bombKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bomb];
 
             if (bombKills > 0) totalStatsDisplayed++;
             else bombKills = -1;
 
-            legsweepattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[22];
+            legsweepattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.legsweep];
 
             if (legsweepattackKills > 0) totalStatsDisplayed++;
             else legsweepattackKills = -1;
 
-            slapattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[31];
+            slapattackKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slap];
 
             if (slapattackKills > 0) totalStatsDisplayed++;
             else slapattackKills = -1;
 
-            gunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[56];
+            gunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.bullet];
 
             if (gunKills > 0) totalStatsDisplayed++;
             else gunKills = -1;
 
-            lucitegunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[57];
+            lucitegunKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.lucitebullet];
 
             if (lucitegunKills > 0) totalStatsDisplayed++;
             else lucitegunKills = -1;
 
-            swordKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[60];
+            swordKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.chopchopsword];
 
             if (swordKills > 0) totalStatsDisplayed++;
             else swordKills = -1;
 
-            psychicKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[61];
+            psychicKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.psychicpush];
 
             if (psychicKills > 0) totalStatsDisplayed++;
             else psychicKills = -1;
 
-            fireballKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[58];
+            fireballKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.playerfireball];
 
             if (fireballKills > 0) totalStatsDisplayed++;
             else fireballKills = -1;
 
-            balllightningKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[59];
+            balllightningKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.playerballlightning];
 
             if (balllightningKills > 0) totalStatsDisplayed++;
             else balllightningKills = -1;
 
-            splashKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[66];
+            splashKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.splash];
 
             if (splashKills > 0) totalStatsDisplayed++;
             else splashKills = -1;
 
-            slamKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[67];
+            slamKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.slam];
 
             if (slamKills > 0) totalStatsDisplayed++;
             else slamKills = -1;
 
-            heartKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[17];
+            heartKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.hearts];
 
             if (heartKills > 0) totalStatsDisplayed++;
             else heartKills = -1;
 
-            chairspinKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[65];
+            chairspinKills = Global.playerglobals[(int)logicalGamerIndex].EnemyKillMethod[(int)StrikeMethod.kodoshinprojectile];
 
             if (chairspinKills > 0) totalStatsDisplayed++;
             else chairspinKills = -1;
@@ -862,7 +862,7 @@ namespace TaskForce
             bool noperkpoints = true;
             if (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)tempCharacter] > 0) noperkpoints = false;
             bool noskillpoints = true;
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)tempCharacter, 2] > 0) noskillpoints = false;
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)tempCharacter, (int)PlayerAttributeType.Points] > 0) noskillpoints = false;
 
             if (noskillpoints == false)
             {

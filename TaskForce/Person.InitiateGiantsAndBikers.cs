@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace TaskForce
 {
     /// <summary>
-    /// The enemy types set up in LoadContent (Game/Characters/Person.cs) that no other piece initiates:
+    /// The enemy types set up in LoadContent (Person.LoadContent.cs) that no other piece initiates:
     /// bikers, suits, butchers, giants, the huge bosses, the cult wives, the skunk master...
     /// </summary>
     partial class Person

@@ -101,17 +101,17 @@ namespace TaskForce
             SpriteFont spriteFont = base.ScreenManager.Font;
             Matrix matrix = Matrix.CreateScale(this.screenzoom, this.screenzoom, 0f) * Matrix.CreateTranslation(-this.cameraPosition.X, -this.cameraPosition.Y, 0f);
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, matrix);
-            int bground = Global.ForcedTitleSafeAreaY * 2;
-            if (bground == 0)
+            int blackbarheight = Global.ForcedTitleSafeAreaY * 2;
+            if (blackbarheight == 0)
             {
-                bground = 0x90;
+                blackbarheight = 0x90;
             }
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(0x346, 0x2c2, 50, 40), Color.Red * base.TransitionAlpha, 0f, new Vector2(0f, 0f), SpriteEffects.None, 99f);
             spriteBatch.End();
             matrix = Matrix.CreateScale(1f, 1f, 0f) * Matrix.CreateTranslation(0f, 0f, 0f);
             spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, matrix);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, bground), new Rectangle(0x314, 0x25a, 1, 1), Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009f);
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - bground, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(0x314, 0x25a, 1, 1), Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, blackbarheight), new Rectangle(0x314, 0x25a, 1, 1), Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009f);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, spriteBatch.GraphicsDevice.Viewport.Height - blackbarheight, spriteBatch.GraphicsDevice.Viewport.Width, 200), new Rectangle(0x314, 0x25a, 1, 1), Color.Black, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1009f);
             spriteBatch.DrawString(spriteFont, this.subtitles[this.subtitlenumber], textPosition + new Vector2(-spriteFont.MeasureString(this.subtitles[this.subtitlenumber]).X / 2f, base.TitleStartY - 300f), Color.White * base.TransitionAlpha, 0f, new Vector2(0f, 0f), 1f, SpriteEffects.None, 2000f);
             if (!this.KeyBoardOnly)
             {

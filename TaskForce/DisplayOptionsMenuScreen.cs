@@ -147,14 +147,14 @@ namespace TaskForce
             currentDifficulty = currentDifficulty + 1;
             if (Global.DebugMode)
             {
-                if ((int)currentDifficulty > 4)
+                if ((int)currentDifficulty > (int)Difficulty.DEBUG_EASY)
                 {
                     currentDifficulty = Difficulty.BABY;
                 }
             }
             else
             {
-                if ((int)currentDifficulty > 3)
+                if ((int)currentDifficulty > (int)Difficulty.THEY_LIVE)
                 {
                     currentDifficulty = Difficulty.BABY;
                 }
@@ -246,7 +246,7 @@ namespace TaskForce
         private void MusicVolumeMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
             currentMusicVolume = currentMusicVolume + 1;
-            if ((int)currentMusicVolume > 2)
+            if ((int)currentMusicVolume > (int)SoundLevel.NORMAL)
             {
                 currentMusicVolume = SoundLevel.OFF;
             }
@@ -278,7 +278,7 @@ namespace TaskForce
         private void SoundEffectsVolumeMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
             currentSoundEffectsVolume = currentSoundEffectsVolume + 1;
-            if ((int)currentSoundEffectsVolume > 2)
+            if ((int)currentSoundEffectsVolume > (int)SoundLevel.NORMAL)
             {
                 currentSoundEffectsVolume = SoundLevel.OFF;
             }

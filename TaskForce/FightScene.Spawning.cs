@@ -707,7 +707,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // right version
-                o = new Object(level, this, new Vector2(0, 0), 142, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.startrailyellowflip, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -725,7 +725,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // kickstrike version
-                o = new Object(level, this, new Vector2(0, 0), 87, null, null, 0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.bloodsplatter, null, null, 0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 
@@ -751,7 +751,7 @@ namespace TaskForce
                 objects.Add(o);
 
                 // right version
-                o = new Object(level, this, new Vector2(0, 0), 226, null,null,0, 0, false);
+                o = new Object(level, this, new Vector2(0, 0), (int)ObjectType.catoutlineflip, null,null,0, 0, false);
                 o.IsPooled = true;
                 o.Deactivate();
 

@@ -64,7 +64,7 @@ namespace TaskForce
 
             // render the three characters row texts
             bool newpoints = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0;
-            bool newlevel = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0;
+            bool newlevel = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Points] > 0;
             
             if (newlevel)
             {
@@ -361,7 +361,7 @@ namespace TaskForce
 
 
             // Render Level
-            string currlevel = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum,0];
+            string currlevel = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Level];
 
             Vector2 currLevelVect2 = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + InitialPointsStartX / 2+15 -
                 font.MeasureString(currlevel).X / 2 + 50,
@@ -371,7 +371,7 @@ namespace TaskForce
                 currLevelVect2, 
                 Color.White * transalpha);
             // Render Exp
-            string currexp = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum,1];
+            string currexp = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)PlayerAttributeType.Experience];
 
             Vector2 currExpVect2 = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + InitialPointsStartX / 2 + 15 -
                 font.MeasureString(currexp).X / 2 + 50,

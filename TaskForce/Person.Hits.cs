@@ -22,7 +22,7 @@ namespace TaskForce
                     fightscene.LevelFailed(true, fightscene.StandardLevelFailedTime);
             }
 
-            if (Global.AnimationManager.AbsorbDamage[sprite.Playing] || currentstate == PersonState.walkingout || (currentstate == PersonState.escapecorner && stateTime > MaxStateTime) || (type == 99 && hitbyprojectile == null && typeofstrike != 35))
+            if (Global.AnimationManager.AbsorbDamage[sprite.Playing] || currentstate == PersonState.walkingout || (currentstate == PersonState.escapecorner && stateTime > MaxStateTime) || (type == 99 && hitbyprojectile == null && typeofstrike != (int)StrikeMethod.projectileperson))
             {
                 if (currentstate == PersonState.waitforrange)
                     WakeUp(PersonState.attack, 5);

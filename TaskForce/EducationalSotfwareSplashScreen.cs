@@ -59,16 +59,6 @@ namespace TaskForce
             // Menu Entries
 
 
-            KeyBoardOnly = false;
-
-            GamePadState state1 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
-            GamePadState state2 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Two));
-            GamePadState state3 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Three));
-            GamePadState state4 = GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.Four));
-
-            if (!state1.IsConnected && !state2.IsConnected && !state3.IsConnected && !state4.IsConnected)
-                KeyBoardOnly = true;
-
             MenuEntry entry = new MenuEntry("");
             entry.Selected += OnCancel;
 
@@ -525,7 +515,6 @@ namespace TaskForce
 
 
 
-        private bool KeyBoardOnly;
 
 
 

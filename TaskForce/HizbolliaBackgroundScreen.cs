@@ -49,7 +49,6 @@ namespace TaskForce
         float titletimer = .1f;
         float titletransition = 1f;
         int titlefadein = -1;
-        float titlezoom = 0f;
 
         public override void LoadContent()
         {

@@ -827,7 +827,7 @@ namespace TaskForce
             // persons
             for (int i = 0; i < persons.Count; i++)
             {
-                if (!persons[i].IsAlive && (persons[i].Position.X < (visiblescreen.X - 100) || persons[i].Position.X > (visiblescreen.X + 100)))
+                if (!persons[i].IsAlive && (persons[i].Position.X < (visiblescreen.X - 100) || persons[i].Position.X > (visiblescreen.X + visiblescreen.Width + 100)))
                     persons.RemoveAt(i--);
             }
         }

@@ -377,6 +377,30 @@ namespace TaskForce.Tests
         }
 
         /// <summary>
+        /// Purging the dead takes those off the screen and leaves one fallen in its middle.
+        /// </summary>
+        [Fact]
+        public void PurgingTheDeadLeavesThoseOnTheScreen()
+        {
+            g.Run(delegate
+            {
+                InDojoFight();
+                ThroughDoor((int)FightSceneType.HospitalRoof, 0);
+                Rectangle screen = Fight().VisibleScreen;
+                Person fallen = Fight().Persons.First(p => p.IsAlive && !p.IsBoss);
+                fallen.Vaporize();
+
+                fallen.Position = new Vector2(screen.X + screen.Width / 2, fallen.Position.Y);
+                Fight().PurgeDead();
+                Assert.Contains(fallen, Fight().Persons);
+
+                fallen.Position = new Vector2(screen.X + screen.Width + 200, fallen.Position.Y);
+                Fight().PurgeDead();
+                Assert.DoesNotContain(fallen, Fight().Persons);
+            });
+        }
+
+        /// <summary>
         /// The background drawn into one texture at the fight's start leaves the level's images where the level put them.
         /// </summary>
         [Fact]

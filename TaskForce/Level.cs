@@ -878,13 +878,14 @@ namespace TaskForce
 
         public void StartAnalyzer()
         {
-            if (ActiveFightIndex >= 0)
+            MapPOI hotspot = mappois.Find(poi => poi.FightIndex == activefightindex);
+            if (ActiveFightIndex >= 0 && hotspot != null)
             {
                 analyzeron = true;
                 characterstodisplay = 0;
                 texttypingtimer = 0f;
 
-                int panelnum = mappois[activefightindex].PanelNumber;
+                int panelnum = hotspot.PanelNumber;
                 int whichcolumn = 0;
                 while (panelnum > 9)
                 {

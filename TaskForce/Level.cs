@@ -879,7 +879,7 @@ namespace TaskForce
         public void StartAnalyzer()
         {
             MapPOI hotspot = mappois.Find(poi => poi.FightIndex == activefightindex);
-            if (ActiveFightIndex >= 0 && hotspot != null)
+            if (hotspot != null)
             {
                 analyzeron = true;
                 characterstodisplay = 0;
